@@ -1,0 +1,26 @@
+using System.Windows;
+using System.Windows.Controls;
+using DocumentFormat.OpenXml.Bibliography;
+using DocumentFormat.OpenXml.Wordprocessing;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Drawing;
+using System.Data.SqlClient;
+using VALLAREX.Users;
+using DiagServiceReport = VALLAREX.DiagnosticLayer.DIWAServiceReport.ServiceReport;
+
+namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
+{
+    public partial class ServiceReportManager : BaseClass
+    {
+        /// <summary>
+        /// Merges two problem flags: the result is true when either input is true, so a problem
+        /// reported by one side is never lost.
+        /// </summary>
+        private bool WorstCase(bool b1, bool b2)
+        {
+            // The non-short-circuit | evaluates both operands; with plain bool arguments this
+            // gives the same result as ||.
+            return b1 | b2;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace VALLAREX.DiagnosticLayer.RuntimeData
+{
+    /// <summary>
+    /// Documentation only class.
+    /// </summary>
+    class NamespaceDoc
+    {
+    };
+}

@@ -1,0 +1,9 @@
+namespace VALLAREX.WELSATRO.SubClasses
+{
+    /// <summary>
+    /// Return Value on Read
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}
