@@ -5,7 +5,6 @@ using System.IO;
 using VALLAREX.BasicApplicationLayer.ApplicationControl;
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.Tools;
 using VALLAREX.BasicApplicationLayer.IO;
 using System.Collections.ObjectModel;
 namespace VALLAREX.ApplicationFramework
@@ -46,7 +45,7 @@ namespace VALLAREX.ApplicationFramework
 
             // The settings folder is searched only when this folder has no .hex files at all.
             // Results from the two folders are never merged.
-            string[] hexList = Directory.GetFiles(strPath, "*.hex");
+            string[] hexList = Directory.Exists(strPath) ? Directory.GetFiles(strPath, "*.hex") : new string[0];
             if (hexList.Length == 0)
             {
                 string s = Settings.Instance.AllSettings.PathsAndFilesSets.PathDataSet;

@@ -164,8 +164,8 @@ namespace VALLAREX.Service
                 // negative ids give eight.
                 tmp = "Id_" + id.ToString("X4") + "h_" + tmp.Trim().Replace(' ', '_');
                 tmp = tmp.Trim();
-                tmp.Replace(" ", "_");
-                tmp.Replace("__", "_");
+                tmp = tmp.Replace(" ", "_");
+                tmp = tmp.Replace("__", "_");
                 // Ersetze '_' das am Ende steht
                 if (tmp.LastIndexOf("_") == tmp.Length - 1)
                 {

@@ -4,17 +4,12 @@ using System.Linq;
 using System.IO;
 using System.Text;
 
-using ExcelLibrary.CompoundDocumentFormat;
 
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.BasicApplicationLayer.IO.Excel;
 using VALLAREX.BasicApplicationLayer.IO.XML;
-using VALLAREX.BasicApplicationLayer.IO.MD5;
-using VALLAREX.BasicApplicationLayer.IO.CSV;
 
-using VALLAREX.ExtensionMethods;
-using VALLAREX.DiagnosticLayer.ECUFile.ECUFileData.ECUFileDataUpload;
+using ECU = VALLAREX.DiagnosticLayer.ECUFile.ECUFileData.ECUFileDataUpload.ECU;
 
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -22,15 +17,10 @@ using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using VALLAREX.DiagnosticLayer.SPconfiguration;
 using VALLAREX.DiagnosticLayer.EOL;
-using VALLAREX.DiagnosticLayer.CalibrationFile.CalibrationValueList;
-using VALLAREX.DiagnosticLayer.CalibrationFile.DefaultCalibrationStrategie;
 using VALLAREX.DiagnosticLayer.VDDFile;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.EventINIFile;
-using VALLAREX.DiagnosticLayer.ResetFiles;
-using VALLAREX.DiagnosticLayer.ECUAdaption.UDS;
 using VALLAREX.DiagnosticLayer.ServiceData;
-using VALLAREX.DiagnosticLayer.ECUReset;
 using VALLAREX.DiagnosticLayer.DIWAServiceReport;
 
 namespace VALLAREX.Service

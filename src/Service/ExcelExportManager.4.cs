@@ -5,15 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using ICSharpCode.SharpZipLib.Zip;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Spreadsheet;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Classes;
-using VALLAREX.Localization;
 using System.IO;
-using Packaging = DocumentFormat.OpenXml.Packaging;
 using System.ComponentModel;
 
 namespace VALLAREX.Service
@@ -472,8 +465,8 @@ namespace VALLAREX.Service
 
 
         /// <summary>
-        /// Walks the candidate list from the end, that is from the most operating hours downwards,
-        /// and returns the first readout far enough behind newFile. The list must already be sorted
+        /// Walks the candidate list downwards from the readout just before newFile, that is from
+        /// the most operating hours below it, and returns the first readout far enough behind newFile. The list must already be sorted
         /// by operating hours for "first found" to mean "closest qualifying predecessor". Returns
         /// null when none qualifies or on any exception, which ends the delta chain in the caller.
         /// </summary>
@@ -482,7 +475,10 @@ namespace VALLAREX.Service
             
             try
             {
-                int iCount = possibleFiles.Count;
+                // Only readouts sorted before newFile are candidates, so newFile itself (and a
+                // readout with equal values after it) is never its own partner and every step of
+                // the caller's delta chain moves to an older readout.
+                int iCount = possibleFiles.IndexOf(newFile);
 
                 int iMinOpHours = 0;
                 int iMinMileage = 0;
@@ -505,9 +501,6 @@ namespace VALLAREX.Service
                     // its own condition.
                     if (exportDeltaMinMileage && exportDeltaMinHours)
                     {
-                        // With a threshold of zero the comparison is <=, so newFile itself (always
-                        // in the list) satisfies it. The caller then pairs a file with itself and
-                        // keeps getting the same partner.
                         if ((possibleFiles[i].Mileage + iMinMileage) <= newFile.Mileage && (possibleFiles[i].OperatingHours + iMinOpHours) <= newFile.OperatingHours)
                         {
                             return possibleFiles[i];
@@ -799,34 +792,6 @@ namespace VALLAREX.Service
 
         #region Helper
 
-        /// <summary>
-        /// Sort key for one serial number's readouts. Ordering is by operating hours only, so after
-        /// Sort() the last entry is the readout with the most operating hours, not necessarily the
-        /// largest mileage.
-        /// </summary>
-        public class MileageFilename : IComparable
-        {
-            public int Mileage;
-            public string FullPath;
-            public double OperatingHours;
-
-
-            public MileageFilename(int m, string path, double oph)
-            {
-                Mileage = m;
-                FullPath = path;
-                OperatingHours = oph;
-
-            }
-            public int CompareTo(object other)
-            {
-                // Comparing against an object that is not a MileageFilename makes Op2 null and the
-                // next line throws.
-                MileageFilename Op2 = other as MileageFilename;
-                return this.OperatingHours.CompareTo(Op2.OperatingHours);
-            }
-
-        }
 
 
 

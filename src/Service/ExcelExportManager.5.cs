@@ -6,8 +6,6 @@ using System.IO;
 using System.Text;
 using System.Xml.Schema;
 using VALLAREX.BasicApplicationLayer.ApplicationInformation;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using System.Windows;
 
 
@@ -266,7 +264,7 @@ namespace VALLAREX.Service
             catch (Exception e)
             {
                 objLogger.Log(e);
-                System.Windows.MessageBox.Show("XSD schema file could not be created!" + Environment.NewLine + e.Message.ToString() + Environment.NewLine + e.StackTrace.ToString(), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show("XSD schema file could not be created!" + Environment.NewLine + e.Message.ToString() + Environment.NewLine + e.StackTrace.ToString(), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
             }
 

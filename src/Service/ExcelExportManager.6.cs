@@ -1,14 +1,7 @@
-using VALLAREX.Localization;
 using VALLAREX;
 using System.IO;
-using System.Windows.Controls;
-using VALLAREX.UI.Utilities;
 using System.Windows.Forms;
-using VALLAREX.UI.CustomControls;
-using VALLAREX.UI.Models;
-using VALLAREX.UI.Logging;
 using System.Windows;
-using VALLAREX.UI.Service;
 
 namespace VALLAREX.Service
 {

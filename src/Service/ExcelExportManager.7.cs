@@ -3,27 +3,14 @@ using System.Collections.Generic;
 
 using System.Xml.XPath;
 
-using ICSharpCode.SharpZipLib;
-using ICSharpCode.SharpZipLib.Zip;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO.XML;
-using VALLAREX.DiagnosticLayer.Inquiry;
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.DiagnosticLayer.OEMProject.Colors;
-using VALLAREX.DiagnosticLayer.OEMProject;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using System.IO;
-using VALLAREX.Service.Singleton;
-using VALLAREX.DiagnosticLayer.ECUFile.DiagClasses;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.DiagnosticLayer.OEMProject.Interfaces;
-using VALLAREX.DiagnosticLayer.OEMProject.OEMSets.DataObjects.ECU;
-using DocumentFormat.OpenXml.Math;
 
 namespace VALLAREX.Service
 {
@@ -176,6 +163,9 @@ namespace VALLAREX.Service
                             // Only the X unit and label are passed, with null for Y, since a
                             // single-row field has no Y axis.
                             List<string> runtimeSubFields = ExcelExportHelpers.GetRuntimeElementsXSDName(newRD.ID, unitTitle, null, namensTitle, null);
+                            // No sub-field names (GetRuntimeElementsXSDName failed, e.g. no description
+                            // for this ID): the field is left out, as for an empty name.
+                            if (runtimeSubFields == null) continue;
                             
                             StreamWrite.WriteLine("");
                             StreamWrite.WriteLine("<xs:element name=" + Gaensefuesle + RuntimeTitle + Gaensefuesle + " >");
@@ -217,7 +207,7 @@ namespace VALLAREX.Service
                        string RuntimeTitleX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "X", "?");
                        RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
-                       if (RuntimeTitleX != "")
+                       if (RuntimeTitleX != "" && runtimeSubFieldsX != null)
                        {
                            StreamWrite.WriteLine("");
                            StreamWrite.WriteLine("<xs:element name=" + Gaensefuesle + RuntimeTitleX + Gaensefuesle + " >");
@@ -242,7 +232,7 @@ namespace VALLAREX.Service
                        RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
                        // The Y element is written only when the Y title maps to a non-empty name
                        // and the Y sub-field list is non-null and non-empty. The X block above
-                       // tests only the name.
+                       // tests the name and that its list is non-null.
                        if (RuntimeTitleX != "" && runtimeSubFieldsY !=null && runtimeSubFieldsY.Count> 0)
                        {
                            StreamWrite.WriteLine("");
@@ -318,7 +308,7 @@ namespace VALLAREX.Service
 
                            List<string> runtimeSubFieldsX = ExcelExportHelpers.GetRuntimeElementsXSDName(newRD.ID, unitX, null, unitTitleX, null);
 
-                           if (RuntimeTitleX != "")
+                           if (RuntimeTitleX != "" && runtimeSubFieldsX != null)
                            {
                                StreamWrite.WriteLine("");
                                StreamWrite.WriteLine("<xs:element name=" + Gaensefuesle + RuntimeTitleX + Gaensefuesle + " >");
@@ -345,7 +335,7 @@ namespace VALLAREX.Service
                            RuntimeTitleX = "Time slices and reasons for rejection of ANS acceptance";
                            RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
-                           if (RuntimeTitleX != "")
+                           if (RuntimeTitleX != "" && runtimeSubFieldsX != null)
                            {
                                StreamWrite.WriteLine("");
                                StreamWrite.WriteLine("<xs:element name=" + Gaensefuesle + RuntimeTitleX + Gaensefuesle + " >");

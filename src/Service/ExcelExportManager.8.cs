@@ -4,12 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.EOL;
-using VALLAREX.ZenririxLayer;
-using VALLAREX.Variables;
-using VALLAREX.CommonLayer;
 using System;
 using VALLAREX.DiagnosticLayer.Defines;
-using DocumentFormat.OpenXml;
 
 
 
@@ -24,7 +20,7 @@ namespace VALLAREX.Service
         /// Pairs a file path with the mileage and operating hours read from it, so files can be
         /// sorted by running time.
         /// </summary>
-        internal class MileageFilename:IComparable<MileageFilename>
+        internal class MileageFilename:IComparable<MileageFilename>, IComparable
         {
             String strFullPath;
             int iMileage;
@@ -78,6 +74,10 @@ namespace VALLAREX.Service
             public int CompareTo(MileageFilename b)
             {
                 return OperatingHours.CompareTo(b.OperatingHours);
+            }
+            public int CompareTo(object other)
+            {
+                return CompareTo(other as MileageFilename);
             }
         
         }

@@ -9,18 +9,10 @@ namespace VALLAREX.Service {
     using System.Diagnostics;
     using System.ComponentModel;
     using VALLAREX.BasicApplicationLayer.Defines;
-    using VALLAREX.DiagnosticLayer.Snapshot;
-    using VALLAREX.DiagnosticLayer.ServiceAdaption;
-    using VALLAREX.DiagnosticLayer.KeyData;
-    using VALLAREX.DiagnosticLayer.Snapshot.Export;
-    using VALLAREX.DiagnosticLayer.EventMemory;
     using VALLAREX.DiagnosticLayer.RuntimeData;
     using VALLAREX.DiagnosticLayer.RuntimeData.Delta;
     using VALLAREX.DiagnosticLayer.AdaptionData;
-    using VALLAREX.DiagnosticLayer.EndOfLine;
     using VALLAREX.DiagnosticLayer.ECUFile;
-    using VALLAREX.DiagnosticLayer.Identification;
-    using VALLAREX.DiagnosticLayer.KeyData.Export;
 
 
 
@@ -465,7 +457,7 @@ namespace VALLAREX.Service {
             catch (Exception ex) {
                 // Any error is shown to the user, logged and turned into "Cancle". The caller then
                 // returns "" even though a partial file exists.
-                MessageBox.Show(ex.Message.ToString(), "Data export error!", MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "Data export error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 objLogger.Log(ex);
                 return "Cancle";
             }

@@ -1,7 +1,3 @@
-using VALLAREX.Model;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using System.Drawing.Imaging;
 using System.IO;
 

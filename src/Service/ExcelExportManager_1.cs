@@ -183,7 +183,7 @@ namespace VALLAREX.Service
         {
             try
             {
-                return Convert.ToDouble(value.Replace(".", ","));
+                return Convert.ToDouble(value.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

@@ -13,13 +13,9 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml;
 
 using System.Windows;
-using VALLAREX.BasicApplicationLayer.Log;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.ECUData;
-using VALLAREX.DiagnosticLayer.ECUData.Parameters_new;
 using System.IO.Packaging;
 using System.ComponentModel;
-using VALLAREX.Localization;
 
 namespace VALLAREX.Service
 {
@@ -407,7 +403,7 @@ namespace VALLAREX.Service
             {
                 // Errors are shown to the user and logged, then reported to the caller as a
                 // cancel.
-                System.Windows.MessageBox.Show(ex.Message.ToString(), "Data export error!", MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "Data export error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 objLogger.Log(ex);
                 return "Cancle";
             }
@@ -629,7 +625,7 @@ namespace VALLAREX.Service
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message.ToString(), "Data export error!", MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "Data export error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 objLogger.Log(ex);
                 return "Cancle";
             }

@@ -1,7 +1,5 @@
 using System;
 
-using VALLAREX.BasicApplicationLayer.Changelog;
-using VALLAREX.BasicApplicationLayer.Connector;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.WELSATRO.SubClasses;

@@ -6,8 +6,6 @@ using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.TranslationManagement;
-using VALLAREX.DiagnosticLayer.Protocols.UDS.Def;
 using VALLAREX.WELSATRO.SubClasses;
 
 namespace VALLAREX.WELSATRO

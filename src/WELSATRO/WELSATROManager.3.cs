@@ -1,13 +1,11 @@
 using System;
 using System.Linq;
 using VALLAREX.WELSATRO.SubClasses;
-using VALLAREX.DiagnosticLayer.Misc;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.BDSFile;
-using VALLAREX.DiagnosticLayer.BDSFile.SubClasses;
-using VALLAREX.Localization;
+using CumulationTyp = VALLAREX.WELSATRO.SubClasses.CumulationTyp;
 
 namespace VALLAREX.WELSATRO
 {

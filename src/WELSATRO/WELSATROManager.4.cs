@@ -2,13 +2,10 @@ using System.IO;
 
 
 using VALLAREX.WELSATRO.SubClasses;
-using VALLAREX.WELSATRO.Exceptions;
-using VALLAREX.WELSATRO.RepairInformation;
 
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.BDSFile;
 using VALLAREX.DiagnosticLayer.DIWAServiceReport;
-using VALLAREX.DiagnosticLayer.Exceptions;
 
 namespace VALLAREX.WELSATRO
 {

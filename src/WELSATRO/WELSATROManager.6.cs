@@ -4,14 +4,11 @@ using System.Xml.Serialization;
 
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Security;
-using VALLAREX.BasicApplicationLayer.Localization;
-using VALLAREX.BasicApplicationLayer.IO.ErrorManager;
 
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.ServiceData;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.DiagnosticLayer.BasicDataFields;
 
 namespace VALLAREX.WELSATRO
 {

@@ -1,12 +1,10 @@
 namespace VALLAREX.WELSATRO
 {
-    using VALLAREX.DiagnosticLayer.Diagnostic;
     using VALLAREX.DiagnosticLayer.ECUFile;
-    using VALLAREX.DiagnosticLayer.ECUFile.io;
     using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
     using VALLAREX.DiagnosticLayer.RuntimeData;
-    using VALLAREX.Localization.Strings;
     using VALLAREX.WELSATRO.SubClasses;
+    using CumulationTyp = VALLAREX.WELSATRO.SubClasses.CumulationTyp;
     using System;
     using System.Windows;
     using VALLAREX.DiagnosticLayer.DIWAServiceReport;

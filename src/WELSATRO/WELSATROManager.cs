@@ -4,12 +4,9 @@ using System.Linq;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.WELSATRO.SubClasses;
-using VALLAREX.WELSATRO.BasesClasses;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.WELSATRO.References;
-using VALLAREX.DiagnosticLayer.VIABFile;
 using VALLAREX.DiagnosticLayer.BDSFile;
 namespace VALLAREX.WELSATRO
 {

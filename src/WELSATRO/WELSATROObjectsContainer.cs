@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using VALLAREX.BasicApplicationLayer.API.Container;
 
 namespace VALLAREX.WELSATRO
 {

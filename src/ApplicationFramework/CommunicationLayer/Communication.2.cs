@@ -9,12 +9,6 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 {
     public partial class Communication
     {
-        /// <summary>
-        /// Single shared connection for every instance of this partial class; each public method
-        /// returns a default result or an Unknown value while it is null instead of touching the
-        /// link.
-        /// </summary>
-        private static internalCommunication objCommunication;
 
 
 
@@ -666,7 +660,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                 /// Fingerabdruck setzen
                 if (WriteFingerprint &&
                     (objCommunication.ActualECU.Protokoll == ComProtocolTyp.UDS ||
-                    (objCommunication.ActualECU.Protokoll == ComProtocolTyp.Customer &&
+                    (objCommunication.ActualECU.Protokoll == ComProtocolTyp.KWP2000 &&
                     ((objCommunication.ActualECU.ProjektTyp == ProjectTyp.DIWA_5 || objCommunication.ActualECU.ProjektTyp == ProjectTyp.DIWA_5H) ||
                     (objCommunication.ActualECU.ProjektTyp == ProjectTyp.DIWA_3 && objCommunication.ActualECU.HardwareTyp == ECUHardwareTyp.E310)))))
                 {

@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Diagnostic.ECU.Observable;
 using VALLAREX.DiagnosticLayer.EOL.Observable;
 using VALLAREX.DiagnosticLayer.EOL;
-using VALLAREX.DiagnosticLayer.CommunicationLayer.MVDM;
-using VALLAREX.DiagnosticLayer.CommunicationLayer.KWP;
-using VALLAREX.DiagnosticLayer.CommunicationLayer.UDS;
+using EOLParameter = VALLAREX.DiagnosticLayer.EOL.Observable.EOLParameter;
 using System.ComponentModel;
-using VALLAREX.BasicApplicationLayer.FileHandling;
 using Microsoft.Win32;
 using System.Linq;
-using VALLAREX.BasicApplicationLayer.Extension;
 using System.Net.NetworkInformation;
 using System.Threading;
 
@@ -518,7 +513,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     case EOLparameterTyps.SC:
                         pos = pos + (3 * ConvertByteStringToByteStart(Byte));
                         newRes = result.Substring(0, pos).Trim();
-                        newRes += " " + NewValue.ToString("X2") + " ";
+                        newRes += " " + (NewValue & 0xFF).ToString("X2") + " ";
                         if (pos + 3 < result.Length)
                             newRes += result.Substring(pos + 3, result.Length - (pos + 3));
 
@@ -538,7 +533,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     case EOLparameterTyps.SS:
                         pos = pos + (3 * ConvertByteStringToByteStart(Byte));
                         newRes = result.Substring(0, pos).Trim();
-                        tmp = NewValue.ToString("X4").Trim();
+                        tmp = (NewValue & 0xFFFF).ToString("X4").Trim();
                         tmp = tmp.Substring(0, 2) + " " + tmp.Substring(2, 2);
                         newRes += " " + tmp + " ";
 
@@ -639,7 +634,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     if (ByteStart + 1 < size)
                     {
                         newStr = resultList[ByteStart + 1];
-                        int tmp = Convert.ToInt32(newStr, 16);
+                        int tmp = (sbyte)Convert.ToInt32(newStr, 16);
                         newInt = tmp;
                     }
                     else
@@ -650,7 +645,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     {
                         // Two-byte values are read high byte first: "01 2C" gives 0x012C = 300.
                         newStr = resultList[ByteStart + 1] + resultList[ByteStart + 2];
-                        int tmp = Convert.ToInt32(newStr, 16);
+                        int tmp = (short)Convert.ToInt32(newStr, 16);
                         newInt = tmp;
                     }
                     else

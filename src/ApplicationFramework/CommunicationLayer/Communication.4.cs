@@ -7,12 +7,9 @@ using System.Timers;
 using System.ComponentModel;
 using System.Diagnostics;
 
-using VALLAREX.DiagnosticLayer.ProcessDataObjects;
-using VALLAREX.DiagnosticLayer.ProcessDataObjects.Communication;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.ExceptionHandling;
 
 using InterfaceManagerV4Lib;
 
@@ -112,6 +109,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 
                 objActualECU = new ECUinformation(); 
                 objProtocol = ComProtocolTyp.Unknown;
+                CreateCommandInterface();
 
                 EnterQueue();
                 
@@ -196,9 +194,9 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     cr = new CommunicationResult();
                 }
 
-                // A second trigger runs for both branches, with the target left as set: after a
-                // switch it runs the handler for that target again, and outside the ready state it
-                // moves the machine one step along its chain.
+                // A second trigger runs for both branches: after a switch the target is back at
+                // CommunicationReady, so it changes nothing, and outside the ready state it moves the
+                // machine one step along its chain.
                 TriggerStateMachine( null, "", null, null, -1, 0, 0, UploadVariant.Unknown, 
                                      ComInterfaceTyp.Undefined, false, -1, null);
                 LeaveQueue();

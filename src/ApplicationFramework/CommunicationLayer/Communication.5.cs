@@ -512,7 +512,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                             {
                                 Debug.WriteLine("Exception in Communication Class: " + exc.Message + " in: " + exc.Source);
                                 objLogger.Log(exc);
-                                infoObject.Seriennummer = Constants.strNotAvailable;
+                                infoObject.HalbzeugNummerE200 = Constants.strNotAvailable;
                             }
                             #endregion
                         }

@@ -5,15 +5,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 	using System.Data;
 	using System.Collections.Generic;
 
-	using VALLAREX.DiagnosticLayer.DiagnosticTask.Observable;
-	using VALLAREX.DiagnosticLayer.DiagnosticTask.Observer;
 	using VALLAREX.DiagnosticLayer.Defines;
-	using VALLAREX.DiagnosticLayer.Parameters.Observable;
-	using VALLAREX.DiagnosticLayer.Parameters.Observer;
-	using VALLAREX.DiagnosticLayer.Snapshots.Observable;
-	using VALLAREX.DiagnosticLayer.Snapshots.Observer;
-	using VALLAREX.DiagnosticLayer.IO;
-	using VALLAREX.DiagnosticLayer.Communication;
 
 	public partial class Communication
 	{

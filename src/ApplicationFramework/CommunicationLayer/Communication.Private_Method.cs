@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.IO.Ports;
 using InterfaceManagerV4Lib;
-using VALLAREX.ApplicationFramework.CommunicationLayer.CommunicationsStreamLayer;  
 
 namespace VALLAREX.ApplicationFramework.CommunicationLayer
 {

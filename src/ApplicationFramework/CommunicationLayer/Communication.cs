@@ -699,21 +699,21 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
         deleteEcu.SrcAdr = objCommunication.ActualECU.ECUAdr;
         // A negative result state, or a reply starting with 7F, marks the memory as not deleted.
         // In this single-unit variant, a 7F reply also forces ResultState to -1 so the caller sees
-        // the error. The reply must be at least two characters long, or Substring throws.
+        // the error.
         if (!(communicationResult.ResultState < 0))
         {
 
           // An ISO9141 unit counts as deleted only when its reply starts with 9 or 09.
           if (objCommunication.ActualECU.Protokoll == ComProtocolTyp.ISO9141)//new logic for 3.01 versions
           {
-            if (communicationResult.Result.Substring(0, 2).ToLower() == "9" || communicationResult.Result.Substring(0, 2).ToLower() == "09")
+            if (communicationResult.Result.StartsWith("9") || communicationResult.Result.StartsWith("09"))
               deleteEcu.EventMemIsDeleted = true;
             else
               deleteEcu.EventMemIsDeleted = false;
           }
           else
           {
-            if (communicationResult.Result.Substring(0, 2).ToLower() == "7f")
+            if (communicationResult.Result.ToLower().StartsWith("7f"))
             {
               //erweitere dadurch dass der richtige Error gesetzt wird und die Loeschabfrage nach allen Steuergeräten kommt
               communicationResult.ResultState = -1;
@@ -778,7 +778,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
             // network are each judged by their own rule.
             if (objCommunication.ActualECU.Protokoll == ComProtocolTyp.ISO9141)//new logic for 3.01 versions
             {
-              if (iTempResult.Result.Substring(0, 2).ToLower() == "9" || iTempResult.Result.Substring(0, 2).ToLower() == "09")
+              if (iTempResult.Result.StartsWith("9") || iTempResult.Result.StartsWith("09"))
                 deleteEcu.EventMemIsDeleted = true;
               else
                 deleteEcu.EventMemIsDeleted = false;
@@ -786,7 +786,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
             else
             {
               // Here a 7F reply only flags this one unit. The overall result state is not changed.
-              if (iTempResult.Result.Substring(0, 2).ToLower() == "7f")
+              if (iTempResult.Result.ToLower().StartsWith("7f"))
               {
                 deleteEcu.EventMemIsDeleted = false;
               }
@@ -848,9 +848,9 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 
       bool getSmartCaseVersion = false;
       string IFM_Version = communicationResult.Result; //VCI/IFM-Version
-      // When the version text is longer than 20 characters, the part from index 22 on is used as
+      // When the version text is longer than 21 characters, the part from index 22 on is used as
       // the dotted version.
-      if (IFM_Version.Length > 20)
+      if (IFM_Version.Length > 21)
       {
         IFM_Version = IFM_Version.Substring(22).Trim();
       }

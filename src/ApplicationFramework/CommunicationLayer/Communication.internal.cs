@@ -1,21 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using VALLAREX_DataLayer;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.FileLayer;
 using VALLAREX.ApplicationFramework.CommunicationLayer;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.ApplicationFramework.Localization;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Security;
 using System.Windows.Threading;
 using System.Diagnostics;
-using VALLAREX.DiagnosticLayer.Core;
-using VALLAREX_DataLayer.DataContext;
 using System.Linq;
 
-using VALLAREX.BasicApplicationLayer.Interfaces;
 
 namespace VALLAREX.ApplicationFramework.CommunicationLayer
 {

@@ -3,9 +3,7 @@ using System;
 using System.Windows;
 
 
-using VALLAREX.DiagnosticLayer.CommunicationLayer;
 using InterfaceManagerV4Lib;
-using InterfaceManagerBase;
 
 using VALLAREX.BasicApplicationLayer;
 
@@ -42,7 +40,8 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
         SystemError,
         BusyReadFingerprint,
         BusyAutoPollECUstate,
-        BusyWriteMemoryByAdr
+        BusyWriteMemoryByAdr,
+        DiagnosisReady
     }
 
     public enum UploadVariant

@@ -2,14 +2,11 @@
 using System;
 using System.Diagnostics;
 //Basic Layer Namespaces
-using VALLAREX.ApplicationFramework.UploadLayer;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
 //Diagnostic Layer Namespaces
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Objects;
-using VALLAREX.DiagnosticLayer.Services;
 
 namespace VALLAREX.ApplicationFramework.CommunicationLayer
 {
@@ -46,11 +43,11 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     // The address range is inclusive at both ends. For example, start 0x10 and end
                     // 0x12 give three ECU_TESTER entries. If start is greater than end, no entry
                     // is written and only the service flags follow.
-                    for (int i = Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;i <=Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end;i++)
+                    for (int i = Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;i <=Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end;i++)
                     {
 			            // X2 writes at least two uppercase hex digits, so 0x0A becomes "0A".
 			            // Values above 0xFF produce more digits.
-			            strRet += ("ECU_TESTER=0x" + i.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+			            strRet += ("ECU_TESTER=0x" + i.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
                         strRet += "|";
                     }
                     // The service flags come last, after the final "|" left by the loop.
@@ -60,8 +57,8 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     strRet = "E300.1";
                     // The unit address is paired with the single tester address shared by all KWP
                     // unit types.
-                    strRet += ("|ECU_TESTER=0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.KWP_Adr.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
-                    foreach (string str in Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.SIDlist)
+                    strRet += ("|ECU_TESTER=0x" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.KWP_Adr.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+                    foreach (string str in Settings.Instance.AllSettings.Kommunikation.KWP.E3001.SIDlist)
                     {
                         strTmpSIDList += str + ",";
                     }
@@ -77,26 +74,26 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     }
                     // The P timing keys are only written when timing is enabled for this unit
                     // type. The TIMEOUT keys below are always written.
-                    if (Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimingEnable)
+                    if (Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimingEnable)
                     {
-                        strRet += "|P2MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P2min.ToString();
-                        strRet += "|P2MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P2max.ToString();
-                        strRet += "|P3MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P3min.ToString();
-                        strRet += "|P3MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P3max.ToString();
-                        strRet += "|P4MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P4min.ToString();
+                        strRet += "|P2MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P2min.ToString();
+                        strRet += "|P2MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P2max.ToString();
+                        strRet += "|P3MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P3min.ToString();
+                        strRet += "|P3MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P3max.ToString();
+                        strRet += "|P4MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.P4min.ToString();
                     }
                     // All four timeouts are taken from the settings block of the same unit type.
-                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceJob.ToString();
-                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceUpload.ToString();
-                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceDownload.ToString();
-                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceSingleRequest.ToString();
+                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceJob.ToString();
+                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceUpload.ToString();
+                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceDownload.ToString();
+                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3001.TimeoutServiceSingleRequest.ToString();
                     break;
                 case ECUHardwareTyp.E300_2:
 				    strRet = "E300.2";
                     // This case follows the same layout as E300.1 but reads the E3002 settings
                     // block.
-                    strRet += ("|ECU_TESTER=0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.KWP_Adr.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
-                    foreach (string str in Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.SIDlist)
+                    strRet += ("|ECU_TESTER=0x" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.KWP_Adr.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+                    foreach (string str in Settings.Instance.AllSettings.Kommunikation.KWP.E3002.SIDlist)
                     {
                         strTmpSIDList += str + ",";
                     }
@@ -106,25 +103,25 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         strTmpSIDList = "|UPLOADSID=" + strTmpSIDList;
                         strRet += strTmpSIDList;
                     }
-                    if (Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimingEnable)
+                    if (Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimingEnable)
                     {
-                        strRet += "|P2MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P2min.ToString();
-                        strRet += "|P2MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P2max.ToString();
-                        strRet += "|P3MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P3min.ToString();
-                        strRet += "|P3MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P3max.ToString();
-                        strRet += "|P4MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P4min.ToString();
+                        strRet += "|P2MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P2min.ToString();
+                        strRet += "|P2MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P2max.ToString();
+                        strRet += "|P3MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P3min.ToString();
+                        strRet += "|P3MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P3max.ToString();
+                        strRet += "|P4MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.P4min.ToString();
                     }
-                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceJob.ToString();
-                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceUpload.ToString();
-                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceDownload.ToString();
-                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceSingleRequest.ToString();
+                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceJob.ToString();
+                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceUpload.ToString();
+                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceDownload.ToString();
+                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.KWP.E3002.TimeoutServiceSingleRequest.ToString();
 				    break;
                 case ECUHardwareTyp.E300:
 				    strRet = "E300";
                     // This case follows the same layout as E300.1 but reads the E300 settings
                     // block.
-                    strRet += ("|ECU_TESTER=0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.KWP_Adr.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
-                    foreach (string str in Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.SIDlist)
+                    strRet += ("|ECU_TESTER=0x" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.KWP_Adr.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+                    foreach (string str in Settings.Instance.AllSettings.Kommunikation.KWP.E300.SIDlist)
                     {
                         strTmpSIDList += str + ",";
                     }
@@ -134,25 +131,25 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         strTmpSIDList = "|UPLOADSID=" + strTmpSIDList;
                         strRet += strTmpSIDList;
                     }
-                    if (Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimingEnable)
+                    if (Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimingEnable)
                     {
-                        strRet += "|P2MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.P2min.ToString();
-                        strRet += "|P2MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.P2max.ToString();
-                        strRet += "|P3MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.P3min.ToString();
-                        strRet += "|P3MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.P3max.ToString();
-                        strRet += "|P4MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.P4min.ToString();
+                        strRet += "|P2MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.P2min.ToString();
+                        strRet += "|P2MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.P2max.ToString();
+                        strRet += "|P3MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.P3min.ToString();
+                        strRet += "|P3MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.P3max.ToString();
+                        strRet += "|P4MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.P4min.ToString();
                     }
-                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceJob.ToString();
-                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceUpload.ToString();
-                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceDownload.ToString();
-                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceSingleRequest.ToString();
+                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceJob.ToString();
+                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceUpload.ToString();
+                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceDownload.ToString();
+                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.KWP.E300.TimeoutServiceSingleRequest.ToString();
                     break;
                 case ECUHardwareTyp.E305:
                     strRet = "E305";
                     // This case follows the same layout as E300.1 but reads the E305 settings
                     // block.
-                    strRet += ("|ECU_TESTER=0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.KWP_Adr.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
-                    foreach (string str in Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.SIDlist)
+                    strRet += ("|ECU_TESTER=0x" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.KWP_Adr.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+                    foreach (string str in Settings.Instance.AllSettings.Kommunikation.KWP.E305.SIDlist)
                     {
                         strTmpSIDList += str + ",";
                     }
@@ -162,25 +159,25 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         strTmpSIDList = "|UPLOADSID=" + strTmpSIDList;
                         strRet += strTmpSIDList;
                     }
-                    if (Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimingEnable)
+                    if (Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimingEnable)
                     {
-                        strRet += "|P2MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.P2min.ToString();
-                        strRet += "|P2MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.P2max.ToString();
-                        strRet += "|P3MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.P3min.ToString();
-                        strRet += "|P3MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.P3max.ToString();
-                        strRet += "|P4MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.P4min.ToString();
+                        strRet += "|P2MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.P2min.ToString();
+                        strRet += "|P2MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.P2max.ToString();
+                        strRet += "|P3MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.P3min.ToString();
+                        strRet += "|P3MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.P3max.ToString();
+                        strRet += "|P4MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.P4min.ToString();
                     }
-                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceJob.ToString();
-                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceUpload.ToString();
-                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceDownload.ToString();
-                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceSingleRequest.ToString();
+                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceJob.ToString();
+                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceUpload.ToString();
+                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceDownload.ToString();
+                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.KWP.E305.TimeoutServiceSingleRequest.ToString();
                     break;
                 case ECUHardwareTyp.E310:
                     strRet = "E310";
                     // This case follows the same layout as E300.1 but reads the E310 settings
                     // block.
-                    strRet += ("|ECU_TESTER=0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.KWP_Adr.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
-                    foreach (string str in Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.SIDlist)
+                    strRet += ("|ECU_TESTER=0x" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.KWP_Adr.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+                    foreach (string str in Settings.Instance.AllSettings.Kommunikation.KWP.E310.SIDlist)
                     {
                         strTmpSIDList += str + ",";
                     }
@@ -190,26 +187,26 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         strTmpSIDList = "|UPLOADSID=" + strTmpSIDList;
                         strRet += strTmpSIDList;
                     }
-                    if (Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimingEnable)
+                    if (Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimingEnable)
                     {
-                        strRet += "|P2MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.P2min.ToString();
-                        strRet += "|P2MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.P2max.ToString();
-                        strRet += "|P3MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.P3min.ToString();
-                        strRet += "|P3MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.P3max.ToString();
-                        strRet += "|P4MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.P4min.ToString();
+                        strRet += "|P2MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.P2min.ToString();
+                        strRet += "|P2MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.P2max.ToString();
+                        strRet += "|P3MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.P3min.ToString();
+                        strRet += "|P3MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.P3max.ToString();
+                        strRet += "|P4MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.P4min.ToString();
                     }
-                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceJob.ToString();
-                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceUpload.ToString();
-                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceDownload.ToString();
-                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceSingleRequest.ToString();
+                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceJob.ToString();
+                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceUpload.ToString();
+                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceDownload.ToString();
+                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.KWP.E310.TimeoutServiceSingleRequest.ToString();
                     break;
 			    case ECUHardwareTyp.M3XX:
                     // This case follows the same range-scan layout as E3XX but reads the M3xx
                     // address range.
                     strRet = "M3XX|";
-                    for (int i = Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M3xx.KWPadr_start;i <=Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M3xx.KWPadr_end;i++)
+                    for (int i = Settings.Instance.AllSettings.Kommunikation.KWP.M3xx.KWPadr_start;i <=Settings.Instance.AllSettings.Kommunikation.KWP.M3xx.KWPadr_end;i++)
                     {
-			            strRet += ("ECU_TESTER=0x" + i.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+			            strRet += ("ECU_TESTER=0x" + i.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
                         strRet += "|";
                     }
                     strRet += "SERVICESINGLEREQUEST=1|SERVICEUPLOAD=1|SERVICEDOWNLOAD=1";
@@ -218,8 +215,8 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 				    strRet = "M300";
                     // This case follows the same layout as E300.1 but reads the M300 settings
                     // block.
-                    strRet += ("|ECU_TESTER=0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.KWP_Adr.ToString("X2") + ",0x" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
-                    foreach (string str in Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.SIDlist)
+                    strRet += ("|ECU_TESTER=0x" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.KWP_Adr.ToString("X2") + ",0x" + Settings.Instance.AllSettings.Kommunikation.KWP.TesterAdr.ToString("X2"));
+                    foreach (string str in Settings.Instance.AllSettings.Kommunikation.KWP.M300.SIDlist)
                     {
                         strTmpSIDList += str + ",";
                     }
@@ -229,18 +226,18 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         strTmpSIDList = "|UPLOADSID=" + strTmpSIDList;
                         strRet += strTmpSIDList;
                     }
-                    if (Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimingEnable)
+                    if (Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimingEnable)
                     {
-                        strRet += "|P2MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.P2min.ToString();
-                        strRet += "|P2MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.P2max.ToString();
-                        strRet += "|P3MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.P3min.ToString();
-                        strRet += "|P3MAX" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.P3max.ToString();
-                        strRet += "|P4MIN" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.P4min.ToString();
+                        strRet += "|P2MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.P2min.ToString();
+                        strRet += "|P2MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.P2max.ToString();
+                        strRet += "|P3MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.P3min.ToString();
+                        strRet += "|P3MAX=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.P3max.ToString();
+                        strRet += "|P4MIN=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.P4min.ToString();
                     }
-                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceJob.ToString();
-                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceUpload.ToString();
-                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceDownload.ToString();
-                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceSingleRequest.ToString();
+                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceJob.ToString();
+                    strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceUpload.ToString();
+                    strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceDownload.ToString();
+                    strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.KWP.M300.TimeoutServiceSingleRequest.ToString();
                     break;
                 // The ISO 9141 units get no KWP string here. They return the initial default
                 // value, and their string is built by GetECUObjectConnectionStringISO9141.
@@ -273,7 +270,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 				    // The keys are appended in a fixed order: TRACE, PROGRESS, E200RECOVERY,
 				    // STATUS, then the interface keys.
 				    string strRet = "ISO_9141";
-				    if (Settings.Settings.Instance.AllSettings.Kommunikation.ActivateTrace)
+				    if (Settings.Instance.AllSettings.Kommunikation.ActivateTrace)
 					    strRet += "|TRACE=1";
 				    else
 					    strRet += "|TRACE=0";
@@ -291,22 +288,22 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 				    {
 					    // When enabled, RS232 carries the configured port number. -1 means the
 					    // interface is not used.
-					    if (Settings.Settings.Instance.AllSettings.Kommunikation.UseRS232Interface) 
-						    strRet += ("|RS232=" + Settings.Settings.Instance.AllSettings.Kommunikation.ComPortRS232Interface.ToString());
+					    if (Settings.Instance.AllSettings.Kommunikation.UseRS232Interface) 
+						    strRet += ("|RS232=" + Settings.Instance.AllSettings.Kommunikation.ComPortRS232Interface.ToString());
 					    else
 						    strRet += "|RS232=-1";
 
-					    if(Settings.Settings.Instance.AllSettings.Kommunikation.UseSmartCase)
+					    if(Settings.Instance.AllSettings.Kommunikation.UseSmartCase)
 						    strRet += "|SMARTCASE=1";
 					    else
 						    strRet += "|SMARTCASE=0";
 
-					    if (Settings.Settings.Instance.AllSettings.Kommunikation.UseBlueComInterface)
+					    if (Settings.Instance.AllSettings.Kommunikation.UseBlueComInterface)
 					    {
-						    if (Settings.Settings.Instance.AllSettings.Kommunikation.UseBlueComInterfaceAsUSB)
-							    strRet += ("|BLUECOM=" + Settings.Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceUSB.ToString() + "|BLUECOM_USB=1");
+						    if (Settings.Instance.AllSettings.Kommunikation.UseBlueComInterfaceAsUSB)
+							    strRet += ("|BLUECOM=" + Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceUSB.ToString() + "|BLUECOM_USB=1");
 						    else
-							    strRet += ("|BLUECOM=" + Settings.Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceRS.ToString() + "|BLUECOM_USB=0");
+							    strRet += ("|BLUECOM=" + Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceRS.ToString() + "|BLUECOM_USB=0");
 					    }
 					    else
 						    strRet += "|BLUECOM=-1";
@@ -328,10 +325,10 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 					    {
 						    // Even when BlueCom is the preferred interface, the USB or RS port is
 						    // still chosen from the settings.
-						    if (Settings.Settings.Instance.AllSettings.Kommunikation.UseBlueComInterfaceAsUSB)
-							    strRet += ("|BLUECOM=" + Settings.Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceUSB.ToString() + "|BLUECOM_USB=1");
+						    if (Settings.Instance.AllSettings.Kommunikation.UseBlueComInterfaceAsUSB)
+							    strRet += ("|BLUECOM=" + Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceUSB.ToString() + "|BLUECOM_USB=1");
 						    else
-							    strRet += ("|BLUECOM=" + Settings.Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceRS.ToString() + "|BLUECOM_USB=0");
+							    strRet += ("|BLUECOM=" + Settings.Instance.AllSettings.Kommunikation.ComPortBlueComInterfaceRS.ToString() + "|BLUECOM_USB=0");
 					    }
 					    else
 						    strRet += "|BLUECOM=-1";
@@ -364,26 +361,26 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         // ISO9141 settings.
                         strRet = "E200H4|";
 			            strRet += "SERVICESINGLEREQUEST=1|SERVICEUPLOAD=1|SERVICEDOWNLOAD=1";
-	                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceJob.ToString();
-                        strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceUpload.ToString();
-                        strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceDownload.ToString();
-                        strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceSingleRequest.ToString();
+	                    strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceJob.ToString();
+                        strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceUpload.ToString();
+                        strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceDownload.ToString();
+                        strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceSingleRequest.ToString();
                         break;
                     case ECUHardwareTyp.E200H5:
 				        strRet = "E200H5|";
 				        strRet += "SERVICESINGLEREQUEST=1|SERVICEUPLOAD=1|SERVICEDOWNLOAD=1";
-		                strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceJob.ToString();
-                        strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceUpload.ToString();
-                        strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceDownload.ToString();
-                        strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceSingleRequest.ToString();
+		                strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceJob.ToString();
+                        strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceUpload.ToString();
+                        strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceDownload.ToString();
+                        strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceSingleRequest.ToString();
 				        break;
                     case ECUHardwareTyp.E2xx:
                         // Unlike H4 and H5, E2XX puts the timeouts before the service flags.
                         strRet = "E2XX|";
-		                strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceJob.ToString();
-                        strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceUpload.ToString();
-                        strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceDownload.ToString();
-                        strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceSingleRequest.ToString();
+		                strRet += "|TIMEOUT_SERVICEJOB=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceJob.ToString();
+                        strRet += "|TIMEOUT_SERVICEUPLOAD=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceUpload.ToString();
+                        strRet += "|TIMEOUT_SERVICEDOWNLOAD=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceDownload.ToString();
+                        strRet += "|TIMEOUT_SERVICESINGLEREQUEST=" + Settings.Instance.AllSettings.Kommunikation.ISO9141.TimeoutServiceSingleRequest.ToString();
                         strRet += "|SERVICESINGLEREQUEST=1|SERVICEUPLOAD=1|SERVICEDOWNLOAD=1";
                         break;
                     default:

@@ -2,7 +2,6 @@ using System;
 
 
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.CommunicationLayer;
 
 namespace VALLAREX.ApplicationFramework.CommunicationLayer
 {

@@ -14,8 +14,6 @@ using System.Windows.Automation;
 
 
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.GUI;
-using VALLAREX.BasicApplicationLayer.WPFUIUserMgmtTool;
 using VALLAREX.BasicApplicationLayer.Defines;
 
 //VALLAREX Framework 5.0
@@ -102,6 +100,13 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationControl
         /// <param name="lParam">The message's lParam</param>
         /// <param name="handled">Set when the message was handled</param>
         public delegate IntPtr MessageHandler(WM uMsg, IntPtr wParam, IntPtr lParam, out bool handled);
+    }
+
+    /// <summary>
+    /// Win32 window message numbers (uint). The code names none yet; members are added as used.
+    /// </summary>
+    public enum WM : uint
+    {
     }
     #endregion
 }

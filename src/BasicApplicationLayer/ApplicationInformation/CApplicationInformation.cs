@@ -72,6 +72,11 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
                     // The company and product names feed the folder paths below, so changing these
                     // attributes moves every data, logging and document folder.
                     strApplicationCompanyName = Application.CompanyName;
+                    // A host without these attributes (e.g. the test host under Mono) gives empty
+                    // names: then the library's own product and company are used.
+                    Assembly Library = Assembly.GetExecutingAssembly();
+                    if (String.IsNullOrEmpty(strApplicationName)) strApplicationName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(Library, typeof(AssemblyProductAttribute)))?.Product;
+                    if (String.IsNullOrEmpty(strApplicationCompanyName)) strApplicationCompanyName = ((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(Library, typeof(AssemblyCompanyAttribute)))?.Company;
                     //
                     // GUID from the executables
                     //
@@ -82,7 +87,7 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
                     // Constants.strError.
                     MyAssembly = System.Reflection.Assembly.GetEntryAssembly();      // using the entry assembly aka exe
                     if (MyAssembly != null)
-                        strApplicationGUID = System.Runtime.InteropServices.Marshal.GetTypeLibGuidForAssembly(MyAssembly).ToString();
+                        strApplicationGUID = GetAssemblyGuid(MyAssembly);
                     else
                         strApplicationGUID = Constants.strError;
                     //
@@ -113,7 +118,7 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
                         strFrameworkCompanyName = ((AssemblyCompanyAttribute)aobjAssemblyCustomerAttributes[0]).Company;
                     // Framework Application GUID
                     if (FrameworkAssembly != null)
-                        strFrameworkGUID = System.Runtime.InteropServices.Marshal.GetTypeLibGuidForAssembly(FrameworkAssembly).ToString();
+                        strFrameworkGUID = GetAssemblyGuid(FrameworkAssembly);
                     else
                         strFrameworkGUID = Constants.strError;
                     // Application Copyright
@@ -136,7 +141,9 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
                     // User is null for some identities such as anonymous ones; ToString on it
                     // would throw and jump to the outer catch, leaving the guest flag at its
                     // default of true.
-                    strApplicationCurrentUserSID = System.Security.Principal.WindowsIdentity.GetCurrent().User.ToString();
+                    // Mono does not implement WindowsIdentity.User: the SID then keeps Constants.strError.
+                    try { strApplicationCurrentUserSID = System.Security.Principal.WindowsIdentity.GetCurrent().User.ToString(); }
+                    catch (NotImplementedException) { }
                     // This runs after the SID line, so if the SID read throws, this flag is never
                     // set and stays true.
                     bApplicationCurrentUserIsGuest = System.Security.Principal.WindowsIdentity.GetCurrent().IsGuest;
@@ -224,6 +231,19 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
                     Logger objLogging = new Logger();
                     objLogging.Log(ex);
                     MessageBox.Show("Application Information Error" + Environment.NewLine + ex.Message.ToString() + Environment.NewLine + ex.StackTrace.ToString(), "Zenririx Diagnositc Framework Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+            /// <summary>
+            /// Type library GUID of the assembly; where Mono does not implement it, the assembly's
+            /// GuidAttribute (Constants.strError when it has none).
+            /// </summary>
+            private static string GetAssemblyGuid(Assembly assembly)
+            {
+                try { return Marshal.GetTypeLibGuidForAssembly(assembly).ToString(); }
+                catch (NotImplementedException)
+                {
+                    GuidAttribute guid = (GuidAttribute)Attribute.GetCustomAttribute(assembly, typeof(GuidAttribute));
+                    return guid != null ? new Guid(guid.Value).ToString() : Constants.strError;
                 }
             }
             /// <summary>

@@ -1,13 +1,11 @@
 using System;
 
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.Security;
 
 
 using System.Windows;
 using System.Windows.Forms;
 
-using System.Windows.Interactivity;
 
 #region Datenkonvertierung
 

@@ -1,14 +1,10 @@
 using System;
 
-using System.Xml.Serialization;
 
 using VALLAREX.BasicApplicationLayer;
-using DocumentFormat.OpenXml.Spreadsheet;
-using DocumentFormat.OpenXml;
 
 using System.Windows;
 
-using System.Windows.Controls;
 
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 

@@ -72,10 +72,9 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                 {
                     try
                     {
-                        // With the parameterless Create the worker is null, so this throws
-                        // NullReferenceException; the catch logs it and the loop carries on. The
-                        // same holds for the other two progress calls.
-                        worker.ReportProgress(32 + (int)(count * rel));
+                        // The parameterless Create passes no worker; then no progress is reported
+                        // (here and in the other two progress calls).
+                        if (worker != null) worker.ReportProgress(32 + (int)(count * rel));
                     }
                     catch (Exception ex)
                     {
@@ -129,9 +128,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                 xWriter.WriteStartElement("DocumentProperties", "urn:schemas-microsoft-com:office:office");
                 xWriter.WriteElementString("Author", objA.ApplicationCurrentUser);
                 xWriter.WriteElementString("LastAuthor", objA.ApplicationCurrentUser);
-                // The "u" format already ends in Z but uses the local time, so the result carries
-                // a doubled Z and is not a true UTC stamp.
-                xWriter.WriteElementString("Created", DateTime.Now.ToString("u") + "Z");
+                xWriter.WriteElementString("Created", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture));
                 xWriter.WriteElementString("Company", objA.ApplicationCompanyName);
                 xWriter.WriteElementString("Version", objA.ApplicationName + "  " + objA.ApplicationVersion);
                 xWriter.WriteEndElement();
@@ -177,7 +174,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                     count++;
                     try
                     {
-                        worker.ReportProgress(35 + (int)(count * rel));
+                        if (worker != null) worker.ReportProgress(35 + (int)(count * rel));
                     }
                     catch (Exception ex)
                     {
@@ -310,7 +307,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                     {
                         // count is never incremented in this loop or the first one, so both phases
                         // always report their start value.
-                        worker.ReportProgress(85 + (int)(count * rel));
+                        if (worker != null) worker.ReportProgress(85 + (int)(count * rel));
                     }
                     catch (Exception ex)
                     {
@@ -461,7 +458,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
             xWriter.WriteStartElement("DocumentProperties", "urn:schemas-microsoft-com:office:office");
             xWriter.WriteElementString("Author", objA.ApplicationCurrentUser);
             xWriter.WriteElementString("LastAuthor", objA.ApplicationCurrentUser);
-            xWriter.WriteElementString("Created", DateTime.Now.ToString("u") + "Z");
+            xWriter.WriteElementString("Created", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture));
             xWriter.WriteElementString("Company", objA.ApplicationCompanyName);
             xWriter.WriteElementString("Version", objA.ApplicationName + "  " + objA.ApplicationVersion);
             xWriter.WriteEndElement();

@@ -614,6 +614,8 @@ namespace VALLAREX.BasicApplicationLayer.IO
                 // Data set descriptions use the fixed resources root, not the normal program files
                 // resources root.
                 strPathProgramFilesDataSetDescriptionFiles = System.IO.Path.Combine(strPathProgramFilesFixResources, strPathProgramFilesDataSetDescriptionFiles);
+                // The program data copy sits below the product's Resources folder (the code names no other root).
+                strPathProgramDataDataSetDescriptionFiles = System.IO.Path.Combine(strPathProgramDataResources, strPathProgramDataDataSetDescriptionFiles);
 
                 strPathServiceDataProgramFiles = System.IO.Path.Combine(strPathProgramFilesControlFiles, strPathServiceDataProgramFiles);
                 strPathServiceDataProgramData = System.IO.Path.Combine(strPathProgramDataControlFiles, strPathServiceDataProgramData);
@@ -830,6 +832,8 @@ namespace VALLAREX.BasicApplicationLayer.IO
                     }
                 
                 }
+                else if (File.Exists(temp2))
+                    return temp2; // file exists only in program data (as GetLanguageFile)
                 else
                     return temp1; // no file exists
             }

@@ -131,9 +131,8 @@ namespace VALLAREX.BasicApplicationLayer.IO
                         RegistryKey Rk = Registry.CurrentUser.OpenSubKey(ApplicationCodedKeyPath);
                         if (Rk != null)
                         {
-                            // In the user hive the value must be a 32-bit DWORD, because the cast
-                            // is to int and then widened.
-                            int Value = (int)Rk.GetValue(ValueName);
+                            // SetRegistryISecValue writes a QWORD, so the value is read as Int64.
+                            long Value = Convert.ToInt64(Rk.GetValue(ValueName));
                             Rk.Close();
                             return Value;
                         }

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 
 
-using System.Windows.Interactivity;
 
 namespace VALLAREX.BasicApplicationLayer.Security
 {

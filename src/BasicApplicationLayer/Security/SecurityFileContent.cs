@@ -506,7 +506,7 @@ namespace VALLAREX.BasicApplicationLayer.Security
 
                 // A modal box, shown on whichever thread called ReadXml, after logging and
                 // resetting.
-                System.Windows.MessageBox.Show("The licence file could not be read!", "Invalid Licence File", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show("The licence file could not be read!", "Invalid Licence File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Controls;
 using System.Windows;
 using System.IO;
 
@@ -193,7 +192,7 @@ namespace VALLAREX.BasicApplicationLayer.Security
 
             switch (feature)
             {
-                case ALADINSpecialServices.ResourceUpgrades:
+                case ALADINSpecialServices.ResourceUpgrading:
                     return objSecurityMatrix.ResourceUpgrades;
             }
             return false;

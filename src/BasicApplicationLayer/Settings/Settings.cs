@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.Communication;
 using System.Xml;
 using System.Diagnostics;
 using VALLAREX.BasicApplicationLayer.ApplicationInformation;

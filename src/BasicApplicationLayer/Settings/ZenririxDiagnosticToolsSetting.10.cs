@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using VALLAREX.BasicApplicationLayer.Interfaces;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

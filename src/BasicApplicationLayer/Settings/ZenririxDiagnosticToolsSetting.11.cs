@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using VALLAREX.BusinessObjects;
-using static VALLAREX.Common.PelbeLix;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

@@ -1,14 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using VALLAREX.BasicApplicationLayer.Utilities;
-using VALLAREX.BasicApplicationLayer.Utilities.UnitConversion;
 using VALLAREX.DiagnosticLayer;
-using VALLAREX.DiagnosticLayer.Data.Common;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using StandardDeviation;
-using VALLAREX.BasicApplicationLayer.Utilities.Settings;
-using VALLAREX.BasicApplicationLayer.Utilities.Settings.Serialization;
-using VALLAREX.DiagnosticLayer.Data.VariantData;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

@@ -10,15 +10,9 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using System.Windows;
 using System.Xml.Serialization;
-using ICSharpCode.SharpZipLib.Zip;
-using VALLAREX.Localization;
 using Timer = System.Timers.Timer;
-using DataFormats = System.Windows.DataFormats;
-using DataObject = System.Windows.DataObject;
-using MessageBox = System.Windows.MessageBox;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

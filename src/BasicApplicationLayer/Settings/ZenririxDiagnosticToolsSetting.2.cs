@@ -1,7 +1,5 @@
 #region Using Directives
 
-using VALLAREX.Localization;
-using VALLAREX.UI.FrameworkExtender.Forms;
 using System;
 using System.ComponentModel;
 using System.IO.Pipes;

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using VALLAREX.DiagManager;
-using VALLAREX.FileManagement;
-using VALLAREX.Utility;
 using Microsoft.Win32;
 
 namespace VALLAREX.BasicApplicationLayer.Settings

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using VALLAREX.Localization;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

@@ -3,12 +3,7 @@ using System.Windows;
 using System.Xml.Serialization;
 
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.ObjectModel.Resources.Extensions;
-using VALLAREX.BasicApplicationLayer.Extensions;
-using VALLAREX.BasicApplicationLayer.Resources.Extensions;
 
-using DiagnosticFramework.BasicApplicationLayer.Addon.Base;
-using VALLAREX.BasicApplicationLayer.Project;
 
 
 namespace VALLAREX.BasicApplicationLayer.Settings

@@ -1,5 +1,4 @@
 using System;
-using VALLAREX.BasicApplicationLayer.Helper;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

@@ -169,14 +169,17 @@ namespace VALLAREX.BasicApplicationLayer.Settings
         System.String[] objComPortNames = System.IO.Ports.SerialPort.GetPortNames();
         if (objComPortNames.Length > 0)
         {
-          // Drops a three-character prefix and parses the rest, so "COM5" gives 5. A name whose
-          // remainder is not numeric makes Convert.ToInt16 throw, and Reset then ends here without
-          // raising the change event.
-          string strNumber = objComPortNames[0].Substring(3);
+          // The trailing digits are the port number: "COM5" gives 5, "/dev/ttyS0" gives 0. A name
+          // without trailing digits leaves both numbers as they are.
+          string strNumber = System.Text.RegularExpressions.Regex.Match(objComPortNames[0], @"\d+$").Value;
+          int iNumber;
           // This goes through the property and raises a change event, while the USB port on the
           // next line is set through its field and raises none.
-          ComPortBlueComInterfaceRS = System.Convert.ToInt16(strNumber);
-          iComPortBlueComInterfaceUSB = System.Convert.ToInt16(strNumber);
+          if (int.TryParse(strNumber, out iNumber))
+          {
+            ComPortBlueComInterfaceRS = iNumber;
+            iComPortBlueComInterfaceUSB = iNumber;
+          }
         }
         UseBlueComInterface = false;
         UseBlueComInterfaceAsUSB = false;

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using VALLAREX.Localization; 
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using System.Security.Cryptography;
 
 using VALLAREX.BasicApplicationLayer;
-using VALLAREX.BasicApplicationLayer.DataUtilities;
 
 namespace VALLAREX.BasicApplicationLayer.Settings
 {

@@ -37,7 +37,7 @@ namespace VALLAREX.BasicApplicationLayer.Sound
             }
             catch (Exception ex)
             {
-                Logging.Logger logger = new Logging.Logger();
+                IO.Logging.Logger logger = new IO.Logging.Logger();
                 logger.Log(ex);
                 System.Diagnostics.Debug.WriteLine(ex.Message + " " + ex.StackTrace);
             }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 
-using VALLAREX.BasicApplicationLayer.EOL.EOLCommand;
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
@@ -43,7 +42,7 @@ namespace VALLAREX.DiagnosticLayer.AFCfile
                     bool reti = BasicApplicationLayer.IO.Zip.VirtualCompress.VirtualToZip(lst, LicenceFilePasswort, Filename);
                     // Non-short-circuit & is harmless here since both operands are plain bools.
                     if (ShowMessages & reti)
-                        System.Windows.MessageBox.Show("Flash File erfolgreich erstellt!");
+                        System.Windows.Forms.MessageBox.Show("Flash File erfolgreich erstellt!");
                     return reti;
                 }
                 return false;
@@ -53,7 +52,7 @@ namespace VALLAREX.DiagnosticLayer.AFCfile
                 Logger l = new Logger();
                 l.Log(ex);
                 if (ShowMessages)
-                    System.Windows.MessageBox.Show(ex.Message.ToString() + ex.StackTrace.ToString());
+                    System.Windows.Forms.MessageBox.Show(ex.Message.ToString() + ex.StackTrace.ToString());
                 return false;
             }
         }
@@ -76,14 +75,14 @@ namespace VALLAREX.DiagnosticLayer.AFCfile
                     List<BasicApplicationLayer.IO.Zip.VirtualTextFile> lst = new List<VALLAREX.BasicApplicationLayer.IO.Zip.VirtualTextFile>();
                     lst.Add(f);
                     BasicApplicationLayer.IO.Zip.VirtualCompress.VirtualToZip(lst, LicenceFilePasswort, Filename);
-                    System.Windows.MessageBox.Show("Flash File erfolgreich erstellt!");
+                    System.Windows.Forms.MessageBox.Show("Flash File erfolgreich erstellt!");
                 }
             }
             catch (Exception ex)
             {
                 Logger l = new Logger();
                 l.Log(ex);
-                System.Windows.MessageBox.Show(ex.Message.ToString() + ex.StackTrace.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString() + ex.StackTrace.ToString());
             }
 
         }

@@ -1,4 +1,3 @@
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
@@ -17,25 +16,5 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         NotAvailable = 4
     }
 
-    /// <summary>
-    /// One overload per adaption data layout; the argument type alone picks the DIWA 3 E310 or DIWA
-    /// 5 analysis.
-    /// </summary>
-    internal interface IDIWAAdaptionManager
-    {
-        /// <summary>
-        /// Get adaption analysis of DIWA 3 E310 adaption data.
-        /// </summary>
-        /// <param name="AdaptionData"></param>
-        /// <returns></returns>
-        DIWAAdaptionAnalysis GetDIWAAdaptionAnalysis(KWP_DIWA3_E310_ECUAdaptionDataField AdaptionData);
-
-        /// <summary>
-        /// Get adaption analysis of DIWA 5 adaption data.
-        /// </summary>
-        /// <param name="AdaptionData"></param>
-        /// <returns></returns>
-        DIWAAdaptionAnalysis GetDIWAAdaptionAnalysis(KWP_DIWA5_ECUAdaptionDataField AdaptionData);
-    }
     #endregion
 }

@@ -1,7 +1,3 @@
-using ZenririxUtilities;
-using ZenririxUtilities.ConnectionConfiguration;
-using ZenririxUtilities.ExtendedDataTypes;
-using ZenririxUtilities.Package;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {

@@ -8,39 +8,8 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
     /// evaluation itself, and every setter stores its argument unchanged. No field is set here, so
     /// until assigned the adaption values are null and the counters and slips are zero.
     /// </summary>
-    public class DIWA5HybridAdaptionAnalysis
+    public partial class DIWA5HybridAdaptionAnalysis
     {
-        #region Members
-        //Brake
-        private DIWAAdaptionValue objBrake_PA_M7;
-        
-        //Brake PreControl
-        private DIWAAdaptionValue objBrake_PR_M0;
-        private DIWAAdaptionValue objBrake_PR_M1;
-        private DIWAAdaptionValue objBrake_PR_M2;
-        private DIWAAdaptionValue objBrake_PR_M3;
-        private DIWAAdaptionValue objBrake_PR_M4;
-        private DIWAAdaptionValue objBrake_PR_M5;
-        private DIWAAdaptionValue objBrake_PR_M6;
-        private DIWAAdaptionValue objBrake_PR_M7;
-        
-        //DBW
-        private int iBrakeCounter_M0;
-        private int iBrakeCounter_M1;
-        private int iBrakeCounter_M2;
-        private int iBrakeCounter_M3;
-        private int iBrakeCounter_M4;
-        private int iBrakeCounter_M5;
-        private int iBrakeCounter_M6;
-        private int iBrakeCounter_M7;
-        
-        //TCU
-        private double iTransmissionSlip_Retarder;
-        private double iTransmissionSlip_Gear1;
-        private double iTransmissionSlip_Gear2;
-        private double iTransmissionSlip_Gear3;
-        private double iTransmissionSlip_Gear4;
-        #endregion
         #region Properties
         #region Brake
         /// <summary>

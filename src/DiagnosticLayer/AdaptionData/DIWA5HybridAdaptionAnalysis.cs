@@ -1,6 +1,3 @@
-using VALLAREX.ExchangeFormat;
-using VALLAREX.ClientLayer;
-using VALLAREX.Localization;
 
 /// <summary>
 /// contains data logic of the DIWA5 Hybrid adaption analysis

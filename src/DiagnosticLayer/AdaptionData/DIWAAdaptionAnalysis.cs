@@ -1,6 +1,6 @@
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting;
+using static VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {

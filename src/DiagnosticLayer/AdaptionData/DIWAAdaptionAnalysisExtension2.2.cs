@@ -1,16 +1,17 @@
 using System;
 using System.Xml.Serialization;
-using DocumentFormat.OpenXml.Packaging;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.DiagnosticPlausibilityLayer.PLData;
-using VALLAREX.DiagnosticPlausibilityLayer.PLData.Definition;
-using VALLAREX.DiagnosticPlausibilityLayer.PLData.Enums;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {
    public partial class DIWAAdaptionAnalysisExtension2
       {
+      /// <summary>
+      /// Constructor with the offsets of the global settings (Settings.Instance.AllSettings.DIWAAdaptionSets)
+      /// </summary>
+      public DIWAAdaptionAnalysisExtension2() : this(Settings.Instance.AllSettings.DIWAAdaptionSets) { }
+
       /// <summary>
       /// Constructor
       /// </summary>

@@ -1,14 +1,6 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Interop;
-using System.Windows.Threading;
 using System.Threading;
-using System.Windows.Controls.Primitives;
 using System.ComponentModel.Design.Serialization;
-using System.Windows.Ink;
-using System.Windows.Media.TextFormatting;
 using System.Xml.Serialization;
-using Microsoft.Win32;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData {
     public partial class DIWAAdaptionAnalysisExtension2 {

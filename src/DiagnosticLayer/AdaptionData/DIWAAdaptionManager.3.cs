@@ -1,10 +1,5 @@
 using System;
-using VALLAREX.DiagnosticLayer.ODXFile;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.ECUFile.Base;
-using VALLAREX.DiagnosticLayer.ECUFile.Base.FieldStructures;
-using VALLAREX.ServiceLayer.Reporting;
-using VALLAREX.DiagnosticLayer.AdaptionData.Base;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {

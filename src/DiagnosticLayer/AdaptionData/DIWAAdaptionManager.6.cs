@@ -1,10 +1,4 @@
-using VALLAREX.DiagnosticLayer.DataAccess;
 using System;
-using System.Windows;
-using VALLAREX.Descriptors;
-using VALLAREX.Logging;
-using VALLAREX.DataModel;
-using VALLAREX.Controls;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {

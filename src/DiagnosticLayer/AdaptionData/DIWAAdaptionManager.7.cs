@@ -1,6 +1,4 @@
 using System;
-using VALLAREX.GenericLayer.Error_Handling;
-using VALLAREX.DataLayer;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {
@@ -491,7 +489,7 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                     Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S4 = CheckStatus(Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S4, Returndata.AdaptionExtension2.LimitShiftPAWarning, Returndata.AdaptionExtension2.LimitShiftPAError, ref Status1);
                     Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S5 = CheckStatus(Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S5, Returndata.AdaptionExtension2.LimitShiftPAWarning, Returndata.AdaptionExtension2.LimitShiftPAError, ref Status1);
                     Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S6 = CheckStatus(Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S6, Returndata.AdaptionExtension2.LimitShiftPAWarning, Returndata.AdaptionExtension2.LimitShiftPAError, ref Status1);
-                    Returndata.AdaptionExtension2.Shift_PA_2_3_M8_S7 = CheckStatus(Returndata.AdaptionExtension2.Shift_PA_2_3_M8_S7, Returndata.AdaptionExtension2.LimitShiftPAWarning, Returndata.AdaptionExtension2.LimitShiftPAError, ref Status1);
+                    Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S7 = CheckStatus(Returndata.AdaptionExtension2.Shift_PA_2_1_M8_S7, Returndata.AdaptionExtension2.LimitShiftPAWarning, Returndata.AdaptionExtension2.LimitShiftPAError, ref Status1);
 
                     // 2_3 M8 values S0 to S7, checked with the second extension's PA limits.
                     Returndata.AdaptionExtension2.Shift_PA_2_3_M8_S0 = CheckStatus(Returndata.AdaptionExtension2.Shift_PA_2_3_M8_S0, Returndata.AdaptionExtension2.LimitShiftPAWarning, Returndata.AdaptionExtension2.LimitShiftPAError, ref Status1);
@@ -551,7 +549,7 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                     Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S4 = CheckStatus(Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S4, Returndata.AdaptionExtension2.LimitShiftPRWarning, Returndata.AdaptionExtension2.LimitShiftPRError, ref Status1);
                     Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S5 = CheckStatus(Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S5, Returndata.AdaptionExtension2.LimitShiftPRWarning, Returndata.AdaptionExtension2.LimitShiftPRError, ref Status1);
                     Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S6 = CheckStatus(Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S6, Returndata.AdaptionExtension2.LimitShiftPRWarning, Returndata.AdaptionExtension2.LimitShiftPRError, ref Status1);
-                    Returndata.AdaptionExtension2.Shift_PR_2_3_M8_S7 = CheckStatus(Returndata.AdaptionExtension2.Shift_PR_2_3_M8_S7, Returndata.AdaptionExtension2.LimitShiftPRWarning, Returndata.AdaptionExtension2.LimitShiftPRError, ref Status1);
+                    Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S7 = CheckStatus(Returndata.AdaptionExtension2.Shift_PR_2_1_M8_S7, Returndata.AdaptionExtension2.LimitShiftPRWarning, Returndata.AdaptionExtension2.LimitShiftPRError, ref Status1);
 
                     // 2_3 M8 values S0 to S7, checked with the second extension's PR limits.
                     Returndata.AdaptionExtension2.Shift_PR_2_3_M8_S0 = CheckStatus(Returndata.AdaptionExtension2.Shift_PR_2_3_M8_S0, Returndata.AdaptionExtension2.LimitShiftPRWarning, Returndata.AdaptionExtension2.LimitShiftPRError, ref Status1);

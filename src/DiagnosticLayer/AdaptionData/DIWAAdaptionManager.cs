@@ -1,5 +1,3 @@
-using System.Windows;
-
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer;
@@ -28,6 +26,11 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
 		/// <param name="Settings">The specific settings you want to use</param>
 		/// <returns>Data Container with the fully analyzed adaption data</returns>
 		DIWAAdaptionAnalysis GetDIWAAdaptionAnalysis(KWP_DIWA5_ECUAdaptionDataField AdaptionData, ZenririxDiagnosticToolsSetting.DIWAAdaption Settings);
+
+		/// <summary>
+		/// Get adaption analysis of DIWA 3 E310 adaption data.
+		/// </summary>
+		DIWAAdaptionAnalysis GetDIWAAdaptionAnalysis(KWP_DIWA3_E310_ECUAdaptionDataField AdaptionData);
 	}
 
 	#endregion

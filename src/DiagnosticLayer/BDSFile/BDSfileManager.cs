@@ -254,9 +254,8 @@ namespace VALLAREX.DiagnosticLayer.BDSFile
             {
                 KWP_DIWA3_E200_BDSRuntimeDataField objRuntimeData = new KWP_DIWA3_E200_BDSRuntimeDataField();
 
-                // Only outer whitespace is trimmed; line breaks inside the content stay and count
-                // toward the 484 characters.
-                string c = content.Trim();
+                // Lines are joined as in the file load, so a multi-line dump passes the same way.
+                string c = content.Replace("\r", "").Replace("\n", "").Trim();
                 KWP_DIWA3_E200_BDSRuntimeDataField newobjRuntimeData;
                 int i32Length = c.Length;
 

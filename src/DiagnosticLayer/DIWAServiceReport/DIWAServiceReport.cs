@@ -1,7 +1,6 @@
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.LocalizationManagement;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

@@ -1,7 +1,6 @@
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting;
-using VALLAREX.Localization;
+using static VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

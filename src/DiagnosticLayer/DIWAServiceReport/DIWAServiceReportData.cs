@@ -1,5 +1,4 @@
 using System;
-using VALLAREX.BasicApplicationLayer.Helper;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;

@@ -1,12 +1,10 @@
 using System;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Helper;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.ServiceData;
-using VALLAREX.DiagnosticLayer.DataTables ; 
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

@@ -1,10 +1,6 @@
 using System;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using System.Windows;
-using VALLAREX.DiagnosticLayer.Interface;
-using VALLAREX.DiagnosticLayer.Communication;
-using System.Windows.Controls;
-using VALLAREX.DiagnosticLayer.Globalization;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

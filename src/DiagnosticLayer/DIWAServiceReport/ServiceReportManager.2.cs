@@ -5,22 +5,18 @@ using VALLAREX.DiagnosticLayer.ECUFile;
 
 using VALLAREX.DiagnosticLayer.RuntimeData;
 
-using VALLAREX.DiagnosticLayer.EventMemory;
-using VALLAREX.DiagnosticLayer.EventMemory.SubClasses;
 
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using VALLAREX.DiagnosticLayer.AdaptionData.SubClasses;
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.Log;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {
   /// <summary>
   /// Manager for Service Report
   /// </summary>
-  public class ServiceReportManager : BaseClass
+  public partial class ServiceReportManager : BaseClass
   {
     /// <summary>
     /// Get ServiceReportData

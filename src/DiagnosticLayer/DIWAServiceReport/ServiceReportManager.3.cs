@@ -844,6 +844,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                                 } else
                                 {
                                     results.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort4;
+                                    results.ServiceClassification.SORTclassification.Quality = (q4 / 3.0);
                                     if (q4 * 0.8 <= q3) results.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
                                     else results.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort4;
                                 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using VALLAREX.DiagnosticLayer.ServiceReport;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -8,7 +7,6 @@ using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using VALLAREX.DiagnosticLayer.ServiceData;
 using VALLAREX.DiagnosticLayer.SPconfiguration;
-using VALLAREX.DiagnosticLayer.Logging;
 using VALLAREX.BasicApplicationLayer.Security;
 using VALLAREX.DiagnosticLayer.Defines;
 
@@ -19,7 +17,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
     /// histograms, rule-based ratings, event-memory counts, selector configuration, GPS and an
     /// overall state.
     /// </summary>
-    public class ServiceReportManager : BaseClass
+    public partial class ServiceReportManager : BaseClass
     {
         #region public Functions
 
@@ -1079,9 +1077,9 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                             }
 		                    else
 		                    {
-		                        // This branch also catches ties. It sets no Quality, so Quality
-		                        // keeps whatever value the object already held.
+		                        // This branch also catches ties.
 		                        ecuData.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort4;
+		                        ecuData.ServiceClassification.SORTclassification.Quality = (QuggSort4 * 100.0)/ 300.0;
 		                        if(QuggSort4 * 0.8 <= QuggSort3)
                                     ecuData.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
 		                        else ecuData.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort4;

@@ -1,6 +1,5 @@
 using VALLAREX.DiagnosticLayer.ECUFile;
 using System.Xml.XPath;
-using VALLAREX.Common;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

@@ -4,7 +4,6 @@ using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using System.Security;
 using VALLAREX.BasicApplicationLayer.Security;
 using VALLAREX.DiagnosticLayer.Defines;
 
@@ -925,7 +924,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                                 // to the SORT4 branch.
                                 if (ergebnis_SORT41 > ergebnis_SORT42 && ergebnis_SORT41 > ergebnis_SORT43 && ergebnis_SORT41 > ergebnis_SORT44)
                                 {
-                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = Defines.SortZyklus.Sort1;
+                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort1;
                                     returnObjekt.ServiceClassification.SORTclassification.Quality = ergebnis_SORT41 / 3;
                                     // The deviance points to a neighbouring class whose score
                                     // reaches 80 % of the winner's. For example, a winner of 200
@@ -937,42 +936,41 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                                 }
                                 else if (ergebnis_SORT42 > ergebnis_SORT41 && ergebnis_SORT42 > ergebnis_SORT43 && ergebnis_SORT42 > ergebnis_SORT44)
                                 {
-                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = Defines.SortZyklus.Sort2;
+                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort2;
                                     returnObjekt.ServiceClassification.SORTclassification.Quality = ergebnis_SORT42 / 3;
                                     if (ergebnis_SORT42 * 0.8 <= ergebnis_SORT41)
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort1;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort1;
                                     else if (ergebnis_SORT42 * 0.8 <= ergebnis_SORT43)
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort3;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
                                     else
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort2;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort2;
                                 }
                                 else if (ergebnis_SORT43 > ergebnis_SORT42 && ergebnis_SORT43 > ergebnis_SORT41 && ergebnis_SORT43 > ergebnis_SORT44)
                                 {
-                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = Defines.SortZyklus.Sort3;
+                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort3;
                                     returnObjekt.ServiceClassification.SORTclassification.Quality = ergebnis_SORT43 / 3;
                                     if (ergebnis_SORT43 * 0.8 <= ergebnis_SORT42)
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort2;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort2;
                                     else if (ergebnis_SORT43 * 0.8 <= ergebnis_SORT44)
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort4;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort4;
                                     else
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort3;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
                                 }
                                 else
                                 {
-                                    // This branch sets no Quality, so Quality keeps its earlier
-                                    // value.
-                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = Defines.SortZyklus.Sort4;
+                                    returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort4;
+                                    returnObjekt.ServiceClassification.SORTclassification.Quality = ergebnis_SORT44 / 3;
                                     if (ergebnis_SORT44 * 0.8 <= ergebnis_SORT43)
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort3;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
                                     else
-                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = Defines.SortZyklus.Sort4;
+                                        returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort4;
                                 }
                                 returnObjekt.ServiceClassification.SORTclassification.DataIsValid = true;
                             }
                             else
                             {
                                 returnObjekt.ServiceClassification.SORTclassification.DataIsValid = true;
-                                returnObjekt.ServiceClassification.SORTclassification.SortCycle = Defines.SortZyklus.NotDefined;
+                                returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.NotDefined;
                             }
                         }
                         else
@@ -1007,22 +1005,22 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                             returnObjekt.ServiceClassification.G4to3.WarningLimit = returnObjekt.ServiceClassification.G4to3.LimitSORT4;
                             returnObjekt.ServiceClassification.G4to3.EvaluateState = returnObjekt.ServiceClassification.G4to3.EvaluateSORT4;
 
-                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == Defines.SortZyklus.Sort1)
+                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == SortZyklus.Sort1)
                             {
                                 returnObjekt.ServiceClassification.G4to3.WarningLimit = returnObjekt.ServiceClassification.G4to3.LimitSORT1;
                                 returnObjekt.ServiceClassification.G4to3.EvaluateState = returnObjekt.ServiceClassification.G4to3.EvaluateSORT1;
                             }
-                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == Defines.SortZyklus.Sort2)
+                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == SortZyklus.Sort2)
                             {
                                 returnObjekt.ServiceClassification.G4to3.WarningLimit = returnObjekt.ServiceClassification.G4to3.LimitSORT2;
                                 returnObjekt.ServiceClassification.G4to3.EvaluateState = returnObjekt.ServiceClassification.G4to3.EvaluateSORT2;
                             }
-                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == Defines.SortZyklus.Sort3)
+                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == SortZyklus.Sort3)
                             {
                                 returnObjekt.ServiceClassification.G4to3.WarningLimit = returnObjekt.ServiceClassification.G4to3.LimitSORT3;
                                 returnObjekt.ServiceClassification.G4to3.EvaluateState = returnObjekt.ServiceClassification.G4to3.EvaluateSORT3;
                             }
-                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == Defines.SortZyklus.Sort4)
+                            if (returnObjekt.ServiceClassification.SORTclassification.SortCycle == SortZyklus.Sort4)
                             {
                                 returnObjekt.ServiceClassification.G4to3.WarningLimit = returnObjekt.ServiceClassification.G4to3.LimitSORT4;
                                 returnObjekt.ServiceClassification.G4to3.EvaluateState = returnObjekt.ServiceClassification.G4to3.EvaluateSORT4;

@@ -1,17 +1,8 @@
 using System;
 using System.Linq;
 
-using VALLAREX.BasicApplicationLayer.XMLHandling;
-using VALLAREX.DiagnosticLayer.DIWA;
-using VALLAREX.DiagnosticLayer.DIWAServiceReport.DIWAAdaptionFleetAnalysisReport;
-using VALLAREX.DiagnosticLayer.DIWAServiceReport.reportTypes;
-using VALLAREX.BasicApplicationLayer.Export;
-using VALLAREX.DiagnosticLayer.TripLog;
-using VALLAREX.DiagnosticLayer.DIWAServiceReport.DIWAAdaptionDataReport;
-using VALLAREX.DiagnosticLayer.DIWAServiceReport.DIWAAdaptionReport;
 using VALLAREX.BasicApplicationLayer.Security;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using VALLAREX.DiagnosticLayer.DIWAServiceReport.DIWAKeyDataReport;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

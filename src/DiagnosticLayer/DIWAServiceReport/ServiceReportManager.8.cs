@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using VALLAREX.RuntimeData;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.DiagnosticLayer.RuntimeData.PSIdata;
-using VALLAREX.DiagnosticLayer.RuntimeData.DIWAReportData;
-using VALLAREX.Localization;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

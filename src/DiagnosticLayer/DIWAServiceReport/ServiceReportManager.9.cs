@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using ZENRIRIX.CommonConstants.Defines;
 using VALLAREX.DiagnosticLayer.Defines;
-using ZENRIRIX.CommonConstants.CustomExceptions;
 using System.Windows;
-using ZENRIRIX.CommonConstants.CommonVariables;
-using VALLAREX.DiagnosticLayer.Translation;
 using VALLAREX.BasicApplicationLayer.Settings;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
@@ -798,6 +794,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                                 else
                                 {
                                     returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort4;
+                                    returnObjekt.ServiceClassification.SORTclassification.Quality = tmp_Sort4_Temp / 3;
                                     if (tmp_Sort4_Temp * 0.8 <= tmp_Sort3_Temp)
                                         returnObjekt.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
                                     else

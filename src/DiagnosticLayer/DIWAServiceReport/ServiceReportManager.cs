@@ -1,17 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VALLAREX.BasicApplicationLayer.Logger;
-using VALLAREX.HardwareInterface.CANInterface;
-using VALLAREX.DiagnosticLayer.DiagnosticManager;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Wordprocessing;
-using VALLAREX.DiagnosticLayer.Project;
-using VALLAREX.DiagnosticLayer.DTS;
-using VALLAREX.DiagnosticLayer.DecodeMessage;
-using VALLAREX.DiagnosticLayer.ConfigurationLayer;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.HardwareInterface.PCANInterface;
-using VALLAREX.BasicApplicationLayer.ApplicationSettings;
 
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
@@ -805,9 +794,8 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                             }
                             else
                             {
-                                // In this branch Quality is not assigned, so it keeps its earlier
-                                // value.
                                 averageDiwaServiceReportData.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort4;
+                                averageDiwaServiceReportData.ServiceClassification.SORTclassification.Quality = sum4 / 3;
                                 if (sum4 * 0.8 <= sum3)
                                     averageDiwaServiceReportData.ServiceClassification.SORTclassification.SortCycleDevianceTo = SortZyklus.Sort3;
                                 else

@@ -1,12 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
-using DocumentFormat.OpenXml.Bibliography;
-using DocumentFormat.OpenXml.Wordprocessing;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Drawing;
-using System.Data.SqlClient;
-using VALLAREX.Users;
-using DiagServiceReport = VALLAREX.DiagnosticLayer.DIWAServiceReport.ServiceReport;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 {

@@ -5,10 +5,8 @@ using VALLAREX.DiagnosticLayer.DIWAServiceReport;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.IO.FileAccess;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.BasicApplicationLayer;
-using VALLAREX.DiagnosticLayer.ECUFile.ECUFileData;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
@@ -563,7 +561,7 @@ namespace VALLAREX.DiagnosticLayer.DrivingAnalysing
                                 returnDrivingReportData.DeltaDrive.KeyData.TotalMileage = CalculateDIWA5DifferenceKennzahl(returnDrivingReportData.DeltaDrive.KeyData.TotalMileage, KeyFigureMilageRawData);
                             }
 
-                            if (returnDrivingReportData.FirstDrive.KeyData.TotalMileage.DataIsValid && returnDrivingReportData.SecondDrive.KeyData.TotalMileage.DataIsValid)
+                            if (returnDrivingReportData.FirstDrive.KeyData.TotalTime.DataIsValid && returnDrivingReportData.SecondDrive.KeyData.TotalTime.DataIsValid)
                             {
                                 Double KeyFigureTotalTimeRawData = returnDrivingReportData.SecondDrive.KeyData.TotalTime.RawValue - returnDrivingReportData.FirstDrive.KeyData.TotalTime.RawValue;
                                 returnDrivingReportData.DeltaDrive.KeyData.TotalTime = CalculateDIWA5DifferenceKennzahl(returnDrivingReportData.DeltaDrive.KeyData.TotalTime, KeyFigureTotalTimeRawData);

@@ -3,7 +3,6 @@ using System.Collections;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.IO.FileSpecification;
 using VALLAREX.BasicApplicationLayer.IO.XML;
 using VALLAREX.BasicApplicationLayer.IO;
 

@@ -330,7 +330,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // Each char as a value
                     foreach (string strChar in strDataStringEachDigit)
                     {
-                        strInfo += Converter.strDezASCII2strChar(strChar);
+                        strInfo += (char)int.Parse(strChar);
                     }
                     strInfo = strInfo.Trim();
 
@@ -357,7 +357,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // Each char as a value
                     foreach (string strChar in strDataStringEachDigit)
                     {
-                        strInfo += Converter.strDezASCII2strChar(strChar);
+                        strInfo += (char)int.Parse(strChar);
                     }
 
                     strInfo = strInfo.Trim();
@@ -382,7 +382,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // Each char as a value
                     foreach (string strChar in strDataStringEachDigit)
                     {
-                        strInfo += Converter.strDezASCII2strChar(strChar);
+                        strInfo += (char)int.Parse(strChar);
                     }
                     strInfo = strInfo.Trim();
 

@@ -7,17 +7,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     using System.Windows;
     using VALLAREX.BasicApplicationLayer.Defines;
     using VALLAREX.DiagnosticLayer.Defines;
-    using VALLAREX.DiagnosticLayer.EnhancedData.DiagnosticData;
-    using VALLAREX.DiagnosticLayer.DiagnosticFunctions;
-    using VALLAREX.DiagnosticLayer.EnhancedData.FunctionModulData;
-    using VALLAREX.DiagnosticLayer.EnhancedData.FunctionModulData.TrialData;
-    using VALLAREX.DiagnosticLayer.EnhancedData.FunctionModulData.ErrorMemory;
-    using VALLAREX.DiagnosticLayer.EnhancedData.Common;
     using System.Text.RegularExpressions;
     using VALLAREX.DiagnosticLayer.RuntimeData;
     using VALLAREX.DiagnosticLayer.ServiceData;
-    using VALLAREX.DiagnosticLayer.ECUFile.ECUFileData.ECUFileDataUpload;
-    using ICSharpCode.SharpZipLib.Zip;
 
     /// <summary>
     /// Class that implements the io access of the ECU-Files

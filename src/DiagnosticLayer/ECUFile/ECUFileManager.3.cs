@@ -3,11 +3,8 @@ using System.Linq;
 using System.IO;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Tools;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasicApplicationLayer.Database;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.BasicApplicationLayer.Component;
 using VALLAREX.BasicApplicationLayer;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

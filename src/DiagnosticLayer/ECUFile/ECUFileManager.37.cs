@@ -4,22 +4,10 @@ using System.Linq;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Threads;
-using VALLAREX.DetonationControlModule;
-using VALLAREX.DetonationControlModule.Profiles;
-using VALLAREX.ECUAdaptionModule.ECUFlash;
 using VALLAREX.BasicApplicationLayer.Security;
 using System.Security.Cryptography;
-using VALLAREX.DiagnosticLayer.Diagnostics;
-using VALLAREX.HardwareAbstractionLayer;
-using VALLAREX.BasicApplicationLayer.ObjectLogger;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using System.Xml.Linq;
-using VALLAREX.RessourceManager;
-using VALLAREX.Report;
-using VALLAREX.BasicApplicationLayer.ErrorInfos;
-using VALLAREX.BasicApplicationLayer.Runtime;
-using VALLAREX.DiagnosticLayer.Diagnostics.ECU.KPP.DAF;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

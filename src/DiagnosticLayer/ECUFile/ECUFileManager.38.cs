@@ -1,12 +1,8 @@
 using System;
-using VALLAREX.BasicApplicationLayer.Enums;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.Exceptions;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.BasicApplicationLayer.DataPlotter.EPPlot;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.EOL;
-using VALLAREX.BasicApplicationLayer.ProgressForm;
 using VALLAREX.DiagnosticLayer.VDDFile;
 using System.Linq;
 using VALLAREX.DiagnosticLayer.RuntimeData;
@@ -25,9 +21,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             /// runtime fields 17, 18 and 19, and sums them into 555. It then drops raw fields 16 to
             /// 19 wherever fields 22, 39, 40 or 41 exist. The histograms are built only when the
             /// VDD data, the E300 key figures and the EOL data are all valid. The removal step at
-            /// the end runs whether or not they were built.
+            /// the end runs whether or not they were built. A failure (e.g. no runtime field 0) is
+            /// logged and leaves the data as read.
             /// </summary>
             private void CalculateAccelerationData()
+            {
+                try { CalculateAccelerationTables(); }
+                catch (Exception ex) { objLogger.Log(ex); }
+            }
+
+            private void CalculateAccelerationTables()
             {
                 //get key figues from runtime data container of the DIWA project all information about the key figures you find in DIWAKeyFigures
                 KeyFigureManager objKeyFigureManager = new KeyFigureManager();

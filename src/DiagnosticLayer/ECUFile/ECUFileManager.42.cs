@@ -7,7 +7,6 @@ using VALLAREX.DiagnosticLayer.Defines;
 using System.Collections;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.VDDFile;
-using VALLAREX.DiagnosticLayer.ReferenceValues;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
@@ -62,10 +61,10 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             // The header is four 16-bit little-endian words: a magic value, two words that are
             // read but not used, and the message count. Each word is 4 hex chars, so the words
             // start at offsets 0, 4, 8 and 12.
-            int Header = Converter.Converter.strHex2Int32(DataBlock.Substring( 0, 4), Endian.little);  
-            int unknow = Converter.Converter.strHex2Int32(DataBlock.Substring( 4, 4), Endian.little);  
-            int unknow1 =  Converter.Converter.strHex2Int32(DataBlock.Substring( 8, 4), Endian.little);
-            int NumberOfMessages = Converter.Converter.strHex2Int32(DataBlock.Substring(12, 4), Endian.little);
+            int Header = Converter.strHex2Int32(DataBlock.Substring( 0, 4), Endian.little);  
+            int unknow = Converter.strHex2Int32(DataBlock.Substring( 4, 4), Endian.little);  
+            int unknow1 =  Converter.strHex2Int32(DataBlock.Substring( 8, 4), Endian.little);
+            int NumberOfMessages = Converter.strHex2Int32(DataBlock.Substring(12, 4), Endian.little);
 
             // The magic value must match and the count must be 1 to 99. Otherwise the block is
             // taken as not in use, not as corrupt, and Messages is set to null.
@@ -115,12 +114,12 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
                  ScourcerDataValue NewMessage = new ScourcerDataValue();
                   // The fields are single bytes at hex offsets 0, 2, 4, 6, 8, 10 and 12 of the
                   // slot. The two "received" bytes count as true only when they equal "01".
-                  NewMessage.IDKey = Converter.Converter.strHex2Int32(DataMessage.Substring(0, 2), Endian.little, false);
-                  NewMessage.SrcAdressDataSet = Converter.Converter.strHex2Int32(DataMessage.Substring(2, 2), Endian.little, false);
+                  NewMessage.IDKey = Converter.strHex2Int32(DataMessage.Substring(0, 2), Endian.little, false);
+                  NewMessage.SrcAdressDataSet = Converter.strHex2Int32(DataMessage.Substring(2, 2), Endian.little, false);
                   NewMessage.MessageDirectReceived = ScourcerMessageReceived(DataMessage.Substring(4, 2));
-                  NewMessage.SrcAddressId1 = Converter.Converter.strHex2Int32(DataMessage.Substring(6, 2), Endian.little, false);
-                  NewMessage.SrcAddressId2 = Converter.Converter.strHex2Int32(DataMessage.Substring(8, 2), Endian.little, false);
-                  NewMessage.SrcAddressId3 = Converter.Converter.strHex2Int32(DataMessage.Substring(10, 2), Endian.little, false);
+                  NewMessage.SrcAddressId1 = Converter.strHex2Int32(DataMessage.Substring(6, 2), Endian.little, false);
+                  NewMessage.SrcAddressId2 = Converter.strHex2Int32(DataMessage.Substring(8, 2), Endian.little, false);
+                  NewMessage.SrcAddressId3 = Converter.strHex2Int32(DataMessage.Substring(10, 2), Endian.little, false);
                   NewMessage.MessageOptionalReceived = ScourcerMessageReceived(DataMessage.Substring(12, 2));
                   NewMessage.MessageState = ScourcerMessageState(NewMessage.MessageDirectReceived, NewMessage.MessageOptionalReceived);
 
@@ -231,19 +230,19 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
                   LID21Value.OelLevelTrend.Fifo100 = new int[100];
                   for (int i = 0; i < 100; i++)
                   {
-                    LID21Value.OelLevelTrend.Fifo100[i] = Converter.Converter.strHex2Int32(DataString[i + 2], Endian.big);
+                    LID21Value.OelLevelTrend.Fifo100[i] = Converter.strHex2Int32(DataString[i + 2], Endian.big);
                   }
 
                   LID21Value.OelLevelTrend.Fifo20 = new int[20];
                   for (int i = 0; i < 20; i++)
                   {
-                    LID21Value.OelLevelTrend.Fifo20[i] = Converter.Converter.strHex2Int32(DataString[i + 104], Endian.big);
+                    LID21Value.OelLevelTrend.Fifo20[i] = Converter.strHex2Int32(DataString[i + 104], Endian.big);
                   }                 
 
-                  LID21Value.OelLevelTrend.LastValue = Converter.Converter.strHex2Int32(DataString[124], Endian.big);   
+                  LID21Value.OelLevelTrend.LastValue = Converter.strHex2Int32(DataString[124], Endian.big);   
                   
-                  LID21Value.OelLevelTrend.LowerLevel = Converter.Converter.strHex2Int32(DataString[102], Endian.big);
-                  LID21Value.OelLevelTrend.UpperLevel = Converter.Converter.strHex2Int32(DataString[103], Endian.big);
+                  LID21Value.OelLevelTrend.LowerLevel = Converter.strHex2Int32(DataString[102], Endian.big);
+                  LID21Value.OelLevelTrend.UpperLevel = Converter.strHex2Int32(DataString[103], Endian.big);
 
                   LID21Value.OelLevelTrend.DataIsValid = true;
                   LID21Value.OelLevelTrend.DataIsAvailable = true;
@@ -255,19 +254,19 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
                     LID21Value.OelLevelTrend.Fifo50_EXT = new int[50];
                     for (int i = 0; i < 50; i++)
                     {
-                      LID21Value.OelLevelTrend.Fifo50_EXT[i] = Converter.Converter.strHex2Int32(DataString[i + 134], Endian.big);
+                      LID21Value.OelLevelTrend.Fifo50_EXT[i] = Converter.strHex2Int32(DataString[i + 134], Endian.big);
                     }
 
-                    LID21Value.OelLevelTrend.MinTempLevel_EXT = Converter.Converter.strHex2Int32(DataString[125], Endian.big);
-                    LID21Value.OelLevelTrend.MaxTempLevel_EXT = Converter.Converter.strHex2Int32(DataString[126], Endian.big);
-                    LID21Value.OelLevelTrend.UpperLevelEvent_EXT = Converter.Converter.strHex2Int32(DataString[127], Endian.big);
-                    LID21Value.OelLevelTrend.LowerLevelEvent_EXT = Converter.Converter.strHex2Int32(DataString[128], Endian.big);
+                    LID21Value.OelLevelTrend.MinTempLevel_EXT = Converter.strHex2Int32(DataString[125], Endian.big);
+                    LID21Value.OelLevelTrend.MaxTempLevel_EXT = Converter.strHex2Int32(DataString[126], Endian.big);
+                    LID21Value.OelLevelTrend.UpperLevelEvent_EXT = Converter.strHex2Int32(DataString[127], Endian.big);
+                    LID21Value.OelLevelTrend.LowerLevelEvent_EXT = Converter.strHex2Int32(DataString[128], Endian.big);
                     // Temperature compensation spans two tokens, joined before conversion and read
                     // big-endian. For example "01" + "2C" gives 0x012C = 300.
-                    LID21Value.OelLevelTrend.TemperatureCompensation_EXT = Converter.Converter.strHex2Int32(DataString[129] + DataString[130], Endian.big);
-                    LID21Value.OelLevelTrend.VolumeToLevel_EXT = Converter.Converter.strHex2Int32(DataString[131], Endian.big);
-                    LID21Value.OelLevelTrend.TransversalGradient = Converter.Converter.strHex2Int32(DataString[132], Endian.big);
-                    LID21Value.OelLevelTrend.LongitudinalGradient = Converter.Converter.strHex2Int32(DataString[133], Endian.big);
+                    LID21Value.OelLevelTrend.TemperatureCompensation_EXT = Converter.strHex2Int32(DataString[129] + DataString[130], Endian.big);
+                    LID21Value.OelLevelTrend.VolumeToLevel_EXT = Converter.strHex2Int32(DataString[131], Endian.big);
+                    LID21Value.OelLevelTrend.TransversalGradient = Converter.strHex2Int32(DataString[132], Endian.big);
+                    LID21Value.OelLevelTrend.LongitudinalGradient = Converter.strHex2Int32(DataString[133], Endian.big);
                     LID21Value.OelLevelTrend.ExtendedDataRange = true;
                   }
                 }
@@ -356,7 +355,7 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             string[] Value = DataSetInfoBlock2.DataString.Trim().Split(' ');
             foreach (string s in Value)
             {
-              strDataSetInfo += Converter.Converter.strDezASCII2strChar(s);
+              strDataSetInfo += (char)int.Parse(s);
             }
             strDataSetInfo = strDataSetInfo.Trim();
             return (strDataSetInfo);
@@ -378,7 +377,7 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             string[] Value = DataSetInfoBlock2.DataString.Trim().Split(' ');
             foreach (string s in Value)
             {
-              strDataSetInfo += Converter.Converter.strDezASCII2strChar(s);
+              strDataSetInfo += (char)int.Parse(s);
             }
             strDataSetInfo = strDataSetInfo.Trim();
             return (strDataSetInfo);
@@ -400,7 +399,7 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             string[] Value = DataSetInfoBlock2.DataString.Trim().Split(' ');
             foreach (string s in Value)
             {
-              strDataSetInfo += Converter.Converter.strDezASCII2strChar(s);
+              strDataSetInfo += (char)int.Parse(s);
             }
             strDataSetInfo = strDataSetInfo.Trim();
             return (strDataSetInfo);
@@ -455,21 +454,21 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
                 string RMCLast = objIniFileAccess.GetValue("GPS", "RMC" + GPSCounter, "???", mReplaceList);
                 if (RMCLast != "???")
                 {
-                  return (Converter.Converter.strRMC2GPS(RMCLast));
+                  return (Converter.strRMC2GPS(RMCLast));
                 }
                 else
                 {
-                  return (Converter.Converter.strRMC2GPS(RMCLastValue));
+                  return (Converter.strRMC2GPS(RMCLastValue));
                 }
               }
               else
               {
-                return (Converter.Converter.strRMC2GPS(RMCLastValue));
+                return (Converter.strRMC2GPS(RMCLastValue));
               }
             }
             if (GGALastValue != "???")
             {
-              return (Converter.Converter.strGGA2GPS(GGALastValue));
+              return (Converter.strGGA2GPS(GGALastValue));
             }
             return (new GPScoordinates());
           }
@@ -690,7 +689,7 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             bool ChecksumOfRecordIsOK = true;
             bool IntelHexMergingOK = true;
             bool FirstLine = true;
-            bool ResultIOK = true;
+            bool ResultIOK = false;
             string FramStartAdr = "";
             string FramStartAdrRest = "";
             StringBuilder completeContent = new StringBuilder();
@@ -821,7 +820,7 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             bool ChecksumOfRecordIsOK = true;
             bool IntelHexMergingOK = true;
             bool FirstLine = true;
-            bool ResultIOK = true;
+            bool ResultIOK = false;
             string FramStartAdr = "";
             string FramStartAdrRest = "";
             StringBuilder completeContent = new StringBuilder();

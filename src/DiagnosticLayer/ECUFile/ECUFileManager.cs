@@ -368,7 +368,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         switch (Project)
                         {
                             case ProjectTyp.DIWA_5:
-                                UDS_DIWA6_ECUFile ECUDataUDS = LoadDIWA6DataUDS();
+                                UDS_DIWA6_ECUFile ECUDataUDS = LoadDIWA6DataUDS(content, FilenameAlternativeString);
                                 ECUDataUDS.Tool = "ALADIN";
                                 UploadECU = TransformToECUObject(ECUDataUDS);                                
                                 break;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Errorhandling;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -109,8 +108,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 // any real header goes under ID 0, from the initial "00". A
                                 // repeated ID makes Dictionary.Add throw, and the outer catch then
                                 // marks the whole result corrupt.
-                                alDataFieldsRuntime.Add(Converter.Converter.strHex2Int32(strLastTokenArray, Endian.big)
-                                    , Converter.Converter.GetNewInt64Array(Converter.Converter.strHex2Int32(strLastTokenArray, Endian.big), alDataFields, iActRecordArraySize, iActRecordNextArrayYSize));
+                                alDataFieldsRuntime.Add(Converter.strHex2Int32(strLastTokenArray, Endian.big)
+                                    , Converter.GetNewInt64Array(Converter.strHex2Int32(strLastTokenArray, Endian.big), alDataFields, iActRecordArraySize, iActRecordNextArrayYSize));
                                 // The new header's ID and sizes apply only to the values collected
                                 // after it. So the state is switched after the old record is
                                 // stored, and the collected values are cleared last.
@@ -124,14 +123,14 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         {
                             // Value words are little-endian, while the header ID byte above is
                             // read big-endian.
-                            num = Converter.Converter.strHex2Int64(strToken, Endian.little, false);
+                            num = Converter.strHex2Int64(strToken, Endian.little, false);
                             alDataFields.Add(num);
                         }
                         x++;
                     }
                     // Add the last runtime field to the list
-                    alDataFieldsRuntime.Add(Converter.Converter.strHex2Int32(strLastTokenArray, Endian.big), Converter.Converter.GetNewInt64Array(
-                        Converter.Converter.strHex2Int32(strLastTokenArray, Endian.big), alDataFields, iActRecordArraySize, iActRecordNextArrayYSize));
+                    alDataFieldsRuntime.Add(Converter.strHex2Int32(strLastTokenArray, Endian.big), Converter.GetNewInt64Array(
+                        Converter.strHex2Int32(strLastTokenArray, Endian.big), alDataFields, iActRecordArraySize, iActRecordNextArrayYSize));
 
                     RTData.DataFields = new Dictionary<int, RuntimeDataField>();
                     // Extract the values into our objects
@@ -640,19 +639,19 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // from Block12, and nothing below uses them. They can still throw if
                             // those positions lie beyond Block3, which sends this step to its
                             // catch.
-                            int num12_100 = Converter.Converter.strHex2Int32(strRaw.Substring(
+                            int num12_100 = Converter.strHex2Int32(strRaw.Substring(
                                 eE200Data.DataFields[3].Position * 2
                                 , eE200Data.DataFields[3].Length * 2), Endian.little);
 
-                            int num12_200 = Converter.Converter.strHex2Int32(strRaw.Substring(
+                            int num12_200 = Converter.strHex2Int32(strRaw.Substring(
                                 eE200Data.DataFields[65].Position * 2
                                 , eE200Data.DataFields[65].Length * 2), Endian.little);
 
-                            int num12_300 = Converter.Converter.strHex2Int32(strRaw.Substring(
+                            int num12_300 = Converter.strHex2Int32(strRaw.Substring(
                                 eE200Data.DataFields[85].Position * 2
                                 , eE200Data.DataFields[85].Length * 2), Endian.little);
 
-                            int num12_400 = Converter.Converter.strHex2Int32(strRaw.Substring(
+                            int num12_400 = Converter.strHex2Int32(strRaw.Substring(
                                 eE200Data.DataFields[101].Position * 2
                                 , eE200Data.DataFields[101].Length * 2), Endian.little);
 
@@ -660,7 +659,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             {
                                 // Each E200 field is read little-endian from Block12 at its byte
                                 // position and length, each doubled to count hex characters.
-                                col.Value.Value = Converter.Converter.strHex2Int32(str.Substring(
+                                col.Value.Value = Converter.strHex2Int32(str.Substring(
                                         col.Value.Position * 2
                                         , col.Value.Length * 2), Endian.little);
 
@@ -780,7 +779,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             default:
                                 if (blnBlock)
                                 {
-                                    iBlock = Converter.Converter.strHex2Int32(strToken, Endian.big);
+                                    iBlock = Converter.strHex2Int32(strToken, Endian.big);
                                     blnBlock = false;
                                     blnByte = true;
                                 }
@@ -797,7 +796,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                     {
                                         if (iBlock != 0)
                                         {
-                                            strString = strString + Converter.Converter.strDezASCII2strChar(strToken);
+                                            strString = strString + Converter.strDezASCII2strChar(strToken);
                                         }
                                     }
                                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.BasicApplicationLayer.StringMaster;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

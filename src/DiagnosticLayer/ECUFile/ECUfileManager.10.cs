@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Trace;
 using VALLAREX.BasicApplicationLayer.Converter;
 using System.IO;
 using VALLAREX.BasicApplicationLayer.IO;
@@ -59,16 +58,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     #endregion
 
                     //------------- Parse the ECU-Info-Block For -------
-                    int iIdentKey = Converter.Converter.strHex2Int32(strScourcerBlockData.Substring(0, 4), Endian.little);
+                    int iIdentKey = Converter.strHex2Int32(strScourcerBlockData.Substring(0, 4), Endian.little);
                     // Record 1
-                    int iCntScourcerMessages_RecordOne = Converter.Converter.strHex2Int32(strScourcerBlockData.Substring(4, 4), Endian.little);
+                    int iCntScourcerMessages_RecordOne = Converter.strHex2Int32(strScourcerBlockData.Substring(4, 4), Endian.little);
 
                     // Record 2
-                    int iCntScourcerMessages_RecordTwo = Converter.Converter.strHex2Int32(strScourcerBlockData.Substring(8, 4), Endian.little);
+                    int iCntScourcerMessages_RecordTwo = Converter.strHex2Int32(strScourcerBlockData.Substring(8, 4), Endian.little);
 
 
                     // Record 3
-                    int iCntScourcerMessages_RecordThree = Converter.Converter.strHex2Int32(strScourcerBlockData.Substring(12, 4), Endian.little);
+                    int iCntScourcerMessages_RecordThree = Converter.strHex2Int32(strScourcerBlockData.Substring(12, 4), Endian.little);
 
 
 
@@ -125,12 +124,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 // The offsets inside a record are ID key 0-1, data set source
                                 // address 2-3, direct-received flag 4-5, three source address IDs
                                 // 6-11 and optional-received flag 12-13.
-                                Value.IDKey = Converter.Converter.strHex2Int32(strRecord.Substring(0, 2), Endian.little, false);
-                                Value.SrcAdressDataSet = Converter.Converter.strHex2Int32(strRecord.Substring(2, 2), Endian.little, false);
+                                Value.IDKey = Converter.strHex2Int32(strRecord.Substring(0, 2), Endian.little, false);
+                                Value.SrcAdressDataSet = Converter.strHex2Int32(strRecord.Substring(2, 2), Endian.little, false);
                                 Value.MessageDirectReceived = ScourcerMessageReceived(strRecord.Substring(4, 2));
-                                Value.SrcAddressId1 = Converter.Converter.strHex2Int32(strRecord.Substring(6, 2), Endian.little, false);
-                                Value.SrcAddressId2 = Converter.Converter.strHex2Int32(strRecord.Substring(8, 2), Endian.little, false);
-                                Value.SrcAddressId3 = Converter.Converter.strHex2Int32(strRecord.Substring(10, 2), Endian.little, false);
+                                Value.SrcAddressId1 = Converter.strHex2Int32(strRecord.Substring(6, 2), Endian.little, false);
+                                Value.SrcAddressId2 = Converter.strHex2Int32(strRecord.Substring(8, 2), Endian.little, false);
+                                Value.SrcAddressId3 = Converter.strHex2Int32(strRecord.Substring(10, 2), Endian.little, false);
                                 Value.MessageOptionalReceived = ScourcerMessageReceived(strRecord.Substring(12, 2));
 
                                 Value.MessageState = ScourcerMessageState(Value.MessageDirectReceived, Value.MessageOptionalReceived);
@@ -271,7 +270,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 ret.OelLevelTrend.Fifo100 = new int[100];
                                 for (int i = 0; i < 100; i++)
                                 {
-                                    ret.OelLevelTrend.Fifo100[i] = Converter.Converter.strHex2Int32(sV[i + 2], Endian.big);
+                                    ret.OelLevelTrend.Fifo100[i] = Converter.strHex2Int32(sV[i + 2], Endian.big);
                                 }
 
                                 //--- Last20 read ---
@@ -280,17 +279,17 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 {
                                     // This reads i + 104, so Fifo20[0] comes from token 104 and
                                     // Fifo20[19] from token 123.
-                                    ret.OelLevelTrend.Fifo20[i] = Converter.Converter.strHex2Int32(sV[i + 100 + 4], Endian.big);
+                                    ret.OelLevelTrend.Fifo20[i] = Converter.strHex2Int32(sV[i + 100 + 4], Endian.big);
                                 }
 
                                 //--- Last Value ---
-                                ret.OelLevelTrend.LastValue = Converter.Converter.strHex2Int32(sV[124], Endian.big);
+                                ret.OelLevelTrend.LastValue = Converter.strHex2Int32(sV[124], Endian.big);
 
                                 //--- Lower Level ---
-                                ret.OelLevelTrend.LowerLevel = Converter.Converter.strHex2Int32(sV[102], Endian.big);
+                                ret.OelLevelTrend.LowerLevel = Converter.strHex2Int32(sV[102], Endian.big);
 
                                 //--- Upper Level ---
-                                ret.OelLevelTrend.UpperLevel = Converter.Converter.strHex2Int32(sV[103], Endian.big);
+                                ret.OelLevelTrend.UpperLevel = Converter.strHex2Int32(sV[103], Endian.big);
 
                                 ret.OelLevelTrend.DataIsValid = true;
                                 ret.OelLevelTrend.DataIsAvailable = true;
@@ -361,7 +360,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] sDataH = DataResult.DataString.Trim().Split(' ');
                     foreach (string sHex in sDataH)
                     {
-                        strInfo = strInfo + Converter.Converter.strDezASCII2strChar(sHex);
+                        strInfo = strInfo + (char)int.Parse(sHex);
                     }
                     strInfo = strInfo.Trim();
                     return strInfo;
@@ -384,7 +383,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] sDataH = DataResult.DataString.Trim().Split(' ');
                     foreach (string sHex in sDataH)
                     {
-                        strInfo = strInfo + Converter.Converter.strDezASCII2strChar(sHex);
+                        strInfo = strInfo + (char)int.Parse(sHex);
                     }
                     strInfo = strInfo.Trim();
                     return strInfo;
@@ -405,7 +404,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] sDataH = DataResult.DataString.Trim().Split(' ');
                     foreach (string sHex in sDataH)
                     {
-                        strInfo = strInfo + Converter.Converter.strDezASCII2strChar(sHex);
+                        strInfo = strInfo + (char)int.Parse(sHex);
                     }
                     strInfo = strInfo.Trim();
                     return strInfo;
@@ -667,16 +666,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             string resultRMCCount = objIniFileAccess.GetValue("GPS", "RMC" + strTmp, "???", this.mReplaceList);
                             if (resultRMCCount != "???")
                             {
-                                return Converter.Converter.strRMC2GPS(resultRMCCount);
+                                return Converter.strRMC2GPS(resultRMCCount);
                             }
                             else
                             {
-                                return Converter.Converter.strRMC2GPS(resultRMC);
+                                return Converter.strRMC2GPS(resultRMC);
                             }
                         }
                         else
                         {
-                            return Converter.Converter.strRMC2GPS(resultRMC);
+                            return Converter.strRMC2GPS(resultRMC);
                         }
 
 
@@ -684,7 +683,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // GGA is used only when there is no RMC1 at all.
                     if (resultGGA != "???")
                     {
-                        return Converter.Converter.strGGA2GPS(resultGGA);
+                        return Converter.strGGA2GPS(resultGGA);
                     }
 
 

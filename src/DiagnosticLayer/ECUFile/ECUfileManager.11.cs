@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using VALLAREX.BasicApplicationLayer.BaseClass;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasicApplicationLayer.Helpers;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
@@ -30,11 +28,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     case ScourcerState.Error:
                         return ScourcerState.Error;
                     case ScourcerState.Warning:
-                        if (MessageState == ScourcerMessageState.Error) return ScourcerState.Error;
+                        if (MessageState == SubClasses.ScourcerMessageState.Error) return ScourcerState.Error;
                         return ActualState;
                     case ScourcerState.OK:
-                        if (MessageState == ScourcerMessageState.Error) return ScourcerState.Error;
-                        if (MessageState == ScourcerMessageState.Error) return ScourcerState.Warning;
+                        if (MessageState == SubClasses.ScourcerMessageState.Error) return ScourcerState.Error;
+                        if (MessageState == SubClasses.ScourcerMessageState.Warning) return ScourcerState.Warning;
                         return ScourcerState.OK;
                     case ScourcerState.NotUsed:
                         return ScourcerState.NotUsed;

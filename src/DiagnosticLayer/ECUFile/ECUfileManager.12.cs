@@ -2,28 +2,11 @@ using System;
 using System.Collections;
 
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.DiagnosticLayer.Channel;
-using VALLAREX.DiagnosticLayer.ComParameter.SPM;
-using VALLAREX.DiagnosticLayer.Data;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Logger;
-using VALLAREX.DiagnosticLayer.ReflashSetup;
-using VALLAREX.DiagnosticLayer.ValueRange;
-using VALLAREX.DiagnosticLayer.VarCodingSetup;
-using VALLAREX.DiagnosticLayer.VarCodingSetup.Controller;
-using VALLAREX.DiagnosticLayer.VarCodingSetup.View;
-using VALLAREX.DiagnosticCommunicationLayer.ECU;
-using VALLAREX.DiagnosticLayer.Enviroment;
 
-using VALLAREX.DiagnosticLayer.SystemConfig;
-using VALLAREX.BasicApplicationLayer.Config;
 
-using VALLAREX.DiagnosticLayer.Report;
 using System.Xml.Serialization;
-using VALLAREX.DiagnosticLayer.DatabaseHandling.System;
 using System.Linq;
-using VALLAREX.DiagnosticLayer.DatabaseHandling;
-using VALLAREX.BasicApplicationLayer.Cryption;
 using System.Linq.Expressions;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
@@ -227,45 +210,45 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 		            tmpEventMemEntrie.SollBestandteil.appc_relayStateNegative = (appc_relayStateNegative_Type)Int2appc_relayStateNegative_Type(Converter.IntToIntFromBitArray(Converter.strHex2Int32(TempStringArrayHex[76], Endian.big), 6, 2));
 		            // Two-entry values join the two hex strings high byte first before conversion,
 		            // so for example "01" + "F4" becomes "01F4".
-		            tmpEventMemEntrie.SollBestandteil.appc_PowerMin = (p1Str)Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[77] + TempStringArrayHex[78], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_PowerMax = (p1Str)Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[79] + TempStringArrayHex[80], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_PowerSetPoint = (p1Str)Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[81] + TempStringArrayHex[82], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_PowerActual = (p1Str)Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[83] + TempStringArrayHex[84], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_PowerMin = Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[77] + TempStringArrayHex[78], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_PowerMax = Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[79] + TempStringArrayHex[80], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_PowerSetPoint = Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[81] + TempStringArrayHex[82], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_PowerActual = Int2p1Str(Converter.strHex2Int32(TempStringArrayHex[83] + TempStringArrayHex[84], Endian.big));
 		            // Single-entry percent fields. Each takes one byte, unlike the two-byte power
 		            // and torque values around them.
-		            tmpEventMemEntrie.SollBestandteil.appc_PowerPercentLowerLimitAlteration = (percent3Str)Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[85], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_PowerPercentUpperLimitAlteration = (percent3Str)Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[86], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_TorqueMin = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[87] + TempStringArrayHex[88], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_TorqueMax = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[89] + TempStringArrayHex[90], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_TorqueSetPoint = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[91] + TempStringArrayHex[92], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_TorqueActual = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[93] + TempStringArrayHex[94], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_TorquePercentLowerLimitAlteration = (percent3Str)Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[95], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_TorquePercentUpperLimitAlteration = (percent3Str)Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[96], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_rotationSpeedActual = (n1Str)Int2n1Str(Converter.strHex2Int32(TempStringArrayHex[97] + TempStringArrayHex[98], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_voltageActualViaMC = (U1Str)Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[99] + TempStringArrayHex[100], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_voltageActualViaPartVoltage = (U1Str)Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[101] + TempStringArrayHex[102], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_MinPartVoltage = (U1Str)Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[103] + TempStringArrayHex[104], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_MaxPartVoltage = (U1Str)Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[105] + TempStringArrayHex[106], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_PowerPercentLowerLimitAlteration = Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[85], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_PowerPercentUpperLimitAlteration = Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[86], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_TorqueMin = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[87] + TempStringArrayHex[88], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_TorqueMax = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[89] + TempStringArrayHex[90], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_TorqueSetPoint = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[91] + TempStringArrayHex[92], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_TorqueActual = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[93] + TempStringArrayHex[94], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_TorquePercentLowerLimitAlteration = Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[95], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_TorquePercentUpperLimitAlteration = Int2percent3Str(Converter.strHex2Int32(TempStringArrayHex[96], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_rotationSpeedActual = Int2n1Str(Converter.strHex2Int32(TempStringArrayHex[97] + TempStringArrayHex[98], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_voltageActualViaMC = Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[99] + TempStringArrayHex[100], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_voltageActualViaPartVoltage = Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[101] + TempStringArrayHex[102], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_MinPartVoltage = Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[103] + TempStringArrayHex[104], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_MaxPartVoltage = Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[105] + TempStringArrayHex[106], Endian.big));
 		            // State of charge takes a single entry, which places the DC-link voltage at
 		            // entries 108 and 109.
-		            tmpEventMemEntrie.SollBestandteil.appc_StateOfChargeUnlimited = (percent1Str)Int2percent1Str(Converter.strHex2Int32(TempStringArrayHex[107], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_VoltageDCLinkActual = (U1Str)Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[108] + TempStringArrayHex[109], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_StateOfChargeUnlimited = Int2percent1Str(Converter.strHex2Int32(TempStringArrayHex[107], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_VoltageDCLinkActual = Int2U1Str(Converter.strHex2Int32(TempStringArrayHex[108] + TempStringArrayHex[109], Endian.big));
 		            // Most temperatures here take one entry. The rotor temperature at entries 113
 		            // and 114 takes two, which shifts every later offset by one.
-		            tmpEventMemEntrie.SollBestandteil.appc_temperatureSubmoduleMax = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[110], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperatureASMWindingU = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[111], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperatureASMWindingV = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[112], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperatureASMRotor = (TC1Str)Int2TC1Str(Converter.strHex2Int32(TempStringArrayHex[113] + TempStringArrayHex[114], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperatureChoke1 = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[115], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperatureChoke2 = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[116], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperaturePowerModul1 = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[117], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_temperaturePowerModul2 = (TC2Str)Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[118], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_insulationResistance = (RStr)Int2RStr(Converter.strHex2Int32(TempStringArrayHex[119] + TempStringArrayHex[120], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_engineTorque = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[121] + TempStringArrayHex[122], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_engineSpeed = (n2Str)Int2n2Str(Converter.strHex2Int32(TempStringArrayHex[123] + TempStringArrayHex[124], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_vehicleSpeed = (v1Str)Int2v1Str(Converter.strHex2Int32(TempStringArrayHex[125] + TempStringArrayHex[126], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_energyEfficientBrakingTorque = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[127] + TempStringArrayHex[128], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.appc_energyEfficientDrivingTorque = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[129] + TempStringArrayHex[130], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperatureSubmoduleMax = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[110], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperatureASMWindingU = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[111], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperatureASMWindingV = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[112], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperatureASMRotor = Int2TC1Str(Converter.strHex2Int32(TempStringArrayHex[113] + TempStringArrayHex[114], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperatureChoke1 = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[115], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperatureChoke2 = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[116], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperaturePowerModul1 = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[117], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_temperaturePowerModul2 = Int2TC2Str(Converter.strHex2Int32(TempStringArrayHex[118], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_insulationResistance = Int2RStr(Converter.strHex2Int32(TempStringArrayHex[119] + TempStringArrayHex[120], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_engineTorque = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[121] + TempStringArrayHex[122], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_engineSpeed = Int2n2Str(Converter.strHex2Int32(TempStringArrayHex[123] + TempStringArrayHex[124], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_vehicleSpeed = Int2v1Str(Converter.strHex2Int32(TempStringArrayHex[125] + TempStringArrayHex[126], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_energyEfficientBrakingTorque = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[127] + TempStringArrayHex[128], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.appc_energyEfficientDrivingTorque = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[129] + TempStringArrayHex[130], Endian.big));
 		            // Entry 131 holds four 2-bit flags, and entry 132 holds two more at offsets 0
 		            // and 2. The upper four bits of 132 are not read.
 		            tmpEventMemEntrie.SollBestandteil.appc_isRechargelogicActiveEMS = (appc_isRechargelogicActiveEMS_Type)Int2appc_isRechargelogicActiveEMS_Type(Converter.IntToIntFromBitArray(Converter.strHex2Int32(TempStringArrayHex[131], Endian.big), 0, 2));
@@ -294,8 +277,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 		            tmpEventMemEntrie.SollBestandteil.sc_safetyClearanceExternal = (sc_safetyClearanceExternal_Type)Int2sc_safetyClearanceExternal_Type(Converter.IntToIntFromBitArray(Converter.strHex2Int32(TempStringArrayHex[137], Endian.big), 4, 2));
 		            // The last two snapshot values end at entry 141, which is why the optional
 		            // list starts at 142.
-		            tmpEventMemEntrie.SollBestandteil.sc_torqueSetpointASM = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[138] + TempStringArrayHex[139], Endian.big));
-		            tmpEventMemEntrie.SollBestandteil.sc_torqueActualASM = (MStr)Int2MStr(Converter.strHex2Int32(TempStringArrayHex[140] + TempStringArrayHex[141], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.sc_torqueSetpointASM = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[138] + TempStringArrayHex[139], Endian.big));
+		            tmpEventMemEntrie.SollBestandteil.sc_torqueActualASM = Int2MStr(Converter.strHex2Int32(TempStringArrayHex[140] + TempStringArrayHex[141], Endian.big));
 
 		            // This is set only after every snapshot field has parsed. If any conversion or
 		            // index throws, fields already assigned keep their values, but the part is

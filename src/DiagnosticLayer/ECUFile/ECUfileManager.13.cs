@@ -1,13 +1,8 @@
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using System.Resources;
 using System;
 using System.Windows;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.KWF2000;
-using VALLAREX.DiagnosticLayer.SubClasses.Logger;
 
 
 

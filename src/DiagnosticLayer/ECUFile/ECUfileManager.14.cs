@@ -1,8 +1,4 @@
 using System;
-using VALLAREX.Localization;
-using VALLAREX.Localization.Helper;
-using VALLAREX.Localization.Language;
-using VALLAREX.Localization.LanguageElement;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;

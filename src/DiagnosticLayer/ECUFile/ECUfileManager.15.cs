@@ -2,23 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Logging;
 using System.IO;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.BasicApplicationLayer.Converter.ECUFileReader;
-using VALLAREX.BasicApplicationLayer.Languages;
-using VALLAREX.BasicApplicationLayer.Runtime;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.BasicApplicationLayer.Defines.Ecu;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasicApplicationLayer.IO.Enumerations;
-using VALLAREX.BasicApplicationLayer.IO.Structs;
-using VALLAREX.BasicApplicationLayer.IO.Interfaces;
-using VALLAREX.BasicApplicationLayer.Settings.Enumerations;
-using VALLAREX.DiagnosticLayer.Helpers;
-using VALLAREX.BasicApplicationLayer.Defines.Enumerations;
-using DocumentFormat.OpenXml.Packaging;
-using VALLAREX.BasicApplicationLayer.CommonUtils;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

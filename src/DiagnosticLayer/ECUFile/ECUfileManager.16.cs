@@ -1,10 +1,9 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
-    public class ECUfileManager : BaseClass, IECUFileManager
+    public partial class ECUfileManager : BaseClass, IECUFileManager
     {
-        internal class ECUfileParserDIWA5HFormat2 : BaseClass
+        internal partial class ECUfileParserDIWA5HFormat2 : BaseClass
         {
-            private VALLAREX.DiagnosticLayer.Defines.ECUHardwareTyp mHardwareTyp;
 
             private VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA5_ECUHistoryDataField ReadHistoryData()
             {

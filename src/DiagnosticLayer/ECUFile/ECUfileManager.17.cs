@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasicApplicationLayer.Converter;
-using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using VALLAREX.DiagnosticLayer.ECUFile;
 

@@ -8,7 +8,6 @@ using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using System.Xml.XPath;
 using VALLAREX.BasicApplicationLayer.Converter;
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using VALLAREX.Localization;
-using VALLAREX.Localization.Helper;
-using VALLAREX.Localization.Language;
-using VALLAREX.Localization.LanguageElement;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasicApplicationLayer.Helper;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

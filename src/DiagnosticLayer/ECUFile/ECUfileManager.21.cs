@@ -6,13 +6,8 @@ using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.DataLogging;
-using VALLAREX.DiagnosticLayer.Software;
-using VALLAREX.DiagnosticLayer.ECUData;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.HW;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using VALLAREX.DiagnosticLayer.Service;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
@@ -384,23 +379,23 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                     // Field Position and Length are in bytes, so both are doubled to index the hex
                     // string. For example, Position 4 and Length 2 read characters 8..11.
-                    val = Converter.Converter.strHex2Int32(Input.Substring((int)Output.DataFields[3].Position*2, (int)Output.DataFields[3].Length*2), Endian.little);
+                    val = Converter.strHex2Int32(Input.Substring((int)Output.DataFields[3].Position*2, (int)Output.DataFields[3].Length*2), Endian.little);
                     
                     //CHECKSUM
                     string strTest = Input.Substring((int)Output.DataFields[65].Position * 2, (int)Output.DataFields[65].Length * 2);
-                    CRC32Value = (uint)Converter.Converter.strHex2Int32(strTest, Endian.little);
+                    CRC32Value = (uint)Converter.strHex2Int32(strTest, Endian.little);
 
                     //FAULTDET
-                    int nr = Converter.Converter.strHex2Int32(Input.Substring(Output.DataFields[85].Position*2, Output.DataFields[85].Length*2), Endian.little);
+                    int nr = Converter.strHex2Int32(Input.Substring(Output.DataFields[85].Position*2, Output.DataFields[85].Length*2), Endian.little);
 
                     //PSERM
-                    int PSERM = Converter.Converter.strHex2Int32(Input.Substring(Output.DataFields[101].Position * 2, Output.DataFields[101].Length * 2), Endian.little);
+                    int PSERM = Converter.strHex2Int32(Input.Substring(Output.DataFields[101].Position * 2, Output.DataFields[101].Length * 2), Endian.little);
                     int number = 101;
 
                     // All fields are decoded as little-endian and unsigned.
                     foreach (KeyValuePair<int, E200_RuntimeField> DataPair in Output.DataFields)
                     {
-                        DataPair.Value.Value = Converter.Converter.strHex2Int64(Input.Substring((int)DataPair.Value.Position * 2, (int)DataPair.Value.Length * 2), Endian.little, false);
+                        DataPair.Value.Value = Converter.strHex2Int64(Input.Substring((int)DataPair.Value.Position * 2, (int)DataPair.Value.Length * 2), Endian.little, false);
                         // Only keys up to 101 can be valid. Higher keys are still decoded but
                         // always flagged invalid.
                         if (DataPair.Key <= number) DataPair.Value.DataIsValid = true;
@@ -440,21 +435,21 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             string strGPS = objIniFileAccess.GetValue("GPS", "RMC" + strEXE, "???", mReplaceList);
                             if (strGPS != "???")
                             {
-                                return Converter.Converter.strRMC2GPS(strGPS);
+                                return Converter.strRMC2GPS(strGPS);
                             }
                             else
                             {
-                                return Converter.Converter.strRMC2GPS(InputExt);
+                                return Converter.strRMC2GPS(InputExt);
                             }
                         }
                         else
                         {
-                            return Converter.Converter.strRMC2GPS(InputExt);
+                            return Converter.strRMC2GPS(InputExt);
                         }
                     }
                     else if (Input != "???")
                     {
-                        return Converter.Converter.strGGA2GPS(Input);
+                        return Converter.strGGA2GPS(Input);
                     }
                     else
                     {

@@ -2,22 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using ICSharpCode.SharpZipLib.Zip;
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.BasicApplicationLayer.Logging;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.IO.Excel;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.BasicApplicationLayer.Export.Excel;
-using VALLAREX.BasicApplicationLayer.Finder;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.ecuFileEntry;
-using VALLAREX.DiagnosticLayer.DiagnosticJobs;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.UDSHandler;
-using VALLAREX.DiagnosticLayer.Vehicles;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

@@ -3,17 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using VALLAREX.BasicApplicationLayer.Communication.Defines;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.BasicApplicationLayer.Logging;
 using VALLAREX.BasicApplicationLayer.IO;
 
-using VALLAREX.DiagnosticLayer.Adapter.Defines;
-using VALLAREX.DiagnosticLayer.ECUFile.DIWA3_53000_9307;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.RuntimeData.E200ECU;
-using VALLAREX.DiagnosticLayer.RuntimeData.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

@@ -2,16 +2,12 @@
 
 using System;
 using System.Collections.Generic;
-using ICSharpCode.SharpZipLib.Zip;
-using OpenXmlPackaging = DocumentFormat.OpenXml.Packaging;
 
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Converter;
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Reporting.Generators;
-using VALLAREX.BasicApplicationLayer.FileUtils;
 
 #endregion
 

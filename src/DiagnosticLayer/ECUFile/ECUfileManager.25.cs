@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using VALLAREX.BasicApplicationLayer.Debug;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

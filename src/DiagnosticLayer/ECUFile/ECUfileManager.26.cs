@@ -8,13 +8,11 @@ using System.IO;
 //custom
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.CustomerVersions;
 using VALLAREX.DiagnosticLayer.VDDFile;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.BasicApplicationLayer.Converter;
 using Tools = VALLAREX.BasicApplicationLayer.Converter;
-using HexTranslationHelper = VALLAREX.Localization.Helper.CHexTranslationHelper;
 #endregion
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
@@ -338,7 +336,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] strTmp = objValue.DataString.Trim().Split(' ');
                     foreach (string strTmpValue in strTmp)
                     {
-                        strRetVal += Tools.Converter.strDezASCII2strChar(strTmpValue);
+                        strRetVal += (char)int.Parse(strTmpValue);
                     }
 
                     //Trim for pretty view
@@ -371,7 +369,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] strTmp = objValue.DataString.Trim().Split(' ');
                     foreach (string strTmpValue in strTmp)
                     {
-                        strRetVal += Tools.Converter.strDezASCII2strChar(strTmpValue);
+                        strRetVal += (char)int.Parse(strTmpValue);
                     }
 
                     //Trim for pretty view
@@ -403,7 +401,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] strTmp = objValue.DataString.Trim().Split(' ');
                     foreach (string strTmpValue in strTmp)
                     {
-                        strRetVal += Tools.Converter.strDezASCII2strChar(strTmpValue);
+                        strRetVal += (char)int.Parse(strTmpValue);
                     }
 
                     //Trim for pretty view
@@ -875,7 +873,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     //Check all checksums
                     bool bLineChecksumOK = true;
                     //#1#Overall State of ECU contend, defines if the section is usable, if file read is ok and all is checked
-                    bool bFileIsOK = true;
+                    bool bFileIsOK = false;
                     //Start address from extended linear address
                     string strExtLinearAddress = "";
                     string strLineDataLength = "";
@@ -1102,7 +1100,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     //Check all checksums
                     bool bLineChecksumOK = true;
                     //#1#Overall State of ECU contend, defines if the section is usable, if file read is ok and all is checked
-                    bool bFileIsOK = true;
+                    bool bFileIsOK = false;
                     //Start address from extended linear address
                     string strExtLinearAddress = "";
                     string strLineDataLength = "";

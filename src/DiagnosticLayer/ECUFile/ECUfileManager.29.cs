@@ -1,17 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows;
-using VALLAREX.SimulationApplicationLayer;
-using VALLAREX.ViewModelApplicationLayer;
-using VALLAREX.ViewModelApplicationLayer.ECUFileAnalyser;
-using VALLAREX.ViewModelApplicationLayer.SubClasses;
-using VALLAREX.DataBaseLayer.ECUFileDIWA3E310Format1;
-using VALLAREX.DataBaseLayer.ECUFileFormat0;
-using VALLAREX.BasicApplicationLayer.Log;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.Localization;
-using VALLAREX.DiagnosticLayer.File;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -10,15 +10,9 @@ using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.BasicApplicationLayer.Converter;
 
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Message.ECU;
-using VALLAREX.DiagnosticLayer.Message.AdaptionModules;
-using VALLAREX.DiagnosticLayer.Message.Diagnostic;
-using VALLAREX.DiagnosticLayer.Communication;
-using VALLAREX.DiagnosticLayer.VersionInfo;
 using VALLAREX.DiagnosticLayer.VDDFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using VALLAREX.DiagnosticLayer.CANBusTraffic;
 
 
 
@@ -289,7 +283,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] InfoStringSplitted = objECUValue.DataString.Trim().Split(' ');
                     foreach (string Value in InfoStringSplitted) 
                     {
-                        InfoString += Converter.strDezASCII2strChar( Value );
+                        InfoString += (char)int.Parse(Value);
                     }
                     InfoString = InfoString.Trim();
                     return InfoString;
@@ -314,7 +308,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] InfoStringSplitted = objECUValue.DataString.Trim().Split(' ');
                     foreach (string Value in InfoStringSplitted)
                     {
-                        InfoString += Converter.strDezASCII2strChar(Value);
+                        InfoString += (char)int.Parse(Value);
                     }
                     InfoString = InfoString.Trim();
                     return InfoString;
@@ -339,7 +333,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] InfoStringSplitted = objECUValue.DataString.Trim().Split(' ');
                     foreach (string Value in InfoStringSplitted)
                     {
-                        InfoString += Converter.strDezASCII2strChar(Value);
+                        InfoString += (char)int.Parse(Value);
                     }
                     InfoString = InfoString.Trim();
                     return InfoString;

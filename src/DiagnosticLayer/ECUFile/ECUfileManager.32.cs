@@ -63,9 +63,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         // ID "00", which starts with a 50 x 1 shape.
                         if ((nSG == nCRIER))
                         {
-                            int entryXNum = base.GetNextArraySize(sDataItem);
-                            int newArrayXNum = base.GetNextArrayXSize(sDataItem);
-                            int newArrayYNum = base.GetNextArrayYSize(sDataItem);
+                            int entryXNum = GetNextArraySize(sDataItem);
+                            int newArrayXNum = GetNextArrayXSize(sDataItem);
+                            int newArrayYNum = GetNextArrayYSize(sDataItem);
                             sDataDescr = sDataItem.Substring(4, 2);
                             // The next header follows this header's entryXNum data items. For
                             // example, a header at item 3 with entryXNum 4 has data in items 4 to

@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.VDDFile;
-using ICSharpCode.SharpZipLib.Zip;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.BasicApplicationLayer.ApplicationInfo;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.EOL;
 using VALLAREX.DiagnosticLayer.Defines;
 
-using VALLAREX.Localization;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

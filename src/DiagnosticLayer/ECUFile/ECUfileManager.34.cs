@@ -3,22 +3,8 @@ using System;
 using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.WPFUserControls;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.Defines;
-using VALLAREX.DiagnosticLayer.KWPCommandClasses;
-using VALLAREX.ICSharpZipLib.Zip;
-using VALLAREX.ExternalClasses.RawFileAccess;
-using VALLAREX.CryptographyLib;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.CSV;
-using VALLAREX.BasicApplicationLayer.WPFUserControls.CandleChartHelper;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.Statistics;
-using VALLAREX.DiagnosticLayer.CommandClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.DriveSimulation;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
-using DocumentFormat.OpenXml;
 using System.Windows;
 
 #endregion

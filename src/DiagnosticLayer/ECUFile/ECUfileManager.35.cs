@@ -374,7 +374,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     {
                         // Characters are joined in order and then trimmed, so any padding at the
                         // ends is removed.
-                        strDisplayValue += Converter.strDezASCII2strChar(item);
+                        strDisplayValue += (char)int.Parse(item);
                     }
 
                     strDisplayValue = strDisplayValue.Trim();
@@ -400,7 +400,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                     foreach (string item in dataInfo)
                     {
-                        strDisplayValue += Converter.strDezASCII2strChar(item);
+                        strDisplayValue += (char)int.Parse(item);
                     }
 
                     strDisplayValue = strDisplayValue.Trim();
@@ -424,7 +424,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                     foreach (string item in dataInfo)
                     {
-                        strDisplayValue += Converter.strDezASCII2strChar(item);
+                        strDisplayValue += (char)int.Parse(item);
                     }
 
                     strDisplayValue = strDisplayValue.Trim();

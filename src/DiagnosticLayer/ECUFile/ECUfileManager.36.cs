@@ -3,58 +3,13 @@ using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Diagnostics;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.BasicApplicationLayer.StringLocalizing;
-using VALLAREX.CalculationLayer.Common;
-using VALLAREX.CalculationLayer.Common.SubClasses;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using Converter = VALLAREX.BasicApplicationLayer.Converter;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
-    public interface IECUFileManager
-    {
-        #region Properties
-        ECUDetection GetDetection { get; }
-
-        bool IsZipFile { get; }
-
-        DeviceApplicationModes DeviceApplicationMode { get; }
-
-        VALLAREX.DiagnosticLayer.Defines.ECUHardwareTyp EcuHardwareFileTyp { get; }
-
-        VALLAREX.DiagnosticLayer.Defines.ECUFileformat EcuFileformat { get; }
-
-        string UnzippedECUFilePathAndName { get; }
-
-        uint CalculationVATVersion { get; }
-
-        uint CalculationETKVersion { get; }
-
-        uint DiagnosticIdentifier { get; }
-        #endregion Properties
-
-        #region Methods
-
-        IECUfileParserDIWA5 GetECUParser();
-
-        void SetECUFilePath(string filename);
-
-        void DetectDevice();
-
-        bool IsFileEmpty();
-
-        void ReadECUFile(uint globalHelperProgress);
-
-        void SetCalculationVATVersion(uint VATVersion);
-
-        void SetCalculationETKVersion(uint ETKCalculationVersion);
-
-        #endregion Methods
-    }
-
     public partial class ECUfileManager : BaseClass, IECUFileManager
     {
 
@@ -75,14 +30,14 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     case ScourcerState.Error:
                         return ScourcerState.Error;
                     case ScourcerState.Warning:
-                        if (MessageState == ScourcerMessageState.Error)
+                        if (MessageState == SubClasses.ScourcerMessageState.Error)
                             return ScourcerState.Error;
                         else
                             return ScourcerState.Warning;
                     case ScourcerState.OK:
-                        if (MessageState == ScourcerMessageState.Error)
+                        if (MessageState == SubClasses.ScourcerMessageState.Error)
                             return ScourcerState.Error;
-                        if (MessageState == ScourcerMessageState.Error)
+                        if (MessageState == SubClasses.ScourcerMessageState.Warning)
                             return ScourcerState.Warning;
                         else
                             return ScourcerState.OK;

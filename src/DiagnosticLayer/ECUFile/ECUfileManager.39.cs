@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Collections;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.Localization.Language;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.Localization;
 
 // CSU0.1_74VER_021 changes to get the new data blocks.
 
@@ -90,7 +88,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 // using the shape announced by that ID's own header. A repeated ID
                                 // makes Add throw, which ends in the outer catch and a corrupt
                                 // result.
-                                arrDataProps.Add(Converter.Converter.strHex2Int32(i08LastObjID, Endian.big), Converter.Converter.GetNewInt64Array(Converter.Converter.strHex2Int32(i08LastObjID, Endian.big, false), arrList, i32LastX, i32LastY));
+                                arrDataProps.Add(Converter.strHex2Int32(i08LastObjID, Endian.big), Converter.GetNewInt64Array(Converter.strHex2Int32(i08LastObjID, Endian.big, false), arrList, i32LastX, i32LastY));
                                 i08LastObjID = i08Buffer;
                                 i32LastX = i32TempXSiz;
                                 i32LastY = i32TempYSiz;
@@ -101,14 +99,14 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         {
                             // Payload words are stored little-endian, while the header ID is read
                             // big-endian.
-                            i32Buffer = Converter.Converter.strHex2Int64(i08StraightData, Endian.little, false);
+                            i32Buffer = Converter.strHex2Int64(i08StraightData, Endian.little, false);
                             arrList.Add(i32Buffer);
                         }
                         i32Block++;
                     }
                     // The last open object has no following header that would flush it, so it is
                     // flushed here.
-                    arrDataProps.Add(Converter.Converter.strHex2Int32(i08LastObjID, Endian.big), Converter.Converter.GetNewInt64Array(Converter.Converter.strHex2Int32(i08LastObjID, Endian.big, false), arrList, i32LastX, i32LastY));
+                    arrDataProps.Add(Converter.strHex2Int32(i08LastObjID, Endian.big), Converter.GetNewInt64Array(Converter.strHex2Int32(i08LastObjID, Endian.big, false), arrList, i32LastX, i32LastY));
                     eCUDataField.DataFields = new Dictionary<Int32, RuntimeDataField>();
                     Int32 i32xVal;
                     Int32 i32yVal;
@@ -763,16 +761,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // These offsets are read from Block3, not Block12, and Position is in
                             // bytes, hence the *2. An out-of-range position throws and marks the
                             // runtime data corrupt.
-                            Int32 offset_DPF = Converter.Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[3].Position * 2, e200RuntimeData.DataFields[3].Length * 2), Endian.little);
-                            Int32 offset_SCR = Converter.Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[65].Position * 2, e200RuntimeData.DataFields[65].Length * 2), Endian.little);
-                            Int32 offset_ReductantSystem = Converter.Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[85].Position * 2, e200RuntimeData.DataFields[85].Length * 2), Endian.little);
-                            Int32 offset_LNT = Converter.Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[101].Position * 2, e200RuntimeData.DataFields[101].Length * 2), Endian.little);
+                            Int32 offset_DPF = Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[3].Position * 2, e200RuntimeData.DataFields[3].Length * 2), Endian.little);
+                            Int32 offset_SCR = Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[65].Position * 2, e200RuntimeData.DataFields[65].Length * 2), Endian.little);
+                            Int32 offset_ReductantSystem = Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[85].Position * 2, e200RuntimeData.DataFields[85].Length * 2), Endian.little);
+                            Int32 offset_LNT = Converter.strHex2Int32(strBlock.Substring(e200RuntimeData.DataFields[101].Position * 2, e200RuntimeData.DataFields[101].Length * 2), Endian.little);
 
                             foreach (KeyValuePair<Int32, E200_RuntimeField> item in e200RuntimeData.DataFields)
                             {
                                 // Each field's Position and Length are in bytes, doubled to index
                                 // the hex text.
-                                item.Value.Value = Converter.Converter.strHex2Int32(strKWP.Substring(item.Value.Position * 2, item.Value.Length * 2), Endian.little, false);
+                                item.Value.Value = Converter.strHex2Int32(strKWP.Substring(item.Value.Position * 2, item.Value.Length * 2), Endian.little, false);
                                 item.Value.DataIsValid = true;
                                 // The sentinel values not-available and error mark a single field
                                 // invalid without failing the whole block.

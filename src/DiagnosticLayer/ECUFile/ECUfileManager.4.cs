@@ -6,9 +6,6 @@ using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.Data;
-using VALLAREX.Common;
-using VALLAREX.DiagnosticLayer.ECUFile.Defines;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
@@ -200,6 +197,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
             if (strHardware == "E300.1") return ECUHardwareTyp.E300_1;
             else if (strHardware == "E300") return ECUHardwareTyp.E300;
+            else if (strHardware == "E300.2") return ECUHardwareTyp.E300_2;
             else if (strHardware == "E310") return ECUHardwareTyp.E310;
             else if (strHardware == "E305") return ECUHardwareTyp.E305;
             else if (strHardware == "E200/H4") return ECUHardwareTyp.E200H4;

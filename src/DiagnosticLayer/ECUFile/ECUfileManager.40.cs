@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ICSharpCode.SharpZipLib.Zip;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.BasicApplicationLayer.Log;
-using VALLAREX.BasicApplicationLayer.MultiLanguage;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using ZipEntry = ICSharpCode.SharpZipLib.Zip.ZipEntry;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -1,16 +1,7 @@
 using System;
 using System.Linq;
-using VALLAREX.DiagnosticLayer.Base;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Logs;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses.Adaptions;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses.Adaptions.KWPWithEEPROM;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses.Adaptions.KWPWithOEM;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses.Adaptions.KWP;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses.Identification;
-using VALLAREX.DiagnosticLayer.ECUFile.BasicClasses.Identification.KWP;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

@@ -5,16 +5,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.ECUFile.DataClass;
 using VALLAREX.BasicApplicationLayer.Converter;
-using ICSharpCode.SharpZipLib.Zip;
-using VALLAREX.DiagnosticLayer.RuntimeData.Objects;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.BasicApplicationLayer.Logger;
-using VALLAREX.DiagnosticLayer.RuntimeData.DataParser;
-using VALLAREX.DiagnosticLayer.Interface;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
@@ -807,8 +801,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 tmp_rds0[i, 0] = 0;
                         }
 
-                        tmp_rds0[Defines.AvergaeSpeedSORT_Position, 0] = lngCorrectedAvgSpeed;  // #48 Average Speed SORT 
-                        tmp_rds0[Defines.NumberOfStops_Position, 0] = lngTempNumberOfStop;      // #49 Number of Stops 
+                        tmp_rds0[RuntimeData.Defines.AvergaeSpeedSORT_Position, 0] = lngCorrectedAvgSpeed;  // #48 Average Speed SORT 
+                        tmp_rds0[RuntimeData.Defines.NumberOfStops_Position, 0] = lngTempNumberOfStop;      // #49 Number of Stops 
 
                         objReturn.DataFields[0].Values = tmp_rds0;
                     }

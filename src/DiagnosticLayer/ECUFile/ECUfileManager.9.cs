@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.Serialization.Formatters.Binary;
 
 #endregion
@@ -14,14 +13,9 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.ECUHistoryData;
 	using Converter = VALLAREX.BasicApplicationLayer.Converter.Converter;
 	using Endian = VALLAREX.BasicApplicationLayer.Converter.Endian;
-	using IniFileItem = VALLAREX.Service.ConfigFile.IniFileItem;
-	using IniReader = VALLAREX.Service.ConfigFile.IniReader;
-	using i32Op = VALLAREX.BasicApplicationLayer.MathOp.i32Op;
 	using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.ECUFreezeFrameData;
 
 #endregion
 

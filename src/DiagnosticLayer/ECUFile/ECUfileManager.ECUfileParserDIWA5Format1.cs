@@ -1,19 +1,7 @@
 #region libusing
 
-using VALLAREX.BasicApplicationLayer.AppHandler;
-using VALLAREX.BasicApplicationLayer.ConfigFileHandler;
 using VALLAREX.BasicApplicationLayer.Converter;
-using VALLAREX.DataLayer;
-using VALLAREX.DataLayer.ConfigFileHandler.DAL;
-using VALLAREX.DiagnosticLayer.Communication.Command.BaseCommands;
-using VALLAREX.DiagnosticLayer.Communication.Command.ParameterCommands;
-using VALLAREX.DiagnosticLayer.Communication.COM.BaseCOM;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.CBBSBackup;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.Enumerator;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.Handler;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA5;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA6;
 
 #endregion
 

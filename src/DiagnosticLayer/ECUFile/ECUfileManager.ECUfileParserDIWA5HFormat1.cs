@@ -11,7 +11,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
         /// <summary>
         /// Parsing DIWA5H Format 1 Files
         /// </summary>
-        internal class ECUfileParserDIWA5HFormat1 : BaseClass
+        internal partial class ECUfileParserDIWA5HFormat1 : BaseClass
         {
             /// <summary>
             /// DataBlock7 Adaption

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Collections;
 using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer.Defines;

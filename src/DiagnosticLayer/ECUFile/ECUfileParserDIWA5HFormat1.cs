@@ -4,11 +4,8 @@ using System.Linq;
 using System.Collections;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.DTClogic;
-using VALLAREX.BasicApplicationLayer.ErrorHandling;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.BasicApplicationLayer.JobLog;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -8,7 +8,6 @@ using System.Text;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO;
 
-using VALLAREX.Datalogging;
 
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -59,7 +58,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] strINT = objResult.DataString.Trim().Split(' ');
                     foreach (string item in strINT)
                     {
-                        strResult += Converter.strDezASCII2strChar(item);
+                        strResult += (char)int.Parse(item);
                     }
 
                     strResult = strResult.Trim();
@@ -84,7 +83,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] strINT = objResult.DataString.Trim().Split(' ');
                     foreach (string item in strINT)
                     {
-                        strResult += Converter.strDezASCII2strChar(item);
+                        strResult += (char)int.Parse(item);
                     }
 
                     strResult = strResult.Trim();
@@ -106,7 +105,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     string[] strINT = objResult.DataString.Trim().Split(' ');
                     foreach (string item in strINT)
                     {
-                        strResult += Converter.strDezASCII2strChar(item);
+                        strResult += (char)int.Parse(item);
                     }
 
                     strResult = strResult.Trim();

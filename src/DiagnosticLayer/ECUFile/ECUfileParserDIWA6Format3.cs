@@ -5,7 +5,6 @@ using System.Collections;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Logging;
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.UDS;
@@ -522,7 +521,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                     // OEM identification data
                     identData.OEMIdentificationData = x.GetOEMIdentificationData(OEM_ID);                    
-                    identData.OEMIdentificationData.OEM = Helper.GetOEMiD(OEM_ID);
 
                     if (identData.OEMIdentificationData == null)
                         identData.OEMIdentificationData = x.GetOEMIdentificationData(0);
@@ -540,6 +538,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     }
                     else
                         identData.OEMIdentificationData = new UDS_DIWA6_IdentData_OEM_Area();
+                    identData.OEMIdentificationData.OEM = Helper.GetOEMiD(OEM_ID);
 
 
 

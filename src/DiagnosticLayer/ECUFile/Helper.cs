@@ -4,7 +4,6 @@ using System.IO;
 using System.Diagnostics;
 
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.IO.Text;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VALLAREX.Language;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.Defines;
 

@@ -1,14 +1,9 @@
 using System;
 using System.Windows;
-using System.Windows.Interactivity;
 
-using VALLAREX.BasicApplicationLayer.IO.Text;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.DataProviders;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.DataProviders.DataSearch;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Routines.Standard_KWP;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

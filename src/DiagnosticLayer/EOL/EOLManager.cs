@@ -5,10 +5,6 @@ using System.Xml;
 using System.Collections.Generic;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.DiagnosticLayer.IO;
-using VALLAREX.BasicApplicationLayer.Localization;
-using VALLAREX.DiagnosticLayer.Communication;
-using VALLAREX.DiagnosticLayer.Communication.Diagnostic;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -514,7 +510,6 @@ namespace VALLAREX.DiagnosticLayer.EOL
 
                         return objEOLconfig;
 
-                    case ProjectTyp.Unknown:
                     default:
                         return null;
                 }
@@ -730,7 +725,6 @@ namespace VALLAREX.DiagnosticLayer.EOL
 
                         return objEOLconfig;
 
-                    case ProjectTyp.Unknown:
                     default:
                         return null;
                 }
@@ -881,8 +875,8 @@ namespace VALLAREX.DiagnosticLayer.EOL
                         return intEOLerror;
                     break;
 
-                // COD, SC and UC each read one token as an unsigned value from 0 to 255. The
-                // signed SC range is therefore compared against this unsigned number.
+                // COD and UC read one token as an unsigned value from 0 to 255, SC as a signed
+                // one from -128 to 127 (SS likewise from two tokens).
                 case EOLparameterTyps.COD:
                     if (ByteStart + 1 < max)
                     {
@@ -900,7 +894,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                     {
                         strResponseHexByte = strSplitResponse[ByteStart + 1];
 
-                        intResponseHexValue = Convert.ToInt32(strResponseHexByte, 16);
+                        intResponseHexValue = (sbyte)Convert.ToInt32(strResponseHexByte, 16);
                         intEOLValue = intResponseHexValue;
                     }
                     else
@@ -914,7 +908,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                     {
                         strResponseHexByte = strSplitResponse[ByteStart + 1] + strSplitResponse[ByteStart + 2];
 
-                        intResponseHexValue = Convert.ToInt32(strResponseHexByte, 16);
+                        intResponseHexValue = (short)Convert.ToInt32(strResponseHexByte, 16);
                         intEOLValue = intResponseHexValue;
                     }
                     else

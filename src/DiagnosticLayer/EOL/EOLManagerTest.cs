@@ -5,7 +5,6 @@ using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Diagnostic.KWP_2000.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 namespace VALLAREX.DiagnosticLayer.EOL
@@ -948,7 +947,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                             return ReturnValue;
 
                         strValue = responseArray[ByteStart + 1];
-                        Value = Convert.ToInt32(strValue, 16);
+                        Value = (sbyte)Convert.ToInt32(strValue, 16);
                         ReturnIntValue = Value;
                         break;
                     }
@@ -956,13 +955,13 @@ namespace VALLAREX.DiagnosticLayer.EOL
                 case EOLparameterTyps.SS:
                     {
                         // Two-byte types need tokens ByteStart + 1 and ByteStart + 2. The bytes
-                        // are joined high byte first, so "12" "34" becomes 0x1234 = 4660. The
-                        // result is always in 0..0xFFFF, including for SS.
+                        // are joined high byte first, so "12" "34" becomes 0x1234 = 4660. SS is
+                        // taken as signed (-32768..32767).
                         if (ByteStart + 2 >= responseArrayLength)
                             return ReturnValue;
 
                         strValue = responseArray[ByteStart + 1] + responseArray[ByteStart + 2];
-                        Value = Convert.ToInt32(strValue, 16);
+                        Value = (short)Convert.ToInt32(strValue, 16);
                         ReturnIntValue = Value;
                         break;
                     }

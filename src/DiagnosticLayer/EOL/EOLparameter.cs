@@ -1,7 +1,6 @@
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.EOL.Defines;
 
 namespace VALLAREX.DiagnosticLayer.EOL
 {

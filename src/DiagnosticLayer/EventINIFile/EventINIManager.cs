@@ -13,6 +13,7 @@ namespace VALLAREX.DiagnosticLayer.EventINIFile
     {
         LanguageCodesControl ActualControlLanguage;
         CIniFileAccess MyINIReader = null;
+        string MyINIFile = null;
 
         #region Constructors
 
@@ -46,8 +47,8 @@ namespace VALLAREX.DiagnosticLayer.EventINIFile
                 string strEvent_IniFile = GetEventINIFilename(ProjectTyp);
                 if (System.IO.File.Exists(strEvent_IniFile))
                 {
-                    // The reader is created once per manager and then kept for all later calls.
-                    if (MyINIReader == null)    MyINIReader = new CIniFileAccess(strEvent_IniFile);
+                    // The reader is kept while later calls ask for the same file.
+                    if (MyINIReader == null || MyINIFile != strEvent_IniFile) { MyINIReader = new CIniFileAccess(strEvent_IniFile); MyINIFile = strEvent_IniFile; }
 
                     // EventCode must fit in 0..0xFFFFFF: six uppercase hex digits, e.g. 0x012345
                     // gives "012345", location "0123", type "45". A larger or negative code yields

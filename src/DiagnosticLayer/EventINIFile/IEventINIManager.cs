@@ -1,10 +1,6 @@
 using System.Collections.Generic;
-using VALLAREX.BasicApplicationLayer.INIFile;
-using VALLAREX.DiagnosticLayer.Tools;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.DiagnosticLayer.ProductFile;
-using VALLAREX.LocalizationManagement;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 

@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using VALLAREX.BasicApplicationLayer.BaseClasses;
-using VALLAREX.BasicApplicationLayer.Types;
-using VALLAREX.BasicApplicationLayer.GeneralDataClasses;
-using VALLAREX.BasicApplicationLayer.StringTable;
 using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO;
-using VALLAREX.DiagnosticLayer.Database;
 using VALLAREX.DiagnosticLayer.Defines;
 
 

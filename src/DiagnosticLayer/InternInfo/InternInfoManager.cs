@@ -134,11 +134,11 @@ namespace VALLAREX.DiagnosticLayer.InternInfo
 
         public List<int> DTCs { get; } = new List<int>();
 
-        public InternInformation(XmlElement node)
+        public InternInformation(XmlElement node) : this()
         {
-            // Child 7 is read below, so an element needs at least eight children for that read to
-            // succeed.
-            if (node.Name == "Info" && node.ChildNodes.Count >= 7)
+            // Child 7 is read below, so an element needs at least eight children; any other
+            // element keeps the empty defaults.
+            if (node.Name == "Info" && node.ChildNodes.Count >= 8)
             {
                 this.Name = node.Attributes[0].Value;
 
@@ -189,7 +189,6 @@ namespace VALLAREX.DiagnosticLayer.InternInfo
 
 
             }
-            else new InternInformation();
         }
 
 

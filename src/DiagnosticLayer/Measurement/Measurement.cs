@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.Localization;
 
 
 namespace VALLAREX.DiagnosticLayer.Measurement

@@ -1,4 +1,3 @@
-using VALLAREX.BasicApplicationLayer.Utilities;
 using VALLAREX.BasicApplicationLayer.Defines;
 
 namespace VALLAREX.DiagnosticLayer.RuntimeData
@@ -146,7 +145,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
             objDriveTime_x100ms = new KeyFigure(0.0d, "", "", 46, 1.0d, KeyFigureType.TimeSlices, KeyFigureUnit.Time); // T_Workingperiod_t_x100
 
             //<Indian Customer>
-            objAverageSpeedSORT_kmh_x10 = new KeyFigure(0.0d, "", "", Defines.Defines.AvergaeSpeedSORT_Position, 1.0d, KeyFigureType.DeziDot, KeyFigureUnit.Speed); // O_travel_speed_SORT_kmh_x10	A546
+            objAverageSpeedSORT_kmh_x10 = new KeyFigure(0.0d, "", "", Defines.AvergaeSpeedSORT_Position, 1.0d, KeyFigureType.DeziDot, KeyFigureUnit.Speed); // O_travel_speed_SORT_kmh_x10	A546
             //</Indian Customer>
 
             objAxisCorrectionValue = new KeyFigureHeaderItem(2); //S_ratio_engine_axle_total
@@ -245,7 +244,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
         public KeyFigure AverageSpeedWithoutStops { get { return objAverageSpeedWithoutStops_kmh_x10; } set { objAverageSpeedWithoutStops_kmh_x10 = value; } }
         
         /// <summary>
-        /// This is the only figure whose ID comes from Defines.Defines.AvergaeSpeedSORT_Position
+        /// This is the only figure whose ID comes from Defines.AvergaeSpeedSORT_Position
         /// instead of a literal number.
         /// </summary>
         public KeyFigure AverageSpeedSORT { get { return objAverageSpeedSORT_kmh_x10; } set { objAverageSpeedSORT_kmh_x10 = value; } }

@@ -2,21 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Timers;
 
-using VALLAREX.Localization;
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.Settings.TransferObjects;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
 
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Licencing;
-using VALLAREX.DiagnosticLayer.Licencing.TransferObjects;
-using VALLAREX.DiagnosticLayer.ProjectData;
 
-using VALLAREX.DiagnosticLayer.OldData;
 
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -54,7 +48,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
                 // Every valid flag of both readings and of their E300 parts must be set. Otherwise
                 // nothing is computed. RuntimeData must contain keys 0, 7, 64 and 65, or the
-                // lookups throw and the method returns null.
+                // lookups throw and the method returns an empty DIWAKeyFigues.
                 if (KeyDataA.DataIsValid && KeyDataB.DataIsValid && KeyDataB.E300keyData.DataIsValid && KeyDataA.E300keyData.DataIsValid)
                 {
                     Int32 iRuntimeVersion;
@@ -409,7 +403,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                             // Example: 500 mileage units over a runtime of 3,600,000 gives 500 *
                             // 360000 / 3600000 = 50. Convert.ToInt32 rounds half to even and
                             // throws OverflowException beyond Int32. That exception reaches the
-                            // outer catch, and the method then returns null.
+                            // outer catch, and the method then returns an empty DIWAKeyFigues.
                             iAverageSpeedSORT = Convert.ToInt32(dMileageGlobal * 360000.0 / dRuntimeSumm2);
                             KeyFigureDifference.E300keyData.AverageSpeedSORT = CalculateDIWA5DifferenceKennzahl(KeyFigureDifference.E300keyData.AverageSpeedSORT, iAverageSpeedSORT);
                         }
@@ -468,30 +462,30 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     KeyFigureDifference.E300keyData.HeaderParameterAxisCorrectionValue = CalculateDIWA5KennzahlHeader(KeyFigureDifference.E300keyData.HeaderParameterAxisCorrectionValue, RuntimeDataB[0]);
                     KeyFigureDifference.E300keyData.HeaderParameterDynamicTireRadius = CalculateDIWA5KennzahlHeader(KeyFigureDifference.E300keyData.HeaderParameterDynamicTireRadius, RuntimeDataB[0]);
                     KeyFigureDifference.E300keyData.HeaderParameterCorrectionGearTransmissionRatio = CalculateDIWA5KennzahlHeader(KeyFigureDifference.E300keyData.HeaderParameterCorrectionGearTransmissionRatio, RuntimeDataB[0]);
-                    // These header counters have no meaningful interval value. The item is taken
-                    // from reading A to keep its identity, and its values are then replaced by
-                    // zeros and "n.a.".
-                    KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfNoCumulation = KeyDataA.E300keyData.HeaderParameterTimeSlicesOfNoCumulation;
+                    // These header counters have no meaningful interval value. A copy of reading
+                    // A's item keeps its identity (ID, validity) without touching reading A, and
+                    // its values are then set to zeros and "n.a.".
+                    KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfNoCumulation = new KeyFigureHeaderItem(KeyDataA.E300keyData.HeaderParameterTimeSlicesOfNoCumulation.ID) { DataIsValid = KeyDataA.E300keyData.HeaderParameterTimeSlicesOfNoCumulation.DataIsValid };
                     KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfNoCumulation.RawValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfNoCumulation.ScaledValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfNoCumulation.FormatedValue = "n.a.";
-                    KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfConsistence = KeyDataA.E300keyData.HeaderParameterTimeSlicesOfConsistence;
+                    KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfConsistence = new KeyFigureHeaderItem(KeyDataA.E300keyData.HeaderParameterTimeSlicesOfConsistence.ID) { DataIsValid = KeyDataA.E300keyData.HeaderParameterTimeSlicesOfConsistence.DataIsValid };
                     KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfConsistence.RawValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfConsistence.ScaledValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterTimeSlicesOfConsistence.FormatedValue = "n.a.";
-                    KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCycles = KeyDataA.E300keyData.HeaderParameterNumOfOperationCycles;
+                    KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCycles = new KeyFigureHeaderItem(KeyDataA.E300keyData.HeaderParameterNumOfOperationCycles.ID) { DataIsValid = KeyDataA.E300keyData.HeaderParameterNumOfOperationCycles.DataIsValid };
                     KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCycles.RawValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCycles.ScaledValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCycles.FormatedValue = "n.a.";
-                    KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCyclesHidden = KeyDataA.E300keyData.HeaderParameterNumOfOperationCyclesHidden;
+                    KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCyclesHidden = new KeyFigureHeaderItem(KeyDataA.E300keyData.HeaderParameterNumOfOperationCyclesHidden.ID) { DataIsValid = KeyDataA.E300keyData.HeaderParameterNumOfOperationCyclesHidden.DataIsValid };
                     KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCyclesHidden.RawValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCyclesHidden.ScaledValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterNumOfOperationCyclesHidden.FormatedValue = "n.a.";
-                    KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoConsistence = KeyDataA.E300keyData.HeaderParameterReasonsForNoConsistence;
+                    KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoConsistence = new KeyFigureHeaderItem(KeyDataA.E300keyData.HeaderParameterReasonsForNoConsistence.ID) { DataIsValid = KeyDataA.E300keyData.HeaderParameterReasonsForNoConsistence.DataIsValid };
                     KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoConsistence.RawValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoConsistence.ScaledValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoConsistence.FormatedValue = "n.a.";
-                    KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoCumulation = KeyDataA.E300keyData.HeaderParameterReasonsForNoCumulation;
+                    KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoCumulation = new KeyFigureHeaderItem(KeyDataA.E300keyData.HeaderParameterReasonsForNoCumulation.ID) { DataIsValid = KeyDataA.E300keyData.HeaderParameterReasonsForNoCumulation.DataIsValid };
                     KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoCumulation.RawValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoCumulation.ScaledValue = 0;
                     KeyFigureDifference.E300keyData.HeaderParameterReasonsForNoCumulation.FormatedValue = "n.a.";
@@ -503,8 +497,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                 }
                 else
                 {
-                    // Any invalid input gives an empty DIWAKeyFigues, while an exception gives
-                    // null. Callers have to handle both results.
+                    // Any invalid input, and any exception, gives an empty DIWAKeyFigues; callers
+                    // check its DataIsValid flags.
                     return new DIWAKeyFigues();
                 }
             }
@@ -512,7 +506,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
             {
                 Logger logger = new Logger();
                 logger.Log(ex);
-				return null;
+				return new DIWAKeyFigues();
 			}
 		}
 		

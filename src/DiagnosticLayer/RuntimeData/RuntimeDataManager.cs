@@ -3496,11 +3496,11 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     runtimeData.XCollect = 1;
                     runtimeData.YCollect = 1;
                     runtimeData.XYCollect = 1;
-                    // Reads the stored array. This case needs Values to be set, unlike most
-                    // others. If the data has a single column, the description drops to 13 × 1 and
-                    // the XY sums are switched off, so that the layout matches the data actually
-                    // present.
-                    if (runtimeData.Values.GetLength(1) == 1)
+                    // Reads the stored array when there is one (GetAllRuntimeFieldDefinitions
+                    // probes without Values). If the data has a single column, the description
+                    // drops to 13 × 1 and the XY sums are switched off, so that the layout matches
+                    // the data actually present.
+                    if (runtimeData.Values != null && runtimeData.Values.GetLength(1) == 1)
                     {
                         runtimeData.yNum = 1;
                         runtimeData.XYCollect = 0;
@@ -3546,12 +3546,12 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     break;
 
                 // Unknown IDs leave dimensions and names as they were. The debug output covers
-                // only IDs 20 and 21, which reach this branch when their row count did not trigger
-                // renumbering.
+                // only IDs 20 and 21 holding values, which reach this branch when their row count
+                // did not trigger renumbering (a Debug build evaluates it).
                 default:
 
                     // testing
-                    if ((runtimeData.ID == 20) || (runtimeData.ID == 21))
+                    if (((runtimeData.ID == 20) || (runtimeData.ID == 21)) && runtimeData.Values != null)
                     {
                         System.Diagnostics.Debug.WriteLine("New ID:" + runtimeData.ID + "  Hex: " + runtimeData.ID.ToString("X2"));
                         System.Diagnostics.Debug.WriteLine("Size:" + runtimeData.Values.GetLength(0));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.Resource;
 using VALLAREX.BasicApplicationLayer.Converter;
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -426,7 +425,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 						intByteStart = intByteStart + (3 * ConvertByteStringToByteStart(Byte));
 
 						strLidID = strResponseHexStr.Substring(0, intByteStart).Trim();
-						strLidID = strLidID + " " + NewValue.ToString("X2") + " ";
+						strLidID = strLidID + " " + (NewValue & 0xFF).ToString("X2") + " ";
 						if (intByteStart + 3 < strResponseHexStr.Length)
 							strLidID += strResponseHexStr.Substring(intByteStart + 3,
 								strResponseHexStr.Length - (intByteStart + 3));
@@ -451,9 +450,9 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 
 						strLidID = strResponseHexStr.Substring(0, intByteStart).Trim();
 						// The SS and US types write a 16-bit value high byte first, across two
-						// bytes (six characters). Example: 0x1234 gives "12 34". Negative values
-						// produce eight hex digits, and only the first four of those are used.
-						strHexValue = NewValue.ToString("X4").Trim();
+						// bytes (six characters). Example: 0x1234 gives "12 34"; SS values are signed
+						// (EOLManager), so -2 gives "FF FE".
+						strHexValue = (NewValue & 0xFFFF).ToString("X4").Trim();
 						strHexValue = strHexValue.Substring(0, 2) + " " + strHexValue.Substring(2, 2);
 						strLidID = strLidID + " " + strHexValue + " ";
 						if (intByteStart + 6 < strResponseHexStr.Length)

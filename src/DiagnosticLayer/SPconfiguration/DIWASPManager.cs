@@ -6,7 +6,6 @@ using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.EOL;
-using VALLAREX.DiagnosticLayer.Sessions;
 using System.Collections.Generic;
 
 namespace VALLAREX.DiagnosticLayer.SPconfiguration

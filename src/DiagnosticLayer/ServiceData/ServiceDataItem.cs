@@ -4,9 +4,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Model;
-using VALLAREX.BasicApplicationLayer.Drives;
-using VALLAREX.BasicApplicationLayer.PresentationLayer.Model;
 
 namespace VALLAREX.DiagnosticLayer.ServiceData
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.IO;
-using System.IO.Ports;
 using VALLAREX.BasicApplicationLayer.IO;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using System.Windows;
@@ -2181,8 +2180,10 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
         }
 
         /// <summary>
-        /// Trims the value, then writes each character's code as hex with at least two digits. For
-        /// example, "Ab" gives 4162, and leading or trailing spaces are lost.
+        /// Trims the value, then writes each character's code as one byte (two hex digits). For
+        /// example, "Ab" gives 4162, and leading or trailing spaces are lost. Characters beyond one
+        /// byte and the stream's marker bytes 0A, 0C and FF are written as '?' (3F), so they can
+        /// neither misalign the byte stream nor split an item.
         /// </summary>
         private String Char2Hex(String value)
         {
@@ -2195,6 +2196,8 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                 {
                     char test = value[i];
                     int num = Convert.ToInt32(test);
+                    if (num > 0xFF || num == 0x0A || num == 0x0C || num == 0xFF)
+                        num = '?';
                     strNewValue += num.ToString("X2");
                 }
                 catch (Exception Ex)
@@ -2276,9 +2279,9 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                     DataReady2Write = false;
                 if (objMotorAnzahlZylinder.ValueIsMandatory && objMotorAnzahlZylinder.ValueIsMissing)
                     DataReady2Write = false;
-                if (objMotorAnzahlZylinder.ValueIsMandatory && objMotorAnzahlZylinder.ValueIsMissing)
-                    DataReady2Write = false;
                 //Getriebe
+                if (objGetriebeTyp.ValueIsMandatory && objGetriebeTyp.ValueIsMissing)
+                    DataReady2Write = false;
                 if (objGetriebeSeriennummer.ValueIsMandatory && objGetriebeSeriennummer.ValueIsMissing)
                     DataReady2Write = false;
                 if (objGetriebeBauart.ValueIsMandatory && objGetriebeBauart.ValueIsMissing)
@@ -2519,7 +2522,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                 lLog.Log(Ex);
                 // Unlike the other template writers, this one shows a failure to the user in a
                 // message box.
-                MessageBox.Show(Ex.Message.ToString() + Environment.NewLine + Ex.StackTrace.ToString(), "Error");
+                System.Windows.Forms.MessageBox.Show(Ex.Message.ToString() + Environment.NewLine + Ex.StackTrace.ToString(), "Error");
             }
             // The templates are re-read in every case, so the list includes the new file.
             ReadCustomerTemplates();
@@ -3781,6 +3784,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                 if (objFahrzeugVIN.ValueIsAvailable) data.Data.Add(objFahrzeugVIN);
                 if (objFahrzeugBusNumber.ValueIsAvailable) data.Data.Add(objFahrzeugBusNumber);
                 if (objFahrzeugInbetriebnamedatum.ValueIsAvailable) data.Data.Add(objFahrzeugInbetriebnamedatum);
+                if (objFahrzeugGewicht.ValueIsAvailable) data.Data.Add(objFahrzeugGewicht);
                 if (objFahrzeugMaximalgeschwindigkeit.ValueIsAvailable) data.Data.Add(objFahrzeugMaximalgeschwindigkeit);
                 if (objFahrzeugEinsatz.ValueIsAvailable) data.Data.Add(objFahrzeugEinsatz);
                 if (objFahrzeugReifenTyp.ValueIsAvailable) data.Data.Add(objFahrzeugReifenTyp);

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using VALLAREX.BasicApplicationLayer.IO.XML;
 using System.IO;
-using VALLAREX.Forms.Diagnostic.ECU;
 using System.Windows.Forms;
 using VALLAREX.BasicApplicationLayer.IO;
 using System.Windows;

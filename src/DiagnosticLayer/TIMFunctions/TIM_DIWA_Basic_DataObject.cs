@@ -8,7 +8,6 @@ namespace VALLAREX.DiagnosticLayer.TIMFunctions
     using System.Windows;
     using VALLAREX.BasicApplicationLayer.IO.Logging;
 
-    using System.Windows.Controls;
 
     using ICSharpCode.SharpZipLib.Zip;
 

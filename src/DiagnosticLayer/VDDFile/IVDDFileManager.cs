@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VALLAREX.RAL.Functions;
 using System.Xml.Serialization;
 
 namespace VALLAREX.DiagnosticLayer.VDDFile

@@ -581,6 +581,7 @@ namespace VALLAREX.OnlineUpdates.ResourceNetworkUpdate
                                         {
                                             File.Delete(infoPath);
                                         }
+                                        System.IO.Directory.CreateDirectory(LocalResourcesPath);
                                         using (Stream outstream = File.OpenWrite(infoPath))
                                         {
                                             outstream.Write(infoBytes, 0, infoBytes.Length);
@@ -843,7 +844,7 @@ namespace VALLAREX.OnlineUpdates.ResourceNetworkUpdate
                 ZipFile zipFile = null;
                 try
                 {
-                    System.IO.Directory.Delete(LocalResourcesPath, true);
+                    if (System.IO.Directory.Exists(LocalResourcesPath)) System.IO.Directory.Delete(LocalResourcesPath, true);
                     worker.ReportProgress(-1, UpdateState.Downloading);
                     FileStream fs = File.OpenRead(file);
                     zipFile = new ZipFile(fs);

@@ -1,6 +1,5 @@
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Logging;
 using VALLAREX.DiagnosticLayer.BDSFile;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Logging;
 
 namespace VALLAREX.WELSATRO.SubClasses
 {

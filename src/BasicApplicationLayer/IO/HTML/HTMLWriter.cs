@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Data.OleDb;
 using System.Windows;
 using System.Drawing;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.BasicApplicationLayer.Logic;
 
 namespace VALLAREX.BasicApplicationLayer.IO.HTML
 {
@@ -1941,7 +1939,6 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
             // block "ID_<BasicID>" and the two icon containers with the suffixes IconOpen and
             // IconClose. For example, BasicID 7 gives ID_7, ID_7IconOpen and ID_7IconClose.
             sb.Append("<a href='javascript:void(0)' onclick='return Toggle_DivBlock(\"" + "ID_" + divBlock.BasicID + "\"" + "," + "\"" + "ID_" + divBlock.BasicID + "IconOpen" + "\"" + "," + "\"" + "ID_" + divBlock.BasicID + "IconClose" + "\"" + ")'>");
-            sb.Append("<a href='javascript:void(0)' onclick='return Toggle_DivBlock(\"" + "ID_" + divBlock.BasicID + "\"" + "," + "\"" + "ID_" + divBlock.BasicID + "IconOpen" + "\"" + "," + "\"" + "ID_" + divBlock.BasicID + "IconClose" + "\"" + ")'>");
 
             // Exactly one of the two icon containers starts visible. IconOpen is shown when IsOpen
             // is true, and IconClose when it is false.
@@ -1961,13 +1958,12 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
             sb.Append("<img alt='Image' border='0' src='File:///" + divBlock.FilenameIconClose + "'></div>");
 
 
-            sb.Append("</td><td>");
-            sb.Append("<p class='ueberschrift04' style='margin-top: 0; margin-bottom: 0'>" + divBlock.TextHeaderLinkZeile + "</script>");
-            sb.Append("</p>");
-            sb.Append("</a></td>");
-
-
-            sb.Append("</a>");
+            // The icon link closes in its own cell; the header text gets the same toggle link in
+            // the next cell.
+            sb.Append("</a></h1></td><td>");
+            sb.Append("<p class='ueberschrift04' style='margin-top: 0; margin-bottom: 0'>");
+            sb.Append("<a href='javascript:void(0)' onclick='return Toggle_DivBlock(\"" + "ID_" + divBlock.BasicID + "\"" + "," + "\"" + "ID_" + divBlock.BasicID + "IconOpen" + "\"" + "," + "\"" + "ID_" + divBlock.BasicID + "IconClose" + "\"" + ")'>");
+            sb.Append(divBlock.TextHeaderLinkZeile + "</a></p></td>");
             sb.Append("</tr>");
             sb.Append("</table>");
 

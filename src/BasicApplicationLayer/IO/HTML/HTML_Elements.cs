@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 
 using VALLAREX.ApplicationFramework;
-using VALLAREX.ApplicationFramework.Resource;
 
 namespace VALLAREX.BasicApplicationLayer.IO.HTML
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VALLAREX.BasicApplicationLayer.IO.Files;
 using VALLAREX.BasicApplicationLayer.Defines;
 
 namespace VALLAREX.BasicApplicationLayer.IO.HTML
@@ -14,6 +13,14 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
         /// Stop collecting html string
         /// </summary>
         public static string HTML_Table_Null = "HTMLnullStringTermination";
+        /// <summary>
+        /// Quote character around attribute values and public identifiers
+        /// </summary>
+        public const char strgchar = '"';
+        /// <summary>
+        /// The not-available marker of Defines.Constants
+        /// </summary>
+        public static string strNotAvailable { get { return Defines.Constants.strNotAvailable; } }
     }
 
 

@@ -79,23 +79,23 @@ namespace VALLAREX.BasicApplicationLayer.IO.Logging
             private void LoadValues()
             {
 
-                VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryAccessClass objTheRegistryAccess = new  VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryAccessClass();
+                VALLAREX.BasicApplicationLayer.IO.RegistryAccessClass objTheRegistryAccess = new  VALLAREX.BasicApplicationLayer.IO.RegistryAccessClass();
                 objTheResources                 = new VALLAREX.BasicApplicationLayer.IO.Resources.SystemResourcesManager();
                 strCSSLoggingFilename = objTheResources.FilenameCSS;
 
 
-                int    iNrOfSavedLogFiles_Temp    = objTheRegistryAccess.GetRegistryIValue(strRegVariableNrOfSavedLogFiles, strRegSubKey,VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryKeyBase.User);
-                string strThanIsEnabled            = objTheRegistryAccess.GetRegistrySValue(strRegVariableLoggingEnable, strRegSubKey,VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryKeyBase.User);
+                int    iNrOfSavedLogFiles_Temp    = objTheRegistryAccess.GetRegistryIValue(strRegVariableNrOfSavedLogFiles, strRegSubKey,VALLAREX.BasicApplicationLayer.IO.RegistryKeyBase.User);
+                string strThanIsEnabled            = objTheRegistryAccess.GetRegistrySValue(strRegVariableLoggingEnable, strRegSubKey,VALLAREX.BasicApplicationLayer.IO.RegistryKeyBase.User);
 
-                if (iNrOfSavedLogFiles_Temp == VALLAREX.BasicApplicationLayer.Defines.Constants.i32Error) objTheRegistryAccess.SetRegistryIValue(iNrOfSavedLogFiles, strRegVariableNrOfSavedLogFiles, strRegSubKey, true,VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryKeyBase.User);
+                if (iNrOfSavedLogFiles_Temp == VALLAREX.BasicApplicationLayer.Defines.Constants.i32Error) objTheRegistryAccess.SetRegistryIValue(iNrOfSavedLogFiles, strRegVariableNrOfSavedLogFiles, strRegSubKey, true,VALLAREX.BasicApplicationLayer.IO.RegistryKeyBase.User);
                 else iNrOfSavedLogFiles = iNrOfSavedLogFiles_Temp;
 
                 if (strThanIsEnabled == "True")        bLoggingIsEnabled = true;
                 else if (strThanIsEnabled == "False")  bLoggingIsEnabled = false;
                 else
                 {
-                    if (bLoggingIsEnabled )  objTheRegistryAccess.SetRegistrySValue("True", strRegVariableLoggingEnable, strRegSubKey, true,VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryKeyBase.User);
-                    else                     objTheRegistryAccess.SetRegistrySValue("False", strRegVariableLoggingEnable, strRegSubKey, true,VALLAREX.BasicApplicationLayer.IO.RegistryAccess.RegistryKeyBase.User);
+                    if (bLoggingIsEnabled )  objTheRegistryAccess.SetRegistrySValue("True", strRegVariableLoggingEnable, strRegSubKey, true,VALLAREX.BasicApplicationLayer.IO.RegistryKeyBase.User);
+                    else                     objTheRegistryAccess.SetRegistrySValue("False", strRegVariableLoggingEnable, strRegSubKey, true,VALLAREX.BasicApplicationLayer.IO.RegistryKeyBase.User);
 
                 }
 

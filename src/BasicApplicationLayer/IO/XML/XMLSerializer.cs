@@ -206,7 +206,7 @@ namespace VALLAREX.BasicApplicationLayer.IO.XML {
         }
 
         /// <summary>
-        /// writes the XSD schema of the ECU file container into a file
+        /// writes the XSD schema of the given type into a file
         /// </summary>
         /// <returns></returns>
         public static bool CreateXSD(Type ObjectTyp, string filename) {
@@ -219,9 +219,7 @@ namespace VALLAREX.BasicApplicationLayer.IO.XML {
                 XmlSchemas mSchemaCollection = new XmlSchemas();
                 XmlSchemaExporter mExporter = new XmlSchemaExporter(mSchemaCollection);
                 XmlReflectionImporter mImporter = new XmlReflectionImporter();
-                // Always exports the schema of ECUFileContainer; the ObjectTyp argument is not
-                // used.
-                XmlTypeMapping mTypeMapping = mImporter.ImportTypeMapping(typeof(VALLAREX.DiagnosticLayer.ECUFile.ECUFileContainer));
+                XmlTypeMapping mTypeMapping = mImporter.ImportTypeMapping(ObjectTyp);
                 mExporter.ExportTypeMapping(mTypeMapping);
 
                 foreach (XmlSchema mSchema in mSchemaCollection) {

@@ -4,7 +4,6 @@ using System.IO;
 using ICSharpCode;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Core;
 using System.Text;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using System;
-using VALLAREX.BasicApplicationLayer.Language;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.Settings.MVVM;
 using System.Windows;
-using VALLAREX.BasicApplicationLayer.Culture;
+using Protocols = VALLAREX.BasicApplicationLayer.Settings;
 
 namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
 {

@@ -740,17 +740,17 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         /// </summary>
         public static void OnOffsetWarningShift_PA_1_2_M_0(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_0 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_0 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_1_2_M_1(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_1 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_1 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_1_2_M_2(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_2 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_2 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
     }

@@ -1,7 +1,6 @@
 namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
 {
     using System.Windows;
-    using Misc;
     
     /// <summary>
     /// This class is mirroring all fields of Settings to have bindable DP
@@ -23,7 +22,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             // SettingsDPLink instance edits the same settings. Only the flag on the instance d
             // records that something changed. Two instances bound to this property both write
             // here, and the last change wins.
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_3 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_3 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         /// <summary>
@@ -37,7 +36,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             // InvalidCastException, and a null value throws NullReferenceException. Either way the
             // exception happens before the store or the flag is touched, so the old stored value
             // stays in place.
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_4 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_4 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         /// <summary>
@@ -51,7 +50,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             // two-way binding, a style, a SetValue from code, or ClearValue falling back to the
             // metadata default. In the ClearValue case the default is written into the store and
             // the flag is set as well.
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_5 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_5 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         /// <summary>
@@ -65,12 +64,12 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             // NaN all reach the store unchanged unless a coerce or validate callback registered
             // with the property filters them first. When a coerce callback exists, e.NewValue is
             // the coerced value, not the raw input.
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_6 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_6 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_1_2_M_7(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_7 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_7 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         /// <summary>
@@ -83,42 +82,42 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             // Settings.Instance.AllSettings.DIWAAdaptionSets. No copy is made; double is a value
             // type, so the store keeps its own value and later changes to the property do not
             // reach it except through this callback.
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_0 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_0 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_1(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_1 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_1 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_2(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_2 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_2 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_3(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_3 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_3 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_4(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_4 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_4 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_5(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_5 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_5 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_6(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_6 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_6 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_1_M_7(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_7 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_7 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         /// <summary>
@@ -127,42 +126,42 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         /// </summary>
         public static void OnOffsetWarningShift_PA_2_3_M_0(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_0 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_0 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_1(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_1 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_1 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_2(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_2 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_2 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_3(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_3 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_3 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_4(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_4 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_4 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_5(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_5 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_5 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_6(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_6 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_6 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_2_3_M_7(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_7 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_7 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         /// <summary>
@@ -172,122 +171,122 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         /// </summary>
         public static void OnOffsetWarningShift_PA_3_2_M_0(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_0 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_0 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_1(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_1 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_1 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_2(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_2 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_2 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_3(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_3 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_3 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_4(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_4 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_4 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_5(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_5 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_5 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_6(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_6 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_6 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_2_M_7(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_7 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_7 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_0(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_0 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_0 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_1(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_1 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_1 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_2(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_2 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_2 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_3(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_3 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_3 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_4(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_4 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_4 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_5(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_5 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_5 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_6(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_6 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_6 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_3_4_M_7(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_7 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_7 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_0(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_0 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_0 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_1(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_1 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_1 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_2(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_2 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_2 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_3(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_3 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_3 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_4(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_4 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_4 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_5(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_5 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_5 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_6(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_6 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_6 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         public static void OnOffsetWarningShift_PA_4_3_M_7(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_7 = (double)e.NewValue;
+            Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_7 = (double)e.NewValue;
             ((SettingsDPLink)d).SettingsChangedFlag = true;
         }
         #endregion

@@ -886,5 +886,146 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
+
+        /// <summary>
+        /// Same rebuild pattern as the page handlers above (fifth argument false, sixteenth true);
+        /// the page at position index takes the new value.
+        /// </summary>
+        private static void SetReportPage(DependencyObject d, int index, bool value)
+        {
+            SelectedReportPages o = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
+            bool[] p = { o.Service, o.Ident, o.Event, o.History, false, o.Keydata, o.Runtime, o.Stoptimes, o.SORT,
+                         o.Adaption, o.Dataset, o.Configuration, o.Scourcer, o.LIDs, o.EOL, true, o.ServiceReport, o.MirrorMemory };
+            p[index] = value;
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7],
+                                                                                  p[8], p[9], p[10], p[11], p[12], p[13], p[14], p[15], p[16], p[17]);
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnReportPageRuntimeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 6, (bool)e.NewValue); }
+        public static void OnReportPageStoptimesChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 7, (bool)e.NewValue); }
+        public static void OnReportPageSORTChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 8, (bool)e.NewValue); }
+        public static void OnReportPageAdaptionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 9, (bool)e.NewValue); }
+        public static void OnReportPageDatasetChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 10, (bool)e.NewValue); }
+        public static void OnReportPageConfigurationChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 11, (bool)e.NewValue); }
+        public static void OnReportPageScourcerChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 12, (bool)e.NewValue); }
+        public static void OnReportPageLIDsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 13, (bool)e.NewValue); }
+        public static void OnReportPageEOLChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 14, (bool)e.NewValue); }
+
+        /// <summary>
+        /// The eight priority switches are written back together as the event memory filter.
+        /// </summary>
+        private static void SetPriorityFilter(DependencyObject d)
+        {
+            SettingsDPLink link = d as SettingsDPLink;
+            Settings.Instance.AllSettings.ReportingSets.EventMemoryFilter = new CustomeEventMemory(link.ShowPrio1, link.ShowPrio2, link.ShowPrio3,
+                link.ShowPrio4, link.ShowPrio5, link.ShowPrio6, link.ShowPrio7, link.ShowPrio8);
+            link.SettingsChangedFlag = true;
+        }
+        public static void OnShowPrio1Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio2Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio3Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio4Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio5Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio6Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio7Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio8Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+
+        /// <summary>
+        /// The filter is active once a priority is hidden (see LoadPriorityFilter); switching it
+        /// off shows all eight priorities again.
+        /// </summary>
+        public static void OnEventMemFilterIsActiveChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            SettingsDPLink link = d as SettingsDPLink;
+            if (!(bool)e.NewValue && !(link.ShowPrio1 && link.ShowPrio2 && link.ShowPrio3 && link.ShowPrio4 && link.ShowPrio5 && link.ShowPrio6 && link.ShowPrio7 && link.ShowPrio8))
+            {
+                link.ShowPrio1 = link.ShowPrio2 = link.ShowPrio3 = link.ShowPrio4 = true;
+                link.ShowPrio5 = link.ShowPrio6 = link.ShowPrio7 = link.ShowPrio8 = true;
+            }
+        }
+
+        public static void OnShowBDValueRawChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.RuntimeDataShowValueRaw = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnShowBDValueSumChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.RuntimeDataShowValueSum = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnShowBDValuePercentSumChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.RuntimeDataShowPercentSum = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnShowBDValuePercentRelChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.RuntimeDataShowPercentRel = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnShowBDValuePercentAbs(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.RuntimeDataShowPercentAbs = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnRuntimeDataAdministratorModeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.RuntimeDataSupervisorMode = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnTemperatureDataAdministratorModeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ReportingSets.TemperaturesSupervisorMode = (bool)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+
+        /// <summary>
+        /// Error page and overview page are exclusive start pages (see LoadEmPageSchalter): the
+        /// switch that is turned on sets the start page.
+        /// </summary>
+        public static void OnEMStartpageErrorChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (!(bool)e.NewValue) return;
+            Settings.Instance.AllSettings.ReportingSets.EMstartPage = EventMemoryStartpage.Errors;
+            (d as SettingsDPLink).ShowOverviewPage = false;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void OnEMStartpageOverviewChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (!(bool)e.NewValue) return;
+            Settings.Instance.AllSettings.ReportingSets.EMstartPage = EventMemoryStartpage.Overview;
+            (d as SettingsDPLink).ShowErrorPage = false;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+
+        /// <summary>
+        /// The three unit switches are exclusive (see LoadUnitsSchalter): the one turned on sets
+        /// the unit and turns the other two off.
+        /// </summary>
+        private static void SetUnit(DependencyObject d, bool value, Units unit)
+        {
+            if (!value) return;
+            SettingsDPLink link = d as SettingsDPLink;
+            Settings.Instance.AllSettings.ApplicationSets.Unit = unit;
+            link.UnitDefault = unit == Units.Basis;
+            link.UnitSI = unit == Units.SI;
+            link.UnitUS = unit == Units.US;
+            link.SettingsChangedFlag = true;
+        }
+        public static void OnUnitDefaultChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetUnit(d, (bool)e.NewValue, Units.Basis); }
+        public static void OnUnitSIChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetUnit(d, (bool)e.NewValue, Units.SI); }
+        public static void OnUnitUSChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetUnit(d, (bool)e.NewValue, Units.US); }
+
+        public static void LORSpeedLimitChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ServiceReportClassification.LOR_SpeedLimit = (ZenririxDiagnosticToolsSetting.ClassificationSpeedLOR)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
+        public static void LORTorqueLimitChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Settings.Instance.AllSettings.ServiceReportClassification.LOR_TorqueLimit = (ZenririxDiagnosticToolsSetting.ClassificationTorqueLOR)e.NewValue;
+            (d as SettingsDPLink).SettingsChangedFlag = true;
+        }
     }
 }

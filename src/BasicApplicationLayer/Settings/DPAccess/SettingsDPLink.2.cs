@@ -1,16 +1,9 @@
 using System;
-using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Windows;
-using VALLAREX.BasicApplicationLayer.Globalization;
-using ZenririxDiagnosticToolsMain;
-using ZenririxDiagnosticToolsSetting;
 using VALLAREX.BasicApplicationLayer.Settings.DPAccess;
-using ZenririxDiagnosticToolsIO;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
-using VALLAREX.BasicApplicationLayer.IO.Serialization;
-using VALLAREX.BasicApplicationLayer.Settings.DPOperations;
 using VALLAREX.DiagnosticLayer.Defines;
 
 namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess

@@ -13,6 +13,8 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
     /// </summary>
     public partial class SettingsDPLink : UIElement
     {
+        static VALLAREX.BasicApplicationLayer.Security.SecurityManager objSecurity;
+
         #region CONSTRUCTORS ################################################
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Windows;
-using System.Windows.Threading;
 
 namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
 {
@@ -148,59 +147,59 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             EvalutateStateShift_PA_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.EvalutateStateShift_PA_4_3_M_6;
             EvalutateStateShift_PA_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.EvalutateStateShift_PA_4_3_M_7;
 
-            OffsetWarningShift_PA_1_2_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_0;
-            OffsetWarningShift_PA_1_2_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_1;
-            OffsetWarningShift_PA_1_2_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_2;
-            OffsetWarningShift_PA_1_2_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_3;
-            OffsetWarningShift_PA_1_2_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_4;
-            OffsetWarningShift_PA_1_2_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_5;
-            OffsetWarningShift_PA_1_2_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_6;
-            OffsetWarningShift_PA_1_2_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_1_2_M_7;
+            OffsetWarningShift_PA_1_2_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_0;
+            OffsetWarningShift_PA_1_2_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_1;
+            OffsetWarningShift_PA_1_2_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_2;
+            OffsetWarningShift_PA_1_2_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_3;
+            OffsetWarningShift_PA_1_2_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_4;
+            OffsetWarningShift_PA_1_2_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_5;
+            OffsetWarningShift_PA_1_2_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_6;
+            OffsetWarningShift_PA_1_2_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_1_2_M_7;
             
-            OffsetWarningShift_PA_2_1_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_0;
-            OffsetWarningShift_PA_2_1_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_1;
-            OffsetWarningShift_PA_2_1_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_2;
-            OffsetWarningShift_PA_2_1_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_3;
-            OffsetWarningShift_PA_2_1_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_4;
-            OffsetWarningShift_PA_2_1_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_5;
-            OffsetWarningShift_PA_2_1_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_6;
-            OffsetWarningShift_PA_2_1_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_1_M_7;
+            OffsetWarningShift_PA_2_1_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_0;
+            OffsetWarningShift_PA_2_1_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_1;
+            OffsetWarningShift_PA_2_1_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_2;
+            OffsetWarningShift_PA_2_1_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_3;
+            OffsetWarningShift_PA_2_1_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_4;
+            OffsetWarningShift_PA_2_1_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_5;
+            OffsetWarningShift_PA_2_1_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_6;
+            OffsetWarningShift_PA_2_1_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_7;
             
-            OffsetWarningShift_PA_2_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_0;
-            OffsetWarningShift_PA_2_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_1;
-            OffsetWarningShift_PA_2_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_2;
-            OffsetWarningShift_PA_2_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_3;
-            OffsetWarningShift_PA_2_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_4;
-            OffsetWarningShift_PA_2_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_5;
-            OffsetWarningShift_PA_2_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_6;
-            OffsetWarningShift_PA_2_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_7;
+            OffsetWarningShift_PA_2_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_0;
+            OffsetWarningShift_PA_2_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_1;
+            OffsetWarningShift_PA_2_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_2;
+            OffsetWarningShift_PA_2_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_3;
+            OffsetWarningShift_PA_2_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_4;
+            OffsetWarningShift_PA_2_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_5;
+            OffsetWarningShift_PA_2_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_6;
+            OffsetWarningShift_PA_2_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_3_M_7;
             
-            OffsetWarningShift_PA_3_2_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_0;
-            OffsetWarningShift_PA_3_2_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_1;
-            OffsetWarningShift_PA_3_2_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_2;
-            OffsetWarningShift_PA_3_2_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_3;
-            OffsetWarningShift_PA_3_2_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_4;
-            OffsetWarningShift_PA_3_2_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_5;
-            OffsetWarningShift_PA_3_2_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_6;
-            OffsetWarningShift_PA_3_2_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_2_M_7;
+            OffsetWarningShift_PA_3_2_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_0;
+            OffsetWarningShift_PA_3_2_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_1;
+            OffsetWarningShift_PA_3_2_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_2;
+            OffsetWarningShift_PA_3_2_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_3;
+            OffsetWarningShift_PA_3_2_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_4;
+            OffsetWarningShift_PA_3_2_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_5;
+            OffsetWarningShift_PA_3_2_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_6;
+            OffsetWarningShift_PA_3_2_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_2_M_7;
             
-            OffsetWarningShift_PA_3_4_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_0;
-            OffsetWarningShift_PA_3_4_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_1;
-            OffsetWarningShift_PA_3_4_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_2;
-            OffsetWarningShift_PA_3_4_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_3;
-            OffsetWarningShift_PA_3_4_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_4;
-            OffsetWarningShift_PA_3_4_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_5;
-            OffsetWarningShift_PA_3_4_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_6;
-            OffsetWarningShift_PA_3_4_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_7;
+            OffsetWarningShift_PA_3_4_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_0;
+            OffsetWarningShift_PA_3_4_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_1;
+            OffsetWarningShift_PA_3_4_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_2;
+            OffsetWarningShift_PA_3_4_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_3;
+            OffsetWarningShift_PA_3_4_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_4;
+            OffsetWarningShift_PA_3_4_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_5;
+            OffsetWarningShift_PA_3_4_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_6;
+            OffsetWarningShift_PA_3_4_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_3_4_M_7;
             
-            OffsetWarningShift_PA_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_0;
-            OffsetWarningShift_PA_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_1;
-            OffsetWarningShift_PA_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_2;
-            OffsetWarningShift_PA_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_3;
-            OffsetWarningShift_PA_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_4;
-            OffsetWarningShift_PA_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_5;
-            OffsetWarningShift_PA_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_6;
-            OffsetWarningShift_PA_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_7;
+            OffsetWarningShift_PA_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_0;
+            OffsetWarningShift_PA_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_1;
+            OffsetWarningShift_PA_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_2;
+            OffsetWarningShift_PA_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_3;
+            OffsetWarningShift_PA_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_4;
+            OffsetWarningShift_PA_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_5;
+            OffsetWarningShift_PA_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_6;
+            OffsetWarningShift_PA_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_4_3_M_7;
 
             // Shift error offsets for PA, one block per gear change and eight modes in each. The
             // order of the assignments does not affect the result, because every target is set
@@ -250,14 +249,14 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             OffsetErrorShift_PA_3_4_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_6;
             OffsetErrorShift_PA_3_4_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_3_4_M_7;
 
-            OffsetErrorShift_PA_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_0;
-            OffsetErrorShift_PA_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_1;
-            OffsetErrorShift_PA_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_2;
-            OffsetErrorShift_PA_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_3;
-            OffsetErrorShift_PA_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_4;
-            OffsetErrorShift_PA_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_5;
-            OffsetErrorShift_PA_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_6;
-            OffsetErrorShift_PA_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_2_3_M_7;
+            OffsetErrorShift_PA_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_0;
+            OffsetErrorShift_PA_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_1;
+            OffsetErrorShift_PA_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_2;
+            OffsetErrorShift_PA_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_3;
+            OffsetErrorShift_PA_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_4;
+            OffsetErrorShift_PA_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_5;
+            OffsetErrorShift_PA_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_6;
+            OffsetErrorShift_PA_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PA_4_3_M_7;
             
             // Shift evaluation states for PR, in the same gear-change and mode order as the PA
             // evaluation states above.
@@ -361,14 +360,14 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             OffsetWarningShift_PR_3_4_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_3_4_M_6;
             OffsetWarningShift_PR_3_4_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_3_4_M_7;
 
-            OffsetWarningShift_PR_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_0;
-            OffsetWarningShift_PR_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_1;
-            OffsetWarningShift_PR_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_2;
-            OffsetWarningShift_PR_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_3;
-            OffsetWarningShift_PR_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_4;
-            OffsetWarningShift_PR_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_5;
-            OffsetWarningShift_PR_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_6;
-            OffsetWarningShift_PR_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_2_3_M_7;
+            OffsetWarningShift_PR_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_0;
+            OffsetWarningShift_PR_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_1;
+            OffsetWarningShift_PR_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_2;
+            OffsetWarningShift_PR_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_3;
+            OffsetWarningShift_PR_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_4;
+            OffsetWarningShift_PR_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_5;
+            OffsetWarningShift_PR_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_6;
+            OffsetWarningShift_PR_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_7;
 
             // Shift error offsets for PR, one block per gear change. This is the last group. When
             // the method returns, every property listed here holds the value read from the
@@ -418,14 +417,14 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             OffsetErrorShift_PR_3_4_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_3_4_M_6;
             OffsetErrorShift_PR_3_4_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_3_4_M_7;
 
-            OffsetErrorShift_PR_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_0;
-            OffsetErrorShift_PR_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_1;
-            OffsetErrorShift_PR_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_2;
-            OffsetErrorShift_PR_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_3;
-            OffsetErrorShift_PR_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_4;
-            OffsetErrorShift_PR_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_5;
-            OffsetErrorShift_PR_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_6;
-            OffsetErrorShift_PR_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_2_3_M_7;
+            OffsetErrorShift_PR_4_3_M_0 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_0;
+            OffsetErrorShift_PR_4_3_M_1 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_1;
+            OffsetErrorShift_PR_4_3_M_2 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_2;
+            OffsetErrorShift_PR_4_3_M_3 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_3;
+            OffsetErrorShift_PR_4_3_M_4 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_4;
+            OffsetErrorShift_PR_4_3_M_5 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_5;
+            OffsetErrorShift_PR_4_3_M_6 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_6;
+            OffsetErrorShift_PR_4_3_M_7 = Settings.Instance.AllSettings.DIWAAdaptionSets.OffsetErrorShift_PR_4_3_M_7;
         }
     }
 }

@@ -1,18 +1,6 @@
 using System.Collections.Generic;
-using System.Net.Cache;
 using System.Windows;
-using System.Windows.Controls;
-using VALLAREX.BasicLanguageDictionaryLayerStandard;
-using VALLAREX.BasicFileLayerStandard;
-using VALLAREX.DiagnosticLayer.SingleECU.Defines;
-using VALLAREX.DiagnosticLayer.MultiECU.Defines;
 using VALLAREX.BasicApplicationLayer.Security;
-using VALLAREX.BasicApplicationLayer.Logging;
-using VALLAREX.Localization;
-using VALLAREX.Units;
-using VALLAREX.Windows;
-using VALLAREX.BasicApplicationLayer.Report;
-using VALLAREX.DiagnosticLayer.SingleECU.ServiceDataContent;
 
 namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
 {

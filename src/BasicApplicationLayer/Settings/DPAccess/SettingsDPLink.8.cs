@@ -1,5 +1,4 @@
 using System.Windows;
-using VALLAREX.Localization;
 
 namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess {
     public partial class SettingsDPLink : UIElement {

@@ -94,15 +94,15 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             strBuilder.AppendLine("[ALADIN]");
             strBuilder.AppendLine("Version=" + this.objData.Tool + " " + this.objData.ToolVersion);
             strBuilder.AppendLine("TheUser=" + this.objData.User);
-            strBuilder.AppendLine("TheDate=" + this.objData.DateTime.ToShortDateString());
+            strBuilder.AppendLine("TheDate=" + this.objData.DateTime.ToString("yyyy-MM-dd"));
             strBuilder.AppendLine("TheTime=" + this.objData.DateTime.Hour.ToString("00") + ":" + this.objData.DateTime.Minute.ToString("00") + ":" + this.objData.DateTime.Second.ToString("00"));
             strBuilder.AppendLine("TheObject=DIWA.3");
 
             // Any hardware type other than E200H4 is written as E200H5.
             if (this.objData.HardwareTyp == ECUHardwareTyp.E200H4)
-                strBuilder.AppendLine("TheHardware=E200H4");
+                strBuilder.AppendLine("TheHardware=E200/H4");
             else
-                strBuilder.AppendLine("TheHardware=E200H5");
+                strBuilder.AppendLine("TheHardware=E200/H5");
 
             strBuilder.AppendLine("TheSoftware=" + this.objData.Software.ToString());
             strBuilder.AppendLine("TheDataset=" + this.objData.Dataset.ToString()); 
@@ -312,7 +312,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                 // Each field contributes Length bytes (Length*2 hex characters) in little-endian
                 // order. Fields are concatenated with no separators, so the offsets depend on
                 // every Length.
-                strTemp = Converter.int2Hex(this.objData.RuntimeData.DataFields[i].Value, this.objData.RuntimeData.DataFields[i].Length * 2, Endian.little);
+                strTemp = Converter.int2Hex((int)this.objData.RuntimeData.DataFields[i].Value, this.objData.RuntimeData.DataFields[i].Length * 2, Endian.little);
                 strBuilder.Append(strTemp);
             }
 

@@ -112,7 +112,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             sb.AppendLine("[ALADIN]");
             sb.AppendLine("Version=" + this.objData.Tool + " " + this.objData.ToolVersion);
             sb.AppendLine("TheUser=" + this.objData.User);
-            sb.AppendLine("TheDate=" + this.objData.DateTime.ToShortDateString());
+            sb.AppendLine("TheDate=" + this.objData.DateTime.ToString("yyyy-MM-dd"));
             // The time is always HH:mm:ss with zero padding, unlike the date, which follows the
             // current culture's short date format.
             sb.AppendLine("TheTime=" + this.objData.DateTime.Hour.ToString("00") + ":" + this.objData.DateTime.Minute.ToString("00") + ":" + this.objData.DateTime.Second.ToString("00"));
@@ -520,7 +520,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
 
                     // Every value takes 8 hex digits, which is 4 bytes little-endian. For example
                     // 0x12345678 becomes "78563412".
-                    strData = Converter.int2Hex(data, 8, Endian.little);
+                    strData = Converter.int2Hex((int)data, 8, Endian.little);
 
                     // temp counts values across all rows, so the third value overall is always the
                     // insertion point. If an ID-0 field has fewer than three values, its header is

@@ -92,7 +92,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             sb.AppendLine("[ALADIN]");
             sb.AppendLine("Version=" + objData.Tool + " " + objData.ToolVersion);
             sb.AppendLine("TheUser=" + objData.User);
-            sb.AppendLine("TheDate=" + objData.DateTime.ToShortDateString());
+            sb.AppendLine("TheDate=" + objData.DateTime.ToString("yyyy-MM-dd"));
             sb.AppendLine("TheTime=" + objData.DateTime.Hour.ToString("00") + ":" + objData.DateTime.Minute.ToString("00") + ":" + objData.DateTime.Second.ToString("00"));
             sb.AppendLine("TheHardware=E300.1");
             sb.AppendLine("TheObject=DIWA.5H");
@@ -438,7 +438,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                         value = 0;
                     nrOfPairs++;
                     string strValue = "";         
-                    strValue = Converter.int2Hex(value, 8, Endian.little);
+                    strValue = Converter.int2Hex((int)value, 8, Endian.little);
                     
                     if (field.ID == 0 && nrOfPairs == 3)
                     {

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Wordprocessing;
 
-using UD = VALLAREX.DiagnosticLayer.UploadData;
 using BA = VALLAREX.BasicApplicationLayer;
 using dlECUFile = VALLAREX.DiagnosticLayer.ECUFile;
 using dlDefines = VALLAREX.DiagnosticLayer.Defines;
@@ -92,7 +88,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             strBuilder.AppendLine("[ALADIN]");
             strBuilder.AppendLine("Version=" + objData.Tool + " " + objData.ToolVersion);
             strBuilder.AppendLine("TheUser=" + objData.User);
-            strBuilder.AppendLine("TheDate=" + objData.DateTime.ToShortDateString());
+            strBuilder.AppendLine("TheDate=" + objData.DateTime.ToString("yyyy-MM-dd"));
             strBuilder.AppendLine("TheTime=" + objData.DateTime.Hour.ToString("00") + ":" + objData.DateTime.Minute.ToString("00") + ":" + objData.DateTime.Second.ToString("00"));
             strBuilder.AppendLine("TheObject=DIWA.5");
             // Any hardware type other than E300 is written as E300.1.
@@ -374,7 +370,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
 
                     // Each value takes 8 hex characters (4 bytes), little-endian, so 1 becomes
                     // "01000000".
-                    strFieldValue = vallarexConverter.Converter.int2Hex(strValue, 8, vallarexConverter.Endian.little);
+                    strFieldValue = vallarexConverter.Converter.int2Hex((int)strValue, 8, vallarexConverter.Endian.little);
                     
                     // For the log entry the header goes after the first two values, so the record
                     // reads value, value, header, then the rest; with fewer than three values in

@@ -104,9 +104,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             strBuilder.AppendLine("[ALADIN]");
             strBuilder.AppendLine("Version=" + this.objData.Tool + " " + this.objData.ToolVersion);
             strBuilder.AppendLine("TheUser=" + this.objData.User);
-            strBuilder.AppendLine("TheDate=" + this.objData.DateTime.ToShortDateString());
+            strBuilder.AppendLine("TheDate=" + this.objData.DateTime.ToString("yyyy-MM-dd"));
             strBuilder.AppendLine("TheTime=" + this.objData.DateTime.Hour.ToString("00") + ":" + this.objData.DateTime.Minute.ToString("00") + ":" + this.objData.DateTime.Second.ToString("00"));
             strBuilder.AppendLine("TheObject=DIWA.5");
+            strBuilder.AppendLine("FormatType=3");
             // Any hardware type other than E300_2 is written as E300.1.
             if (this.objData.HardwareTyp == ECUHardwareTyp.E300_2)
                 strBuilder.AppendLine("TheHardware=E300.2");
@@ -500,7 +501,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
 
                     lineCount++;
                     string hexVal = "";
-                    hexVal = Converter.int2Hex(value, 8, Endian.little);
+                    hexVal = Converter.int2Hex((int)value, 8, Endian.little);
 
                     if (field.ID == 0)
                     {

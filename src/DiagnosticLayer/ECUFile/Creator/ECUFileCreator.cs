@@ -122,6 +122,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                             currEcu.HardwareTyp = ecu.HardwareTyp;
                             // DIWA6 UDS entries always get ProjectTyp.DIWA_5 and no serial number.
                             currEcu.ProjectTyp = ProjectTyp.DIWA_5;
+                            thisUpload.Protocol = ComProtocolTyp.UDS;
                             thisUpload.ECUList.Add(currEcu);
                         }
                     }

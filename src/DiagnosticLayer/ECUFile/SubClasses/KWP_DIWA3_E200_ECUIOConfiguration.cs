@@ -1,14 +1,8 @@
-using VALLAREX.BasicApplicationLayer.File;
-using VALLAREX.BasicApplicationLayer.File.XmlFile;
 using VALLAREX.BasicApplicationLayer.Defines;
 using errorcons = VALLAREX.BasicApplicationLayer.Defines.Constants;
-using VALLAREX.BasicApplicationLayer.ErrorHandling;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.Defines;
-using Tom;
 using VALLAREX.DiagnosticLayer.Measurement.ISO9141;
-using VALLAREX.DiagnosticLayer.Threading;
-using VALLAREX.BasicApplicationLayer.Helper;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.Diagnosis.DrabetixDiagnosticLayer;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Threading;
 using VALLAREX.BasicApplicationLayer;
-using VALLAREX.BasicApplicationLayer.File;
-using VALLAREX.BasicApplicationLayer.File.XmlFile;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.BasicApplicationLayer.Language.Parser;
-using VALLAREX.BasicApplicationLayer.ProgressBar;
-using VALLAREX.BasicApplicationLayer.Helper;
 using errorcons = VALLAREX.BasicApplicationLayer.Defines.Constants;
-using VALLAREX.BasicApplicationLayer.ErrorHandling;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses

@@ -1,7 +1,4 @@
-using VALLAREX.BasicApplicationLayer.BinaryFileIO;
-using VALLAREX.BasicApplicationLayer.Helper;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.LocalizationLayer;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 
-using VALLAREX.BasicApplicationLayer.Helper;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.ECUFile.DTCMemberClasses;
-using VALLAREX.LocalizationLayer;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 
-using VALLAREX.BasicApplicationLayer.BinaryFileIO;
-using VALLAREX.BasicApplicationLayer.Helper;
 using VALLAREX.BasicApplicationLayer.Defines;
-using VALLAREX.LocalizationLayer;
 using VALLAREX.DiagnosticLayer.Defines;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses

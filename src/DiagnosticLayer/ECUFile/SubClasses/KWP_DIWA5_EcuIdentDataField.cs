@@ -342,7 +342,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         {
             KWP_DIWA5_EcuIdentDataField objErrorData = new KWP_DIWA5_EcuIdentDataField();
             objErrorData.DataIsValid = false;
-            objErrorData.ErrorCode = Defines.ErrorHandling.ECUFileDataCorrupt;
+            objErrorData.ErrorCode = ErrorHandling.ECUFileDataCorrupt;
             return objErrorData;
         }
     }

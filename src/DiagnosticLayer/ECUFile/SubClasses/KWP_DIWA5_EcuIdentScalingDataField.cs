@@ -22,7 +22,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
             KWP_DIWA5_EcuIdentScalingDataField objErrorData = new KWP_DIWA5_EcuIdentScalingDataField();
             objErrorData.DataIsValid = false;
             objErrorData.ScalingList = null;            
-            objErrorData.ErrorCode = Defines.ErrorHandling.ECUFileDataCorrupt;
+            objErrorData.ErrorCode = ErrorHandling.ECUFileDataCorrupt;
             return objErrorData;
         }
     }

@@ -5,15 +5,6 @@
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {
-    /// <summary>
-    /// Same two values as RuntimeDataType; keep the two types aligned if either is changed.
-    /// </summary>
-    public enum CumulationTyp
-    {
-        Times = 0,
-        Events = 1
-    }
-
     public enum RuntimeDataType
     {
         Times = 0,

@@ -445,7 +445,23 @@ namespace VALLAREX.DiagnosticLayer.EOL.Observable
 	}
 	public class EOLgroup: System.ComponentModel.INotifyPropertyChanged
 	{
-		public System.ComponentModel.ICollectionView parameters { get; private set; }
+		private System.ComponentModel.ICollectionView _view;
+		/// <summary>
+		/// WPF view over the parameter list, made on first read, so the group itself needs no WPF
+		/// (none under Mono). It wraps the list held at that read; a later new list is not rebound.
+		/// </summary>
+		public System.ComponentModel.ICollectionView parameters
+		{
+			get
+			{
+				if (_view == null)
+				{
+					_view = System.Windows.Data.CollectionViewSource.GetDefaultView(this._parameters);
+					_view.CurrentChanged += new EventHandler(parameters_CurrentChanged);
+				}
+				return _view;
+			}
+		}
 
 		#region INotifyPropertyChanged Members
 		
@@ -504,10 +520,6 @@ namespace VALLAREX.DiagnosticLayer.EOL.Observable
 		public EOLgroup()
 		{
 			this._parameters = new System.Collections.Generic.List<EOLParameter>();
-			// The view wraps the list created here. Assigning a new list to EOLParameters later
-			// does not rebind this view.
-			this.parameters = System.Windows.Data.CollectionViewSource.GetDefaultView(this._parameters);
-			this.parameters.CurrentChanged += new EventHandler(parameters_CurrentChanged);
 		}
 
 		/// <summary>

@@ -1,8 +1,5 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-using Microsoft.Win32;
 
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 

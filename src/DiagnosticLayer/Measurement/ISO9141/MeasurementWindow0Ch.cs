@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VALLAREX.Localization;
 using System.ComponentModel;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.BasicApplicationLayer.Converter;

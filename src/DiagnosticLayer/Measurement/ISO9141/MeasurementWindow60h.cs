@@ -5,7 +5,6 @@ using System.ComponentModel;
 using VALLAREX.DiagnosticLayer.Measurement;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using VALLAREX.DiagnosticLayer.SPconfiguration;
-using VALLAREX.DiagnosticLayer.SPconfiguration.E200;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.Defines;
 

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer.Converter;
 using VALLAREX.BasicApplicationLayer.IO.Logging;
 using System.ComponentModel;
-using VALLAREX.DiagnosticLayer.ECU.Transmission;
-using VALLAREX.DiagnosticLayer.DataIdentifier;
 
 namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
 {

@@ -741,7 +741,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
 
         public MeasurementValue FuelConsumption { get { return objFuelConsumption; } set { if (objFuelConsumption != value) { objFuelConsumption = value; SendPropertyChanged("FuelConsumption"); } } }
         public MeasurementValue EngineLimitationTorque { get { return objEngineLimitationTorque; } set { if (objEngineLimitationTorque != value) { objEngineLimitationTorque = value; SendPropertyChanged("EngineLimitationTorque"); } } }
-        public MeasurementValue MaxAxelBrakePessure { get { return objMaxAchselbrakePressure; } set { if (objMaxAchselbrakePressure != value) { objMaxAchselbrakePressure = value; SendPropertyChanged("MaxAchselbrakePressure"); } } }
+        public MeasurementValue MaxAxelBrakePessure { get { return objMaxAchselbrakePressure; } set { if (objMaxAchselbrakePressure != value) { objMaxAchselbrakePressure = value; SendPropertyChanged("MaxAxelBrakePessure"); } } }
         public MeasurementValue InductedEngineTorque { get { return objInductedEngineTorque; } set { if (objInductedEngineTorque != value) { objInductedEngineTorque = value; SendPropertyChanged("InductedEngineTorque"); } } }
         public MeasurementValue ActualWorkingPressure { get { return objActualWorkingPressure; } set { if (objActualWorkingPressure != value) { objActualWorkingPressure = value; SendPropertyChanged("ActualWorkingPressure"); } } }
 

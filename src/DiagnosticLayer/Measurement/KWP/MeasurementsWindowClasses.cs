@@ -575,7 +575,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
                     iTempValue = Converter.strHex2Int32((strECUResponseDataBytes[36] + strECUResponseDataBytes[37]), Endian.little);
                     // The two bytes were joined with byte 36 as the low byte, so "10" then "27"
                     // give 0x2710 = 10000.
-                    if (strECUResponseDataBytes[36] != "FF" && strECUResponseDataBytes[36] != "FF")
+                    if (strECUResponseDataBytes[36] != "FF" && strECUResponseDataBytes[37] != "FF")
                     {
                         // Accepts 0 to 64999, below the upper limit of 65000 set in ResetData. A
                         // rejected reading only changes State; Value keeps the last accepted

@@ -7,7 +7,8 @@ using VALLAREX.DiagnosticLayer.ECUFile.Creator;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using VALLAREX.BasicApplicationLayer.Settings;
-using VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting;
+using static VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting;
+using ECUFileCreator = VALLAREX.DiagnosticLayer.ECUFile.Creator.ECUFileCreator;
 
 namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
 {
@@ -174,7 +175,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                             {
                                 // This call gets no adaption settings, unlike the other file
                                 // types.
-                                DIWAAdaptionAnalysis dummy_analysis = objAdaptionManager.GetDIWAAdaptionAnalysis(dummy_ecu.AdaptionData);
+                                DIWA5HybridAdaptionAnalysis dummy_analysis = objAdaptionManager.GetDIWAAdaptionAnalysis(dummy_ecu.AdaptionData);
                                 LastAdaptionA = dummy_analysis.Status;
                             }
 
@@ -401,7 +402,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
 
                            if (dummy_ecu.AdaptionData.DataIsValid)
                            {
-                               DIWAAdaptionAnalysis dummy_analysis = objAdaptionManager.GetDIWAAdaptionAnalysis(dummy_ecu.AdaptionData);
+                               DIWA5HybridAdaptionAnalysis dummy_analysis = objAdaptionManager.GetDIWAAdaptionAnalysis(dummy_ecu.AdaptionData);
                                LastAdaptionB = dummy_analysis.Status;
                            }
 
@@ -546,14 +547,16 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                    // The uploads are ordered by the odometer raw value in the key figures, not by
                    // upload date. After this step A is the older file and B the newer one. The
                    // swap runs only when both key figure sets exist and A's raw value is greater;
-                   // equal mileage keeps the given order.
-                   if (keyFiguesA != null && keyFiguesB != null &&
-                       keyFiguesA.E300keyData.TotalMileage.RawValue > keyFiguesB.E300keyData.TotalMileage.RawValue)
+                   // equal mileage keeps the given order. E200 files keep theirs in E200keyData.
+                   if (keyFiguesA != null && keyFiguesB != null && (E200dataA != null
+                       ? keyFiguesA.E200keyData.TotalMileage.RawValue > keyFiguesB.E200keyData.TotalMileage.RawValue
+                       : keyFiguesA.E300keyData.TotalMileage.RawValue > keyFiguesB.E300keyData.TotalMileage.RawValue))
                    {
                        // Swap data, because the runtime values are lower at the second ecu file
                        object dummy_ECU = ecuA;                       
                        Dictionary<int, RuntimeDataField> dummy_fieldData = RuntimeFieldsA;
                        DIWAKeyFigues dummy_keyfig = keyFiguesA;
+                       KWP_DIWA3_E200_ECUFile dummy_E200 = E200dataA;
                      
                        string dummy_soft = SoftwareA;
                        string dummy_dataset = DatasetA;
@@ -577,6 +580,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                        ecuA = ecuB;
                        RuntimeFieldsA = RuntimeFieldsB;
                        keyFiguesA = keyFiguesB;
+                       E200dataA = E200dataB;
 
                        SoftwareA = SoftwareB;
                        DatasetA = DatasetB;
@@ -600,6 +604,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                        ecuB = dummy_ECU;
                        RuntimeFieldsB = dummy_fieldData;
                        keyFiguesB = dummy_keyfig;
+                       E200dataB = dummy_E200;
 
                        OemIdB = dummy_oem;
                        LoaderVersionB = dummy_loader;

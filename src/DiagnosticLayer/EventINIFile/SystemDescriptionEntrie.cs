@@ -1,0 +1,13 @@
+namespace VALLAREX.DiagnosticLayer.EventINIFile
+{
+    /// <summary>
+    /// One system description of a fault location: identifier (key __S1), unit (key __S2) and
+    /// description text (key _Tnn), filled by EventINIManager.
+    /// </summary>
+    public class SystemDescriptionEntrie
+    {
+        public string Identifier { get; set; } = VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable;
+        public string Unit { get; set; } = VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable;
+        public string Description { get; set; } = VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable;
+    }
+}

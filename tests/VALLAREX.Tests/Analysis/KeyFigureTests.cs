@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using VALLAREX.DiagnosticLayer.ECUFile;
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+using VALLAREX.DiagnosticLayer.RuntimeData;
+using Xunit;
+
+namespace VALLAREX.Tests.Analysis
+{
+    /// <summary>A2: key figures of one read-out and between two (SI units, the default).</summary>
+    public class KeyFigureTests
+    {
+        [Theory]
+        [InlineData(7, 50000.0)] // runtime version 7: counters as stored
+        [InlineData(6, 62500.0)] // below 7: correction factor 1.25 on distances and speeds
+        public void Key_figures_of_one_readout(int version, double km)
+        {
+            using (var dir = new TempFolder())
+            {
+                KWP_DIWA5_ECUFile file = Readouts.ReadDIWA5(dir, "A.ecu", 1, version);
+
+                DIWAKeyFigues kf = new KeyFigureManager().GetDIWAKeyFigures(file);
+
+                Assert.True(kf.DataIsValid);
+                Assert.Equal(version, kf.E300keyData.RuntimeVersion);
+                Assert.Equal(km, kf.E300keyData.TotalMileage.ScaledValue);
+                Assert.Equal("km", kf.E300keyData.TotalMileage.FormatedUnit);
+                Assert.Equal(60.0, kf.E300keyData.RatioDriveToStandstillTime.ScaledValue);
+                Assert.Equal(km / 500, kf.E300keyData.AverageSpeedSORT.ScaledValue); // field 80: 50000 km in 5000 h
+                Assert.Equal(300.0, kf.E300keyData.NumberOfStops.ScaledValue);       // fields 3, 4, 5
+            }
+        }
+
+        [Fact]
+        public void Difference_of_two_readouts_keeps_the_first_readout_intact()
+        {
+            using (var dir = new TempFolder())
+            {
+                KWP_DIWA5_ECUFile a = Readouts.ReadDIWA5(dir, "A.ecu", 1), b = Readouts.ReadDIWA5(dir, "B.ecu", 3, day: 2);
+                var manager = new KeyFigureManager();
+                DIWAKeyFigues kA = manager.GetDIWAKeyFigures(a), kB = manager.GetDIWAKeyFigures(b);
+
+                DIWAKeyFigues d = manager.GetDifferenceKeyFigures(kA, kB, a.RuntimeData.DataFields, b.RuntimeData.DataFields);
+
+                Assert.True(d.DataIsValid);
+                Assert.Equal(100000.0, d.E300keyData.TotalMileage.ScaledValue);
+                Assert.Equal(50.0, d.E300keyData.AverageSpeedWithStops.ScaledValue);   // 100000 km in 2000 h
+                Assert.Equal(60.0, d.E300keyData.RatioDriveToStandstillTime.ScaledValue);
+                Assert.Equal(87.5, d.E300keyData.AverageTemperatureTransOil.ScaledValue); // histogram 64
+                Assert.Equal(100.0, d.E300keyData.AverageSpeedSORT.ScaledValue);          // field 80
+                Assert.Equal(600.0, d.E300keyData.NumberOfStops.ScaledValue);
+                Assert.Equal("n.a.", d.E300keyData.HeaderParameterNumOfOperationCycles.FormatedValue);
+                Assert.Equal(101, kA.E300keyData.HeaderParameterNumOfOperationCycles.RawValue);
+                Assert.NotEqual("n.a.", kA.E300keyData.HeaderParameterNumOfOperationCycles.FormatedValue);
+            }
+        }
+
+        [Fact]
+        public void Difference_without_the_histograms_is_empty_not_null()
+        {
+            using (var dir = new TempFolder())
+            {
+                KWP_DIWA5_ECUFile a = Readouts.ReadDIWA5(dir, "A.ecu", 1), b = Readouts.ReadDIWA5(dir, "B.ecu", 2);
+                var manager = new KeyFigureManager();
+                var none = new Dictionary<int, RuntimeDataField>();
+
+                DIWAKeyFigues d = manager.GetDifferenceKeyFigures(manager.GetDIWAKeyFigures(a), manager.GetDIWAKeyFigures(b), none, none);
+
+                Assert.NotNull(d);
+                Assert.False(d.DataIsValid);
+            }
+        }
+    }
+}

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using InterfaceManagerV4Lib;
+using VALLAREX.ApplicationFramework;
+using VALLAREX.ApplicationFramework.CommunicationLayer;
+using VALLAREX.BasicApplicationLayer.IO;
+using VALLAREX.DiagnosticLayer.Defines;
+using VALLAREX.DiagnosticLayer.ECUFile;
+using Xunit;
+using AppSettings = VALLAREX.BasicApplicationLayer.Settings.Settings;
+using Com = VALLAREX.ApplicationFramework.CommunicationLayer.Communication;
+using KomSettings = VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting.Communication;
+
+namespace VALLAREX.Tests.CommunicationLayer
+{
+    /// <summary>C1–C9 against the driver stand-in (stubs/CommandInterface.cs); run under xvfb (Application.DoEvents).
+    /// C6 (EOL) and the TIM-object overload of C7 get no runtime test: EOLgroup and TIM_DIWA_Basic_DataObject need WPF.</summary>
+    public partial class CommunicationTests : IDisposable
+    {
+        private readonly Com com;
+        private readonly ConcurrentQueue<StateEventArgs> states = new ConcurrentQueue<StateEventArgs>();
+        private readonly List<Tuple<int, object>> progress = new List<Tuple<int, object>>();
+        private readonly object[] kept;
+        private static KomSettings K => AppSettings.Instance.AllSettings.Kommunikation;
+
+        public CommunicationTests()
+        {
+            var f = AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
+            kept = new object[] { K.ProtocolPriority1, K.ProtocolPriority2, K.ProtocolPriority3, K.KWP.ScanM3xxArea, K.MultiECUUpload, f.Prio1, f.Prio2, f.Prio8,
+                                  AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet };
+            K.ProtocolPriority1 = ComProtocolTyp.KWP2000; K.ProtocolPriority2 = ComProtocolTyp.Unknown; K.ProtocolPriority3 = ComProtocolTyp.Unknown;
+            K.KWP.ScanM3xxArea = false; K.MultiECUUpload = false;
+            CommandInterface.ResetEcus();
+            com = new Com();
+            com.CommunicationStateChanged += (s, e) => states.Enqueue(e);
+        }
+
+        public void Dispose()
+        {
+            com.ShutDownLayer();
+            var f = AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
+            K.ProtocolPriority1 = (ComProtocolTyp)kept[0]; K.ProtocolPriority2 = (ComProtocolTyp)kept[1]; K.ProtocolPriority3 = (ComProtocolTyp)kept[2];
+            K.KWP.ScanM3xxArea = (bool)kept[3]; K.MultiECUUpload = (bool)kept[4];
+            f.Prio1 = (bool)kept[5]; f.Prio2 = (bool)kept[6]; f.Prio8 = (bool)kept[7];
+            AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet = (string)kept[8];
+        }
+
+        private BackgroundWorker Worker()
+        {
+            var w = new BackgroundWorker { WorkerReportsProgress = true };
+            w.ProgressChanged += (s, e) => { lock (progress) progress.Add(Tuple.Create(e.ProgressPercentage, e.UserState)); };
+            return w;
+        }
+
+        private static SimulatedEcu Ecu(string protocol) => CommandInterface.Ecus.First(e => e.Protocol == protocol && e.Type == "E300.1");
+
+        [Fact]
+        public void C1_StartCommunication_ListsEcusSwitchesAndStops()
+        {
+            K.KWP.ScanM3xxArea = true;
+            com.StartCommunication();
+            var ready = states.Last(s => s.communicationState == CommunicationState.CommunicationReady);
+            Assert.Equal(2, ready.ECUlist.Count);
+            Assert.Equal(ECUHardwareTyp.E300_1, com.GetHardwareInfo());
+            Assert.Equal(ComProtocolTyp.KWP2000, com.GetProtocolInfo());
+            Assert.Equal(ProjectTyp.DIWA_5, com.GetProjectInfo());
+            Assert.Equal("E300.1-D5.13.3.0", com.GetSoftwareInfo());
+
+            Assert.Equal(0, com.SwicthECU().ResultState);
+            Assert.Equal(ECUHardwareTyp.M300, com.GetHardwareInfo());
+            Assert.Equal(ProjectTyp.VIAB, com.GetProjectInfo());
+            Assert.Equal(0, com.SwicthECU(ready.ECUlist[0].IFMobjID).ResultState);
+            Assert.Equal(ECUHardwareTyp.E300_1, com.GetHardwareInfo());
+
+            Assert.Equal("IFM stand-in version: 1.4.2", com.GetVersionInfo(null).Result);
+            Assert.Equal("SmartCase stand-in 2.1.0", com.GetSmartCaseVersionInfo());
+            com.StopCommunication();
+            Assert.Equal(CommunicationState.Initialized, states.Last().communicationState);
+            Assert.Equal(ComProtocolTyp.Unknown, com.GetProtocolInfo());
+        }
+
+        [Fact]
+        public void C2_Upload_GivesTextTheEcuFileManagerReads()
+        {
+            var r = com.Upload(Worker());
+            Assert.Equal(0, r.ResultState);
+            var upload = Assert.Single(r.uploadResult.Uploads);
+            Assert.Equal(ECUHardwareTyp.E300_1, upload.Hardware);
+            var data = new ECUfileManager(upload.UploadContent, "upload.ecu").GetECUData();
+            Assert.NotNull(data);
+            var ecu = data.ECUFileDataUploads[0].ECUList[0];
+            Assert.Equal(ProjectTyp.DIWA_5, ecu.ProjectTyp);
+            Assert.Contains("D5.13.3.0", ecu.Software);
+            Assert.Contains(progress, p => p.Item2 is ProgressArgs a && a.ProgressPercentage == 100 && a.NrOfSteps == 1);
+        }
+
+        [Fact]
+        public void C3_E200EventMemory_PollFiltersByPriorityAndDeleteClears()
+        {
+            K.ProtocolPriority1 = ComProtocolTyp.ISO9141;
+            var f = AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
+            f.Prio1 = true; f.Prio2 = false; f.Prio8 = true;      // events 0x15 (prio 1), 0x01 (prio 2), 0x63 (no list: 8)
+            com.StartCommunication();
+            Assert.Equal(ECUHardwareTyp.E200H5, com.GetHardwareInfo());
+            Assert.Equal(2, com.PollEventem(Worker()).ResultState);
+
+            var del = com.DeleteEventMemory(Worker());
+            Assert.True(Assert.Single(del.deleteEventMemResult.ECUList).EventMemIsDeleted);   // reply "09"
+            Assert.Equal(0, com.PollEventem(Worker()).ResultState);
+        }
+
+        [Fact]
+        public void C3_DeleteEventMemories_ClearsEveryEcuOfTheNetwork()
+        {
+            K.KWP.ScanM3xxArea = true;
+            CommandInterface.Ecus.First(e => e.Type == "M300").Events.Add("57 01 00 10 01 01 00 00 00 00");
+            com.StartCommunication();
+            var r = com.DeleteEventMemories(Worker());
+            Assert.Equal(2, r.deleteEventMemResult.ECUList.Count);
+            Assert.All(r.deleteEventMemResult.ECUList, e => Assert.True(e.EventMemIsDeleted));
+            Assert.All(CommandInterface.Ecus.Where(e => e.Protocol == "KWP2000"), e => Assert.Empty(e.Events));
+        }
+
+        [Fact]
+        public void C4_RequestsListsAndWriteMemory()
+        {
+            Assert.Equal("61 40 05 10", com.SendRequest(Worker(), "21 40").Result);
+            var list = com.SendRequest(Worker(), new List<string> { "21 41", "21 99" });
+            Assert.Equal(0, list.ResultState);
+            Assert.Equal(new[] { "61 41 01", "7F 21 31" }, list.ResultList);        // the second is a negative reply
+            Assert.Equal("61 41 01", com.DataPoll(Worker(), "21 41").Result);
+
+            Assert.StartsWith("7D", com.WriteMemoryByAdr(Worker(), 0x1000, new List<string> { "AA", "BB" }).Result);
+            Assert.Equal("63 AA BB", com.SendRequest(Worker(), "23 00 10 00 02").Result);
+            com.ResetECU();
+            Assert.Equal(ECUHardwareTyp.E300_1, com.GetHardwareInfo());
+        }
+
+        [Fact]
+        public void C5_Download_ChangesSoftwareAndWritesFingerprint()
+        {
+            using (var t = new TempFolder())
+            {
+                var dl = new DownloadObject
+                {
+                    Software = t.Write("E300.1-D5.13.5.0.hex", ":0400000001020304F2\r\n:00000001FF\r\n"), SoftwareName = "E300.1-D5.13.5.0",
+                    DataSet = t.Write("E300.1-D5.13.5.0-01048511.hex", ":00000001FF\r\n"), DatasetName = "E300.1-D5.13.5.0-01048511",
+                    DownloadIndetifier = "E300.1-D5.13.5.0-01048511"
+                };
+                Assert.Equal(0, com.Download(Worker(), dl, true, false).ResultState);
+                Assert.Equal("E300.1-D5.13.5.0", com.GetSoftwareInfo());
+                Assert.Equal("E300.1-D5.13.5.0-01048511", Ecu("KWP2000").Ident["FINGERPRINT"]);
+                Assert.Contains(progress, p => p.Item2 is ProgressArgs a && a.BlockID == 2 && a.ProgressPercentage == 100);
+
+                // a dataset for other software is refused, a broken image fails with the code of its part
+                var other = new DownloadObject { Loader = null, Software = null, DataSet = dl.DataSet, DownloadIndetifier = "E300.1-D5.13.3.0-00795511" };
+                Assert.Equal(-333, com.Download(Worker(), other, true, false).ResultState);
+                var broken = new DownloadObject { Software = t.Write("bad.hex", "no hex"), DownloadIndetifier = dl.DownloadIndetifier };
+                Assert.Equal(-1003, com.Download(Worker(), broken, true, false).ResultState);
+                Assert.Equal("ERROR WHILE LOADING SOFTWARE", Transformer.CommunicationResultStateToMessage(-1003));
+            }
+        }
+
+        [Fact]
+        public void C7_TimWrite_RestartsTheEcuWhileOtherJobsWait()
+        {
+            com.StartCommunication();
+            string tim = string.Join(" ", Enumerable.Range(1, 27).Select(i => i.ToString("X2")));
+            CommunicationResult r = null;
+            var job = new Thread(() => r = com.WriteTIMData(Worker(), "3B 90 " + tim));
+            job.Start();
+            while (!progress.ToArray().Any(p => Equals(p.Item2, 3))) Thread.Sleep(100);
+            Assert.False(com.IsJobSynchFree());
+            Assert.Equal("61 90 " + tim, com.SendRequest(Worker(), "21 90").Result);   // waits for the TIM job
+            Assert.False(job.IsAlive);
+            Assert.Equal("7B 90", r.Result);
+            Assert.Equal(Tuple.Create(100, (object)12), progress.Last(p => Equals(p.Item2, 12)));
+        }
+
+        [Fact]
+        public void NegativeReply_TimWriteStopsAtStepTwo()
+        {
+            com.StartCommunication();
+            var r = com.WriteTIMData(Worker(), "3B 90");
+            Assert.StartsWith("7F 3B", r.Result);
+            Assert.Equal(Tuple.Create(-1, (object)2), progress.Last());
+        }
+
+        [Fact]
+        public void NoEcuAnswering_StartFailsAndLostEcuStopsTheLink()
+        {
+            CommandInterface.Ecus.ForEach(e => e.Responding = false);
+            com.StartCommunication();
+            Assert.Contains(states, s => s.communicationState == CommunicationState.CommunicationError);
+            Assert.Equal(CommunicationState.Initialized, states.Last().communicationState);
+            Assert.Equal(ECUHardwareTyp.Unknown, com.GetHardwareInfo());
+
+            Ecu("KWP2000").Responding = true;
+            com.StartCommunication();
+            Ecu("KWP2000").Responding = false;
+            Assert.Equal(-104, com.SendRequest(Worker(), "21 40").ResultState);
+            Assert.Equal(-1, com.PollEventem(Worker()).ResultState);
+            Assert.Equal(CommunicationState.Initialized, states.Last().communicationState);
+        }
+
+        [Theory]
+        [InlineData(0, "OK")]
+        [InlineData(-333, "SOFTWARE AND DATASET NOT COMPATIBLE")]
+        [InlineData(-42, "-42 : Pre-Programming error.")]
+        [InlineData(-77, "RETURN ERROR UNKNOWN")]
+        public void C8_ResultTexts(int code, string text)
+        {
+            Assert.Equal(text, Transformer.CommunicationResultStateToMessage(code));
+            Assert.Equal("E300.1", Transformer.GetHardwareString(ECUHardwareTyp.E300_1));
+        }
+
+        [Fact]
+        public void C9_FittingDatasets_NewestReleasedFirst()
+        {
+            using (var t = new TempFolder())
+            {
+                foreach (string n in new[] { "E300.1-D5.13.3.0-00795511", "E300.1-D5.13.5.0-00795512", "E300.1-D5.13.5.0-00795502", "E300.1-D5.13.3.0-00111111", "E310-D5.13.3.0-00795511" })
+                    t.Write(n + ".hex", ":00000001FF\r\n");
+                AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet = t.Path;
+                if (Directory.Exists(FileNameMapping.Instance.PathProgDataDataSet))
+                    Assert.Empty(Directory.GetFiles(FileNameMapping.Instance.PathProgDataDataSet, "*.hex"));
+                var rows = DownloadHelpers.GetFittingDatasets("E300.1", "007955", "D");
+                Assert.Equal(new[] { "E300.1-D5.13.5.0-00795512", "E300.1-D5.13.3.0-00795511" }, rows.Select(r => r.Name));
+                Assert.Equal(12, rows[0].DatasetVersion);
+                Assert.True(DownloadHelpers.NewerVersionAvailable(rows, 11));
+            }
+        }
+    }
+}
