@@ -188,9 +188,13 @@ namespace InterfaceManagerV4Lib
             Func<string, string> v = k => e.Ident.ContainsKey(k) ? e.Ident[k] : "";
             var t = new List<string> { "[ALADIN]", "TheObject=" + v("OBJECTTYPE"), "TheDate=" + DateTime.Now.ToString("yyyy-MM-dd"), "TheTime=" + DateTime.Now.ToString("HH:mm:ss"),
                 "TheHardware=" + (e.IsE200 ? "E200/" + e.ScanVersion : e.Type), "TheSoftware=" + v("SOFTWARE"), "TheDataset=" + v("DATASET"), "UploadVariant=" + variant };
-            if (e.Protocol == "UDS_ISO_14229") t.Add("FormatType=3");
-            t.AddRange(new[] { "[IdentMem]", "Ident8C=[\"" + v("SERIALNUMBER") + "\"]", "[EventMem]", "EventAnz=" + e.Events.Count });
-            t.AddRange(e.Events.Select((x, i) => "Event" + (i + 1) + "=" + x));
+            bool uds = e.Protocol == "UDS_ISO_14229";
+            if (uds) t.Add("FormatType=3");
+            t.AddRange(new[] { "[IdentMem]", "Ident8C=[\"" + v("SERIALNUMBER") + "\"]", uds ? "[EventMemChronical]" : "[EventMem]", "EventAnz=" + e.Events.Count });
+            // entries in the form the ECU file reader takes: E200 hex bytes, UDS the DTC (Event0..),
+            // the other KWP ECUs decimal fields separated by commas
+            t.AddRange(e.Events.Select((x, i) => "Event" + (uds ? i : i + 1) + "=" + (e.IsE200 ? x : uds ? x.Substring(0, 11)
+                : string.Join(",", x.Split(' ').Select(h => Convert.ToInt32(h, 16))))));
             content = string.Join("\r\n", t) + "\r\n";
             return 0;
         }

@@ -28,7 +28,7 @@ namespace VALLAREX.Service
 {
     /// <summary>
     /// XML twin of CreateECUDataExportCSF: one fleet:Vehicle record per control unit for
-    /// ServiceFleetData.xml. Data is gathered per file type as for the CSV row; the element names
+    /// ServiceFleetData.xml. The data comes from GetECUExportData, shared with the CSV row; the element names
     /// and their order are those of the schemas written by CreateFleetSchemaFiles. Each section
     /// element declares its schema namespace as default namespace, so the section's children are
     /// written without prefix. The record is built in memory and written only when complete, so a
@@ -38,224 +38,30 @@ namespace VALLAREX.Service
     {
         private static readonly string[] AdaptionPairs = { "1_2", "2_1", "2_3", "3_2", "3_4", "4_3" };
 
+        /// <summary>What GetECUExportData gathers from one unit's readout.</summary>
+        private class ECUExportData
+        {
+            public string MileageDashBoard = "", VIN = "", BTRSerialnr = "", BTRVersion = "", BootloaderVersion = "", DataSetVersion = "";
+            public Dictionary<int, RuntimeDataField> RuntimeDataFields;
+            public EOLConfiguration eolData;
+            public DIWASPConfiguration objDIWASPConfiguration;
+            public KWP_DIWA5_ECUDataSetDataField objDataSetKWP;
+            public DIWA_E200_KeyFigures objDIWA_E200_KeyFigures;
+            public KWP_DIWA3_E200_EcuRuntimeDataField objRuntimeDataE200;
+            public List<EventMemEntrie> _EventList;
+            public DIWAServiceReportData objDIWAReportData;
+            public DIWAAdaptionAnalysis objDIWAAdaptionAnalysis;
+            public DIWA5HybridAdaptionAnalysis objDIWAAdaptionHybridAnalysis;
+            public ServiceDataManager objServiceManager;
+        }
+
         private void CreateECUDataExport(ECU objDIWAECUEntry, StreamWriter objStreamWrite, bool ExportEventMem, bool ExportServiceData, bool ExportSPconfiguration, bool ExportSpecificPArameters, bool ExportKeyData, bool ExportKeyDataE200, bool ExportRuntimeData, bool ExportRuntimeDataE200, bool ExportAdaptionData, bool ExportAdaptionDataHybrid, bool ExportEOL, bool ExportDataSet, List<int> objRuntimeFields)
         {
             try
             {
-                string MileageDashBoard = "";
-                string VIN = "";
-                string BTRSerialnr = "";
-                string BTRVersion = "";
-                string BootloaderVersion = "";
-                string DataSetVersion = "";
-
-                Dictionary<int, RuntimeDataField> RuntimeDataFields = null;
-                EOLConfiguration eolData = null;
-                DIWASPConfiguration objDIWASPConfiguration = null;
-                KWP_DIWA5_ECUDataSetDataField objDataSetKWP = null;
-                DIWA_E200_KeyFigures objDIWA_E200_KeyFigures = null;
-                KWP_DIWA3_E200_EcuRuntimeDataField objRuntimeDataE200 = null;
-                List<EventMemEntrie> _EventList = null;
-
-                DIWAServiceReportData objDIWAReportData = null;
-                DIWAAdaptionAnalysis objDIWAAdaptionAnalysis = null;
-                DIWA5HybridAdaptionAnalysis objDIWAAdaptionHybridAnalysis = null;
-                ServiceDataManager objServiceManager = null;
-
-                if (objDIWAECUEntry.DataIsValid == true)
-                {
-                    var objEOLManager = new EOLManager();
-                    if (xmlTextaccessBDaxels == null)
-                        xmlTextaccessBDaxels = new XMLReader(FileNameMapping.Instance.FilenameReporterRuntimeXML_EN);
-                    objRuntimeDataManager = new RuntimeDataManager();
-
-                    if (objDIWAECUEntry.Object.GetType() == typeof(UDS_DIWA6_ECUFile))
-                    {
-                        UDS_DIWA6_ECUFile f = objDIWAECUEntry.Object as UDS_DIWA6_ECUFile;
-                        if (f.DataIsValid == true)
-                        {
-                            objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
-                            MileageDashBoard = f.UploadInformationData.MileageDashBoard;
-                            objServiceManager = new ServiceDataManager();
-                            objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
-                            objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
-                            RuntimeDataFields = f.RuntimeData.DataFields;
-                            if (f.RuntimeData.E200RuntimeData.DataIsValid == true)
-                                objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
-                            if (ExportKeyDataE200 == true)
-                            {
-                                var k = new KeyFigureManager().GetDIWAKeyFigures(f);
-                                if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) objDIWA_E200_KeyFigures = k.E200keyData;
-                            }
-                            objDataSetKWP = f.DataSetData;
-                            BootloaderVersion = f.IdentificationData.ZenririxIdentificationData.ZenririxBootLoaderVersion.Value;
-                        }
-                    }
-                    else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA5_ECUFile))
-                    {
-                        KWP_DIWA5_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA5_ECUFile;
-                        if (f.DataIsValid == true)
-                        {
-                            objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
-                            if (f.UploadInformationData.DataIsValid) MileageDashBoard = f.UploadInformationData.MileageDashBoard;
-                            if (f.EventMemory.DataIsValid == true & ExportEventMem == true)
-                                _EventList = GetEventEntries(f.EventMemory.ArrayOfEvents, (int)f.EventMemory.NumberOfEvents);
-                            objServiceManager = new ServiceDataManager();
-                            objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
-                            if (f.IdentificationData.DataIsValid == true)
-                            {
-                                objServiceManager.GetriebeTyp.Value = f.IdentificationData.ComponentTransmissionVersion;
-                                objServiceManager.GetriebeTyp.ValueIsAvailable = true;
-                                BTRSerialnr = f.IdentificationData.ComponentTransmissionSerialNr;
-                                BTRVersion = f.IdentificationData.ComponentTransmissionVersion;
-                                DataSetVersion = f.IdentificationData.DataSetVersion;
-                                if (BTRSerialnr.Trim() == "" || BTRSerialnr.Trim() == "0")
-                                {
-                                    objServiceManager.GetriebeSeriennummer.Value = f.IdentificationData.ComponentTransmissionSerialNr;
-                                    objServiceManager.GetriebeSeriennummer.ValueIsAvailable = true;
-                                }
-                            }
-                            if (f.IdentificationDataScalingList.DataIsValid)
-                                f.IdentificationDataScalingList.ScalingList.ForEach(ScalingValue => { if (ScalingValue.Identifier == "90") VIN = ScalingValue.Value; });
-                            if (ExportAdaptionData == true) objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
-                            if (ExportRuntimeData == true || ExportRuntimeDataE200 == true)
-                            {
-                                RuntimeDataFields = f.RuntimeData.DataFields;
-                                if (f.RuntimeData.E200RuntimeData.DataIsValid == true) objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
-                            }
-                            if (ExportKeyDataE200 == true)
-                            {
-                                var k = new KeyFigureManager().GetDIWAKeyFigures(f);
-                                if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) objDIWA_E200_KeyFigures = k.E200keyData;
-                            }
-                            if (ExportEOL == true) eolData = objEOLManager.GetEOLData(f.SIDData.SIDValues, ProjectTyp.DIWA_5);
-                            if (ExportSPconfiguration == true) objDIWASPConfiguration = new DIWASPManager().GetDIWASPConfiguration(f.SIDData);
-                            BootloaderVersion = f.IdentificationData.LoaderVersion;
-                            if (ExportDataSet == true) objDataSetKWP = f.DataSetData;
-                        }
-                    }
-                    else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA5H_ECUFile))
-                    {
-                        KWP_DIWA5H_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA5H_ECUFile;
-                        if (f.DataIsValid == true)
-                        {
-                            objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
-                            if (f.UploadInformationData.DataIsValid) MileageDashBoard = f.UploadInformationData.MileageDashBoard;
-                            if (f.EventMemory.DataIsValid == true & ExportEventMem == true)
-                                _EventList = GetEventEntries(f.EventMemory.ArrayOfEvents, (int)f.EventMemory.NumberOfEvents);
-                            objServiceManager = new ServiceDataManager();
-                            objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
-                            if (f.IdentificationData.DataIsValid == true)
-                            {
-                                objServiceManager.GetriebeTyp.Value = f.IdentificationData.ComponentTransmissionVersion;
-                                objServiceManager.GetriebeTyp.ValueIsAvailable = true;
-                                DataSetVersion = f.IdentificationData.DataSetVersion;
-                                BTRSerialnr = f.IdentificationData.ComponentTransmissionSerialNr;
-                                BTRVersion = f.IdentificationData.ComponentTransmissionVersion;
-                                objServiceManager.GetriebeSeriennummer.Value = f.IdentificationData.ComponentTransmissionSerialNr;
-                                objServiceManager.GetriebeSeriennummer.ValueIsAvailable = true;
-                            }
-                            if (f.IdentificationDataScalingList.DataIsValid)
-                                f.IdentificationDataScalingList.ScalingList.ForEach(ScalingValue => { if (ScalingValue.Identifier == "90") VIN = ScalingValue.Value; });
-                            if (ExportRuntimeData == true || ExportRuntimeDataE200 == true)
-                            {
-                                RuntimeDataFields = f.RuntimeData.DataFields;
-                                if (f.RuntimeData.E200RuntimeData.DataIsValid == true) objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
-                            }
-                            if (ExportKeyDataE200 == true)
-                            {
-                                var k = new KeyFigureManager().GetDIWAKeyFigures(f);
-                                if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) objDIWA_E200_KeyFigures = k.E200keyData;
-                            }
-                            if (ExportEOL == true) eolData = objEOLManager.GetEOLData(f.SIDData.SIDValues, ProjectTyp.DIWA_5);
-                            if (ExportSPconfiguration == true) objDIWASPConfiguration = new DIWASPManager().GetDIWASPConfiguration(f.SIDData);
-                            // The hybrid analysis goes to the AdaptionDataHybrid section.
-                            if (ExportAdaptionData == true || ExportAdaptionDataHybrid == true)
-                                objDIWAAdaptionHybridAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
-                            if (ExportDataSet == true) objDataSetKWP = f.DataSetData;
-                            BootloaderVersion = f.IdentificationData.LoaderVersion;
-                        }
-                    }
-                    else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
-                    {
-                        KWP_DIWA3_E310_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA3_E310_ECUFile;
-                        if (f.DataIsValid == true)
-                        {
-                            objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
-                            if (f.UploadInformationData.DataIsValid) MileageDashBoard = f.UploadInformationData.MileageDashBoard;
-                            if (f.EventMemory.DataIsValid == true & ExportEventMem == true)
-                                _EventList = GetEventEntries(f.EventMemory.ArrayOfEvents, (int)f.EventMemory.NumberOfEvents);
-                            objServiceManager = new ServiceDataManager();
-                            objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
-                            if (f.IdentificationData.DataIsValid == true)
-                            {
-                                objServiceManager.GetriebeTyp.Value = f.IdentificationData.ComponentTransmissionVersion;
-                                objServiceManager.GetriebeTyp.ValueIsAvailable = true;
-                                DataSetVersion = f.IdentificationData.DataSetVersion;
-                                BTRSerialnr = f.IdentificationData.ComponentTransmissionSerialNr;
-                                BTRVersion = f.IdentificationData.ComponentTransmissionVersion;
-                                objServiceManager.GetriebeSeriennummer.Value = f.IdentificationData.ComponentTransmissionSerialNr;
-                                objServiceManager.GetriebeSeriennummer.ValueIsAvailable = true;
-                            }
-                            if (f.IdentificationDataScalingList.DataIsValid)
-                                f.IdentificationDataScalingList.ScalingList.ForEach(ScalingValue => { if (ScalingValue.Identifier == "90") VIN = ScalingValue.Value; });
-                            if (ExportAdaptionData == true) objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
-                            if (ExportRuntimeData == true || ExportRuntimeDataE200 == true)
-                            {
-                                RuntimeDataFields = f.RuntimeData.DataFields;
-                                if (f.RuntimeData.E200RuntimeData.DataIsValid == true) objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
-                            }
-                            if (ExportKeyDataE200 == true)
-                            {
-                                var k = new KeyFigureManager().GetDIWAKeyFigures(f);
-                                if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) objDIWA_E200_KeyFigures = k.E200keyData;
-                            }
-                            if (ExportEOL == true) eolData = objEOLManager.GetEOLData(f.SIDData.SIDValues, ProjectTyp.DIWA_5);
-                            if (ExportSPconfiguration == true) objDIWASPConfiguration = new DIWASPManager().GetDIWASPConfiguration(f.SIDData);
-                            if (ExportDataSet == true)
-                            {
-                                objDataSetKWP = new KWP_DIWA5_ECUDataSetDataField();
-                                objDataSetKWP.IntelHex = f.DataSetData.IntelHex;
-                                if (f.DataSetData.DataIsValid) objDataSetKWP.DataIsValid = true;
-                            }
-                            BootloaderVersion = f.IdentificationData.LoaderVersion;
-                        }
-                    }
-                    else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA3_E200_ECUFile))
-                    {
-                        KWP_DIWA3_E200_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA3_E200_ECUFile;
-                        if (f.DataIsValid == true)
-                        {
-                            objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
-                            if (f.UploadInformationData.DataIsValid) MileageDashBoard = f.UploadInformationData.MileageDashBoard;
-                            if (f.EventMemoryData.DataIsValid == true && ExportEventMem == true)
-                            {
-                                _EventList = new List<EventMemEntrie>();
-                                var objEventManager = new DiagnosticLayer.E200.EventDataManager();
-                                foreach (E200_EcuEvent objE200_ECUEvent in f.EventMemoryData.EventList)
-                                {
-                                    var EventData = objEventManager.GetEventData(objE200_ECUEvent);
-                                    var EventEntrie = new EventMemEntrie();
-                                    EventEntrie.EventNumber = _EventList.Count + 1;
-                                    EventEntrie.DTC = objE200_ECUEvent.ErrorLocation.ToString("X3") + "h   " + objE200_ECUEvent.ErrorTyp.ToString("X3") + "h";
-                                    EventEntrie.Priority = objE200_ECUEvent.Priority;
-                                    EventEntrie.EventTyp = EventData.Fehlerart;
-                                    EventEntrie.EventLocation = EventData.Fehlerort;
-                                    _EventList.Add(EventEntrie);
-                                }
-                            }
-                            if (ExportRuntimeDataE200 == true && f.RuntimeData.DataIsValid == true) objRuntimeDataE200 = f.RuntimeData;
-                            if (ExportKeyDataE200 == true)
-                            {
-                                var k = new KeyFigureManager().GetDIWAKeyFigures(f.RuntimeData, ProjectTyp.DIWA_3_E2, f.SmartBoxInfoData.Axle, f.SmartBoxInfoData.DynamicTyreRadius);
-                                if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) objDIWA_E200_KeyFigures = k.E200keyData;
-                            }
-                            objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
-                        }
-                    }
-                }
+                ECUExportData d = GetECUExportData(objDIWAECUEntry, ExportEventMem, ExportSPconfiguration, ExportKeyDataE200, ExportRuntimeData, ExportRuntimeDataE200, ExportAdaptionData, ExportAdaptionDataHybrid, ExportEOL, ExportDataSet);
                 // As for the CSV row, nothing is written without a service report.
-                if (objDIWAReportData == null)
+                if (d.objDIWAReportData == null)
                     return;
 
                 string fl = namespaceFleetKrz + ":";
@@ -263,44 +69,44 @@ namespace VALLAREX.Service
                 SB.AppendLine("<" + fl + "Vehicle>");
                 SB.AppendLine(CreateDataSetValue(fl + "ID", iID.ToString()));
                 SB.AppendLine(CreateDataSetValue(fl + "Name", "Vehicle" + iID.ToString()));
-                SB.AppendLine(CreateDataSetValue(fl + "ECUfile", objDIWAReportData.FilenameECUFile));
-                SB.AppendLine("<" + fl + "ECUfileDate>" + objDIWAReportData.DateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "</" + fl + "ECUfileDate>");
-                SB.AppendLine(CreateDataSetValue(fl + "Software", objDIWAReportData.Software));
-                SB.AppendLine(CreateDataSetValue(fl + "DataSet", objDIWAReportData.Dataset));
-                SB.AppendLine(CreateDataSetValue(fl + "Loader", BootloaderVersion));
+                SB.AppendLine(CreateDataSetValue(fl + "ECUfile", d.objDIWAReportData.FilenameECUFile));
+                SB.AppendLine("<" + fl + "ECUfileDate>" + d.objDIWAReportData.DateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "</" + fl + "ECUfileDate>");
+                SB.AppendLine(CreateDataSetValue(fl + "Software", d.objDIWAReportData.Software));
+                SB.AppendLine(CreateDataSetValue(fl + "DataSet", d.objDIWAReportData.Dataset));
+                SB.AppendLine(CreateDataSetValue(fl + "Loader", d.BootloaderVersion));
                 SB.AppendLine(CreateDataSetValue(fl + "ECUHardware", CheckHardwareString(objDIWAECUEntry.HardwareTyp)));
                 SB.AppendLine(CreateDataSetValue(fl + "Project", CheckProjectString(objDIWAECUEntry.ProjectTyp)));
-                SB.AppendLine(CreateDataSetValue(fl + "UploadUser", objDIWAReportData.User));
+                SB.AppendLine(CreateDataSetValue(fl + "UploadUser", d.objDIWAReportData.User));
                 SB.AppendLine(CreateDataSetValue(fl + "BusNummer", objDIWAECUEntry.BusNumber));
                 SB.AppendLine(CreateDataSetValue(fl + "ECUSerial", objDIWAECUEntry.SerialNumber));
-                SB.AppendLine(CreateDataSetValue(fl + "TransmissionSerial", BTRSerialnr));
-                SB.AppendLine(CreateDataSetValue(fl + "TransmissionModel", BTRVersion));
-                SB.AppendLine(CreateDataSetValue(fl + "VehicleMileageDashBoard", MileageDashBoard));
+                SB.AppendLine(CreateDataSetValue(fl + "TransmissionSerial", d.BTRSerialnr));
+                SB.AppendLine(CreateDataSetValue(fl + "TransmissionModel", d.BTRVersion));
+                SB.AppendLine(CreateDataSetValue(fl + "VehicleMileageDashBoard", d.MileageDashBoard));
 
-                if (ExportEventMem == true && _EventList != null)
+                if (ExportEventMem == true && d._EventList != null)
                 {
-                    DIWAServiceReportEventMem em = objDIWAReportData.ServiceReportEventMem;
+                    DIWAServiceReportEventMem em = d.objDIWAReportData.ServiceReportEventMem;
                     SB.AppendLine(OpenSection("EventMemory", namespaceEventmemory));
-                    SB.AppendLine(CreateDataSetValue("NrOfEvents", _EventList.Count.ToString()));
+                    SB.AppendLine(CreateDataSetValue("NrOfEvents", d._EventList.Count.ToString()));
                     SB.AppendLine(CreateExportValue("NrOfErrors", em, "NrOfCurrentErrors"));
                     SB.AppendLine(CreateExportValue("NrOfFaults", em, "NrOfCurrentFaults"));
                     SB.AppendLine(CreateExportValue("NrOfNotes", em, "NrOfCurrentNotes"));
                     SB.AppendLine(CreateExportValue("NrOfEarlyWarnings", em, "NrOfCurrentEarlyWarnings"));
-                    foreach (EventMemEntrie e in _EventList)
+                    foreach (EventMemEntrie e in d._EventList)
                         SB.AppendLine("<EventEntrie>" + CreateDataSetValue("DTC", e.DTC) + CreateSPValue("Priority", e.Priority) + CreateDataSetValue("EventLocation", e.EventLocation) + CreateDataSetValue("EventTyp", e.EventTyp) + "</EventEntrie>");
                     SB.AppendLine("</EventMemory>");
                 }
 
-                if (ExportServiceData == true && objServiceManager != null)
+                if (ExportServiceData == true && d.objServiceManager != null)
                 {
-                    if (VIN == "") VIN = objServiceManager.FahrzeugVIN.Value;
-                    var sd = objServiceManager;
+                    if (d.VIN == "") d.VIN = d.objServiceManager.FahrzeugVIN.Value;
+                    var sd = d.objServiceManager;
                     // Same fields and order as the CSV service columns (schema ServiceData).
                     string[][] rows = {
                         new[] { "VehicleManufacturer", sd.FahrzeugHersteller.Value }, new[] { "VehicleModel", sd.FahrzeugTyp.Value },
                         new[] { "VehicleModelDescription", sd.FahrzeugBauart.Value }, new[] { "VehicleMaximumSpeed", sd.FahrzeugMaximalgeschwindigkeit.Value },
                         new[] { "VehicleApplication", sd.FahrzeugEinsatz.Value }, new[] { "VehilceMaxWeight", sd.FahrzeugLeergewicht.Value },
-                        new[] { "VehicleVIN", VIN }, new[] { "VehicleTyreTyp", CheckString(sd.FahrzeugReifenTyp.Value).Replace("of", "/") },
+                        new[] { "VehicleVIN", d.VIN }, new[] { "VehicleTyreTyp", CheckString(sd.FahrzeugReifenTyp.Value).Replace("of", "/") },
                         new[] { "VehicleAxle", sd.FahrzeugAchsuebersetzung.Value }, new[] { "VehicleCommissioningDate", sd.FahrzeugInbetriebnamedatum.Value },
                         new[] { "TransmissionTyp", sd.GetriebeTyp.Value }, new[] { "TransmissionModel", sd.GetriebeBauart.Value },
                         new[] { "TransmissionVersion", sd.GetriebeBauvariante.Value }, new[] { "TransmissionSerial", sd.GetriebeSeriennummer.Value },
@@ -319,9 +125,9 @@ namespace VALLAREX.Service
                     SB.AppendLine("</ServiceData>");
                 }
 
-                if (ExportSPconfiguration == true && objDIWASPConfiguration != null && objDIWASPConfiguration.DataIsValid)
+                if (ExportSPconfiguration == true && d.objDIWASPConfiguration != null && d.objDIWASPConfiguration.DataIsValid)
                 {
-                    var sp = objDIWASPConfiguration;
+                    var sp = d.objDIWASPConfiguration;
                     int ActivSPOpen = GetActiveSP(sp.ConfigurationOPEN), ActivSPV24 = GetActiveSP(sp.ConfigurationV24), ActivSPGND = GetActiveSP(sp.ConfigurationGND);
                     int ActivSP = sp.SPPosition == DIWASPPosition.GND ? ActivSPGND : sp.SPPosition == DIWASPPosition.OPEN ? ActivSPOpen : sp.SPPosition == DIWASPPosition.V24 ? ActivSPV24 : 0;
                     SB.AppendLine(OpenSection("SPconfiguration", namespaceSPconfig));
@@ -333,9 +139,9 @@ namespace VALLAREX.Service
                     SB.AppendLine("</SPconfiguration>");
                 }
 
-                if (ExportSpecificPArameters == true && objDIWAReportData.DataIsValid)
+                if (ExportSpecificPArameters == true && d.objDIWAReportData.DataIsValid)
                 {
-                    var sc = objDIWAReportData.ServiceClassification;
+                    var sc = d.objDIWAReportData.ServiceClassification;
                     SB.AppendLine(OpenSection("SpecificKeyData", namespaceSpecificParameters));
                     SB.AppendLine(CreateAdaptioNValue("T100", sc.T100Value.Value) + CreateAdaptioNValue("Tretarder", sc.TretValue.Value) + CreateAdaptioNValue("TsumpMax", sc.TsumpMax.Value) + CreateAdaptioNValue("TretarderMax", sc.TretMax.Value));
                     SB.AppendLine(CreateAdaptioNValue("RB2500", sc.RB2500.Value) + CreateAdaptioNValue("RB3000", sc.RB3000.Value) + CreateAdaptioNValue("APPX", sc.APPX.Value) + CreateAdaptioNValue("G4To3", sc.G4to3.Value) + CreateAdaptioNValue("RB90n2", sc.RB90n2.Value));
@@ -343,9 +149,9 @@ namespace VALLAREX.Service
                     SB.AppendLine("</SpecificKeyData>");
                 }
 
-                if (ExportKeyData == true && objDIWAReportData.DataIsValid)
+                if (ExportKeyData == true && d.objDIWAReportData.DataIsValid)
                 {
-                    var kd = objDIWAReportData.ServiceReportKeyData;
+                    var kd = d.objDIWAReportData.ServiceReportKeyData;
                     SB.AppendLine(OpenSection("KeyData", namespaceKeyData));
                     // Operating time in days, as in the CSV column.
                     SB.AppendLine(CreateDataSetValue("OperatingHours", ((double)kd.TotalTime.ScaledValue / 864000).ToString(".0000000000000", CultureInfo.InvariantCulture)));
@@ -362,7 +168,7 @@ namespace VALLAREX.Service
                     SB.AppendLine("</KeyData>");
                 }
 
-                if (ExportKeyDataE200 == true && objDIWA_E200_KeyFigures != null)
+                if (ExportKeyDataE200 == true && d.objDIWA_E200_KeyFigures != null)
                 {
                     SB.AppendLine(OpenSection("KeyData_E200", namespaceKeyDataE200));
                     foreach (string pair in new[] { "DriveTime=DriveTime_x100ms", "OperatingHours=TotalTime", "TotalMileage", "Mileage1Gear", "Mileage2Gear", "Mileage3Gear", "Mileage4Gear",
@@ -372,56 +178,56 @@ namespace VALLAREX.Service
                         "NumOfShifts_2_3=NumOfGearShifts2_3", "NumOfShifts_3_4=NumOfGearShifts3_4", "PartOfRetarderBraking", "PartOfDriveTime1Gear", "PartOfDriveTime2Gear",
                         "PartOfDriveTime3Gear", "PartOfDriveTime4Gear", "AverageSpeedForwardEngaged", "AverageSpeedSORT", "AxisCorrectionValue=HeaderParameterAxisCorrectionValue",
                         "DynamicTireRadius=HeaderParameterDynamicTireRadius", "NumOfOperationCycles=HeaderParameterNumOfOperationCycles" })
-                        SB.AppendLine(CreateExportValue(pair.Split('=')[0], objDIWA_E200_KeyFigures, pair.Split('=').Last()));
+                        SB.AppendLine(CreateExportValue(pair.Split('=')[0], d.objDIWA_E200_KeyFigures, pair.Split('=').Last()));
                     SB.AppendLine("</KeyData_E200>");
                 }
 
-                if (ExportRuntimeData == true && RuntimeDataFields != null)
+                if (ExportRuntimeData == true && d.RuntimeDataFields != null && objRuntimeFields != null)
                 {
-                    // Without a list of runtime IDs every field of the readout is written; fields
-                    // that are missing or invalid produce no element (CreateRuntimeField).
+                    // As in the CSV row: only the requested IDs; fields that are missing or invalid
+                    // produce no element (CreateRuntimeField).
                     SB.AppendLine(OpenSection("RuntimeData", namespaceRuntimeData));
-                    foreach (int RuntimeID in (objRuntimeFields ?? RuntimeDataFields.Keys.ToList()))
-                        if (RuntimeDataFields.ContainsKey(RuntimeID)) CreateRuntimeField(RuntimeDataFields[RuntimeID], SB);
+                    foreach (int RuntimeID in objRuntimeFields)
+                        if (d.RuntimeDataFields.ContainsKey(RuntimeID)) CreateRuntimeField(d.RuntimeDataFields[RuntimeID], SB);
                     SB.AppendLine("</RuntimeData>");
                 }
 
-                if (ExportRuntimeDataE200 == true && objRuntimeDataE200 != null)
-                    CreateRuntimeDataE200(objRuntimeDataE200, SB);
+                if (ExportRuntimeDataE200 == true && d.objRuntimeDataE200 != null)
+                    CreateRuntimeDataE200(d.objRuntimeDataE200, SB);
 
-                if (ExportAdaptionData == true && objDIWAAdaptionAnalysis != null && objDIWAAdaptionAnalysis.DataIsValid)
+                if (ExportAdaptionData == true && d.objDIWAAdaptionAnalysis != null && d.objDIWAAdaptionAnalysis.DataIsValid)
                 {
                     SB.AppendLine(OpenSection("AdaptionData", namespaceAdaptionData));
-                    foreach (string name in GetAdaptionElementNames(0)) SB.AppendLine(CreateExportValue(name, objDIWAAdaptionAnalysis, GetAdaptionPropertyName(name)));
-                    if (objDIWAAdaptionAnalysis.AdaptionExtension1 != null)
+                    foreach (string name in GetAdaptionElementNames(0)) SB.AppendLine(CreateExportValue(name, d.objDIWAAdaptionAnalysis, GetAdaptionPropertyName(name)));
+                    if (d.objDIWAAdaptionAnalysis.AdaptionExtension1 != null)
                     {
-                        SB.AppendLine("<AdaptionDataExtension1>" + CreateAdaptioNValue("DataExtension1Available", objDIWAAdaptionAnalysis.AdaptionExtension1.IsExtensionAvailable));
-                        foreach (string name in GetAdaptionElementNames(1)) SB.AppendLine(CreateExportValue(name, objDIWAAdaptionAnalysis.AdaptionExtension1, GetAdaptionPropertyName(name)));
+                        SB.AppendLine("<AdaptionDataExtension1>" + CreateAdaptioNValue("DataExtension1Available", d.objDIWAAdaptionAnalysis.AdaptionExtension1.IsExtensionAvailable));
+                        foreach (string name in GetAdaptionElementNames(1)) SB.AppendLine(CreateExportValue(name, d.objDIWAAdaptionAnalysis.AdaptionExtension1, GetAdaptionPropertyName(name)));
                         SB.AppendLine("</AdaptionDataExtension1>");
                     }
-                    if (objDIWAAdaptionAnalysis.AdaptionExtension2 != null)
+                    if (d.objDIWAAdaptionAnalysis.AdaptionExtension2 != null)
                     {
-                        SB.AppendLine("<AdaptionDataExtension2>" + CreateAdaptioNValue("DataExtension2Available", objDIWAAdaptionAnalysis.AdaptionExtension2.IsExtensionAvailable));
-                        foreach (string name in GetAdaptionElementNames(2)) SB.AppendLine(CreateExportValue(name, objDIWAAdaptionAnalysis.AdaptionExtension2, GetAdaptionPropertyName(name)));
+                        SB.AppendLine("<AdaptionDataExtension2>" + CreateAdaptioNValue("DataExtension2Available", d.objDIWAAdaptionAnalysis.AdaptionExtension2.IsExtensionAvailable));
+                        foreach (string name in GetAdaptionElementNames(2)) SB.AppendLine(CreateExportValue(name, d.objDIWAAdaptionAnalysis.AdaptionExtension2, GetAdaptionPropertyName(name)));
                         SB.AppendLine("</AdaptionDataExtension2>");
                     }
                     SB.AppendLine("</AdaptionData>");
                 }
 
-                if (ExportAdaptionDataHybrid == true && objDIWAAdaptionHybridAnalysis != null && objDIWAAdaptionHybridAnalysis.DataIsValid)
+                if (ExportAdaptionDataHybrid == true && d.objDIWAAdaptionHybridAnalysis != null && d.objDIWAAdaptionHybridAnalysis.DataIsValid)
                 {
                     SB.AppendLine(OpenSection("AdaptionDataHybrid", namespaceAdaptionDataHybrid));
-                    foreach (string name in GetAdaptionElementNames(3)) SB.AppendLine(CreateExportValue(name, objDIWAAdaptionHybridAnalysis, GetAdaptionPropertyName(name)));
+                    foreach (string name in GetAdaptionElementNames(3)) SB.AppendLine(CreateExportValue(name, d.objDIWAAdaptionHybridAnalysis, GetAdaptionPropertyName(name)));
                     SB.AppendLine("</AdaptionDataHybrid>");
                 }
 
-                if (ExportEOL == true && eolData != null && eolData.DataIsOk)
+                if (ExportEOL == true && d.eolData != null && d.eolData.DataIsOk)
                 {
                     SB.AppendLine(OpenSection("EOLData", namespaceEOL));
-                    foreach (string DigitalEOLParameters in eolData.EOLData.Keys)
+                    foreach (string DigitalEOLParameters in d.eolData.EOLData.Keys)
                     {
-                        if (!eolData.EOLData[DigitalEOLParameters].IsAvailable) continue;
-                        foreach (EOLParameter EOLentrie in eolData.EOLData[DigitalEOLParameters].EOLParameters)
+                        if (!d.eolData.EOLData[DigitalEOLParameters].IsAvailable) continue;
+                        foreach (EOLParameter EOLentrie in d.eolData.EOLData[DigitalEOLParameters].EOLParameters)
                         {
                             if (!EOLentrie.ParameterIsOK) continue;
                             string NameBaseEOLElement = ExcelExportHelpers.CreateEOLElementBasicName(EOLentrie.Name);
@@ -432,15 +238,15 @@ namespace VALLAREX.Service
                     SB.AppendLine("</EOLData>");
                 }
 
-                if (ExportDataSet == true && objDataSetKWP != null)
+                if (ExportDataSet == true && d.objDataSetKWP != null)
                 {
-                    var objVDDFile = new VDDFileManager().GetVDDData(objDIWAReportData.Software, false);
-                    string _IntelHex = objDataSetKWP.IntelHex;
+                    var objVDDFile = new VDDFileManager().GetVDDData(d.objDIWAReportData.Software, false);
+                    string _IntelHex = d.objDataSetKWP.IntelHex;
                     // No dataset on the board: look for the version's hex file as the CSV export does.
                     if (_IntelHex == string.Empty)
                     {
-                        string HexFileWay = Path.Combine(FileNameMapping.Instance.PathProgDataDataSet, DataSetVersion + ".hex");
-                        if (!File.Exists(HexFileWay)) HexFileWay = Path.Combine(FileNameMapping.Instance.PathProgFilesDataSet, DataSetVersion + ".hex");
+                        string HexFileWay = Path.Combine(FileNameMapping.Instance.PathProgDataDataSet, d.DataSetVersion + ".hex");
+                        if (!File.Exists(HexFileWay)) HexFileWay = Path.Combine(FileNameMapping.Instance.PathProgFilesDataSet, d.DataSetVersion + ".hex");
                         if (File.Exists(HexFileWay)) _IntelHex = GetIntelHexCode(HexFileWay);
                     }
                     SB.AppendLine(OpenSection("DataSetData", namespaceDataSet));
@@ -467,6 +273,213 @@ namespace VALLAREX.Service
                 // As for the CSV row: the unit is left out and the export carries on.
                 objLogger.Log(ex);
             }
+        }
+
+        /// <summary>
+        /// One unit's data, gathered per file type for the CSV row (CreateECUDataExportCSF) and the
+        /// XML record (CreateECUDataExport). The type tests use exact GetType comparisons, so a
+        /// subclass of one of these file types matches no branch; objDIWAReportData then stays null
+        /// and neither export writes the unit. Exceptions go to the caller, which leaves the unit out.
+        /// </summary>
+        private ECUExportData GetECUExportData(ECU objDIWAECUEntry, bool ExportEventMem, bool ExportSPconfiguration, bool ExportKeyDataE200, bool ExportRuntimeData, bool ExportRuntimeDataE200, bool ExportAdaptionData, bool ExportAdaptionDataHybrid, bool ExportEOL, bool ExportDataSet)
+        {
+            var d = new ECUExportData();
+            if (objDIWAECUEntry.DataIsValid == true)
+            {
+                var objEOLManager = new EOLManager();
+                if (xmlTextaccessBDaxels == null)
+                    xmlTextaccessBDaxels = new XMLReader(FileNameMapping.Instance.FilenameReporterRuntimeXML_EN);
+                objRuntimeDataManager = new RuntimeDataManager();
+
+                if (objDIWAECUEntry.Object.GetType() == typeof(UDS_DIWA6_ECUFile))
+                {
+                    UDS_DIWA6_ECUFile f = objDIWAECUEntry.Object as UDS_DIWA6_ECUFile;
+                    if (f.DataIsValid == true)
+                    {
+                        d.objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
+                        d.MileageDashBoard = f.UploadInformationData.MileageDashBoard;
+                        d.objServiceManager = new ServiceDataManager();
+                        d.objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
+                        d.objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
+                        d.RuntimeDataFields = f.RuntimeData.DataFields;
+                        if (f.RuntimeData.E200RuntimeData.DataIsValid == true)
+                            d.objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
+                        if (ExportKeyDataE200 == true)
+                        {
+                            var k = new KeyFigureManager().GetDIWAKeyFigures(f);
+                            if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) d.objDIWA_E200_KeyFigures = k.E200keyData;
+                        }
+                        d.objDataSetKWP = f.DataSetData;
+                        d.BootloaderVersion = f.IdentificationData.ZenririxIdentificationData.ZenririxBootLoaderVersion.Value;
+                    }
+                }
+                else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA5_ECUFile))
+                {
+                    KWP_DIWA5_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA5_ECUFile;
+                    if (f.DataIsValid == true)
+                    {
+                        d.objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
+                        if (f.UploadInformationData.DataIsValid) d.MileageDashBoard = f.UploadInformationData.MileageDashBoard;
+                        if (f.EventMemory.DataIsValid == true & ExportEventMem == true)
+                            d._EventList = GetEventEntries(f.EventMemory.ArrayOfEvents, (int)f.EventMemory.NumberOfEvents);
+                        d.objServiceManager = new ServiceDataManager();
+                        d.objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
+                        if (f.IdentificationData.DataIsValid == true)
+                        {
+                            d.objServiceManager.GetriebeTyp.Value = f.IdentificationData.ComponentTransmissionVersion;
+                            d.objServiceManager.GetriebeTyp.ValueIsAvailable = true;
+                            d.BTRSerialnr = f.IdentificationData.ComponentTransmissionSerialNr;
+                            d.BTRVersion = f.IdentificationData.ComponentTransmissionVersion;
+                            d.DataSetVersion = f.IdentificationData.DataSetVersion;
+                            if (d.BTRSerialnr.Trim() == "" || d.BTRSerialnr.Trim() == "0")
+                            {
+                                d.objServiceManager.GetriebeSeriennummer.Value = f.IdentificationData.ComponentTransmissionSerialNr;
+                                d.objServiceManager.GetriebeSeriennummer.ValueIsAvailable = true;
+                            }
+                        }
+                        // VIN: the scaling entry "90" (the last one if several).
+                        if (f.IdentificationDataScalingList.DataIsValid)
+                            f.IdentificationDataScalingList.ScalingList.ForEach(ScalingValue => { if (ScalingValue.Identifier == "90") d.VIN = ScalingValue.Value; });
+                        if (ExportAdaptionData == true) d.objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
+                        if (ExportRuntimeData == true || ExportRuntimeDataE200 == true)
+                        {
+                            d.RuntimeDataFields = f.RuntimeData.DataFields;
+                            if (f.RuntimeData.E200RuntimeData.DataIsValid == true) d.objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
+                        }
+                        if (ExportKeyDataE200 == true)
+                        {
+                            var k = new KeyFigureManager().GetDIWAKeyFigures(f);
+                            if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) d.objDIWA_E200_KeyFigures = k.E200keyData;
+                        }
+                        if (ExportEOL == true) d.eolData = objEOLManager.GetEOLData(f.SIDData.SIDValues, ProjectTyp.DIWA_5);
+                        if (ExportSPconfiguration == true) d.objDIWASPConfiguration = new DIWASPManager().GetDIWASPConfiguration(f.SIDData);
+                        d.BootloaderVersion = f.IdentificationData.LoaderVersion;
+                        if (ExportDataSet == true) d.objDataSetKWP = f.DataSetData;
+                    }
+                }
+                else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA5H_ECUFile))
+                {
+                    KWP_DIWA5H_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA5H_ECUFile;
+                    if (f.DataIsValid == true)
+                    {
+                        d.objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
+                        if (f.UploadInformationData.DataIsValid) d.MileageDashBoard = f.UploadInformationData.MileageDashBoard;
+                        if (f.EventMemory.DataIsValid == true & ExportEventMem == true)
+                            d._EventList = GetEventEntries(f.EventMemory.ArrayOfEvents, (int)f.EventMemory.NumberOfEvents);
+                        d.objServiceManager = new ServiceDataManager();
+                        d.objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
+                        if (f.IdentificationData.DataIsValid == true)
+                        {
+                            d.objServiceManager.GetriebeTyp.Value = f.IdentificationData.ComponentTransmissionVersion;
+                            d.objServiceManager.GetriebeTyp.ValueIsAvailable = true;
+                            d.DataSetVersion = f.IdentificationData.DataSetVersion;
+                            d.BTRSerialnr = f.IdentificationData.ComponentTransmissionSerialNr;
+                            d.BTRVersion = f.IdentificationData.ComponentTransmissionVersion;
+                            d.objServiceManager.GetriebeSeriennummer.Value = f.IdentificationData.ComponentTransmissionSerialNr;
+                            d.objServiceManager.GetriebeSeriennummer.ValueIsAvailable = true;
+                        }
+                        if (f.IdentificationDataScalingList.DataIsValid)
+                            f.IdentificationDataScalingList.ScalingList.ForEach(ScalingValue => { if (ScalingValue.Identifier == "90") d.VIN = ScalingValue.Value; });
+                        if (ExportRuntimeData == true || ExportRuntimeDataE200 == true)
+                        {
+                            d.RuntimeDataFields = f.RuntimeData.DataFields;
+                            if (f.RuntimeData.E200RuntimeData.DataIsValid == true) d.objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
+                        }
+                        if (ExportKeyDataE200 == true)
+                        {
+                            var k = new KeyFigureManager().GetDIWAKeyFigures(f);
+                            if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) d.objDIWA_E200_KeyFigures = k.E200keyData;
+                        }
+                        if (ExportEOL == true) d.eolData = objEOLManager.GetEOLData(f.SIDData.SIDValues, ProjectTyp.DIWA_5);
+                        if (ExportSPconfiguration == true) d.objDIWASPConfiguration = new DIWASPManager().GetDIWASPConfiguration(f.SIDData);
+                        // The hybrid analysis goes to the AdaptionDataHybrid section.
+                        if (ExportAdaptionDataHybrid == true)
+                            d.objDIWAAdaptionHybridAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
+                        if (ExportDataSet == true) d.objDataSetKWP = f.DataSetData;
+                        d.BootloaderVersion = f.IdentificationData.LoaderVersion;
+                    }
+                }
+                else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
+                {
+                    KWP_DIWA3_E310_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA3_E310_ECUFile;
+                    if (f.DataIsValid == true)
+                    {
+                        d.objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
+                        if (f.UploadInformationData.DataIsValid) d.MileageDashBoard = f.UploadInformationData.MileageDashBoard;
+                        if (f.EventMemory.DataIsValid == true & ExportEventMem == true)
+                            d._EventList = GetEventEntries(f.EventMemory.ArrayOfEvents, (int)f.EventMemory.NumberOfEvents);
+                        d.objServiceManager = new ServiceDataManager();
+                        d.objServiceManager.SetServiceDataViaUpload(f.ServiceData.ServiceData);
+                        if (f.IdentificationData.DataIsValid == true)
+                        {
+                            d.objServiceManager.GetriebeTyp.Value = f.IdentificationData.ComponentTransmissionVersion;
+                            d.objServiceManager.GetriebeTyp.ValueIsAvailable = true;
+                            d.DataSetVersion = f.IdentificationData.DataSetVersion;
+                            d.BTRSerialnr = f.IdentificationData.ComponentTransmissionSerialNr;
+                            d.BTRVersion = f.IdentificationData.ComponentTransmissionVersion;
+                            d.objServiceManager.GetriebeSeriennummer.Value = f.IdentificationData.ComponentTransmissionSerialNr;
+                            d.objServiceManager.GetriebeSeriennummer.ValueIsAvailable = true;
+                        }
+                        if (f.IdentificationDataScalingList.DataIsValid)
+                            f.IdentificationDataScalingList.ScalingList.ForEach(ScalingValue => { if (ScalingValue.Identifier == "90") d.VIN = ScalingValue.Value; });
+                        if (ExportAdaptionData == true) d.objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
+                        if (ExportRuntimeData == true || ExportRuntimeDataE200 == true)
+                        {
+                            d.RuntimeDataFields = f.RuntimeData.DataFields;
+                            if (f.RuntimeData.E200RuntimeData.DataIsValid == true) d.objRuntimeDataE200 = f.RuntimeData.E200RuntimeData;
+                        }
+                        if (ExportKeyDataE200 == true)
+                        {
+                            var k = new KeyFigureManager().GetDIWAKeyFigures(f);
+                            if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) d.objDIWA_E200_KeyFigures = k.E200keyData;
+                        }
+                        if (ExportEOL == true) d.eolData = objEOLManager.GetEOLData(f.SIDData.SIDValues, ProjectTyp.DIWA_5);
+                        if (ExportSPconfiguration == true) d.objDIWASPConfiguration = new DIWASPManager().GetDIWASPConfiguration(f.SIDData);
+                        // The E310 dataset is carried over as a DIWA5 one (hex content and validity only).
+                        if (ExportDataSet == true)
+                        {
+                            d.objDataSetKWP = new KWP_DIWA5_ECUDataSetDataField();
+                            d.objDataSetKWP.IntelHex = f.DataSetData.IntelHex;
+                            if (f.DataSetData.DataIsValid) d.objDataSetKWP.DataIsValid = true;
+                        }
+                        d.BootloaderVersion = f.IdentificationData.LoaderVersion;
+                    }
+                }
+                else if (objDIWAECUEntry.Object.GetType() == typeof(KWP_DIWA3_E200_ECUFile))
+                {
+                    KWP_DIWA3_E200_ECUFile f = objDIWAECUEntry.Object as KWP_DIWA3_E200_ECUFile;
+                    if (f.DataIsValid == true)
+                    {
+                        d.objDIWAReportData = new ServiceReportManager().GetServiceReportData(f);
+                        if (f.UploadInformationData.DataIsValid) d.MileageDashBoard = f.UploadInformationData.MileageDashBoard;
+                        if (f.EventMemoryData.DataIsValid == true && ExportEventMem == true)
+                        {
+                            d._EventList = new List<EventMemEntrie>();
+                            var objEventManager = new DiagnosticLayer.E200.EventDataManager();
+                            foreach (E200_EcuEvent objE200_ECUEvent in f.EventMemoryData.EventList)
+                            {
+                                var EventData = objEventManager.GetEventData(objE200_ECUEvent);
+                                var EventEntrie = new EventMemEntrie();
+                                EventEntrie.EventNumber = d._EventList.Count + 1;
+                                EventEntrie.DTC = objE200_ECUEvent.ErrorLocation.ToString("X3") + "h   " + objE200_ECUEvent.ErrorTyp.ToString("X3") + "h";
+                                EventEntrie.Priority = objE200_ECUEvent.Priority;
+                                EventEntrie.EventTyp = EventData.Fehlerart;
+                                EventEntrie.EventLocation = EventData.Fehlerort;
+                                d._EventList.Add(EventEntrie);
+                            }
+                        }
+                        if (ExportRuntimeDataE200 == true && f.RuntimeData.DataIsValid == true) d.objRuntimeDataE200 = f.RuntimeData;
+                        if (ExportKeyDataE200 == true)
+                        {
+                            var k = new KeyFigureManager().GetDIWAKeyFigures(f.RuntimeData, ProjectTyp.DIWA_3_E2, f.SmartBoxInfoData.Axle, f.SmartBoxInfoData.DynamicTyreRadius);
+                            if (k.DataIsValid == true && k.E200keyData.DataIsValid == true) d.objDIWA_E200_KeyFigures = k.E200keyData;
+                        }
+                        // Whatever the AdaptionData flag says.
+                        d.objDIWAAdaptionAnalysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(f.AdaptionData);
+                    }
+                }
+            }
+            return d;
         }
 
         /// <summary>Opening tag of a section element with its schema namespace as default namespace.</summary>

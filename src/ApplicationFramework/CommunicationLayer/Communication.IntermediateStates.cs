@@ -185,7 +185,6 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         if (former >= 0) ConnectToECU(objECUlist, former);
                     }
                 }
-                cr.Result = objActualECU.HardwareTyp.ToString();
                 return EndJob(cr, null);
             }
 
@@ -280,7 +279,6 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                     }
                 }
                 UnadviseSink(sink);
-                if (cr.ResultState >= 0) cr.Result = strInfo_FinishDownload;
                 return EndJob(cr, strInfo_FinishDownload);
             }
 

@@ -72,11 +72,6 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
                     // The company and product names feed the folder paths below, so changing these
                     // attributes moves every data, logging and document folder.
                     strApplicationCompanyName = Application.CompanyName;
-                    // A host without these attributes (e.g. the test host under Mono) gives empty
-                    // names: then the library's own product and company are used.
-                    Assembly Library = Assembly.GetExecutingAssembly();
-                    if (String.IsNullOrEmpty(strApplicationName)) strApplicationName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(Library, typeof(AssemblyProductAttribute)))?.Product;
-                    if (String.IsNullOrEmpty(strApplicationCompanyName)) strApplicationCompanyName = ((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(Library, typeof(AssemblyCompanyAttribute)))?.Company;
                     //
                     // GUID from the executables
                     //

@@ -93,11 +93,11 @@ namespace VALLAREX.BasicApplicationLayer.Converter
             return raw / 1000.0;
         }
 
-        /// <summary>Value as hex text of the given number of hex digits (the callers pass bytes * 2).</summary>
-        public static string int2Hex(int value, int width, Endian endian)
+        /// <summary>Value as hex text of the given number of hex digits (the callers pass bytes * 2; int or long values).</summary>
+        public static string int2Hex(long value, int width, Endian endian)
         {
-            string s = unchecked((uint)value).ToString("X8");
-            s = width >= 8 ? s.PadLeft(width, value < 0 ? 'F' : '0') : s.Substring(8 - width);
+            string s = unchecked((ulong)value).ToString("X16");
+            s = width >= 16 ? s.PadLeft(width, value < 0 ? 'F' : '0') : s.Substring(16 - width);
             if (s.Length % 2 == 1) return s;
             return endian == Endian.little ? HexStringByteSwapper(s) : s;
         }
@@ -160,7 +160,7 @@ namespace VALLAREX.BasicApplicationLayer.Converter
             long seconds = value / 10;
             long hours = seconds / 3600;
             long minutes = (seconds / 60) % 60;
-            return hours.ToString(hours < 10 ? "D2" : "D") + " : " + minutes.ToString("D2") + " : " + (seconds % 60).ToString("D2");
+            return hours.ToString("D2") + " : " + minutes.ToString("D2") + " : " + (seconds % 60).ToString("D2");
         }
 
         /// <summary>

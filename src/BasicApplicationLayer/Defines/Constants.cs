@@ -18,9 +18,8 @@ namespace VALLAREX.BasicApplicationLayer.Defines
         /// <returns>returns the program x86 system path depending on the Operating System running</returns>
         public static string ProgramFilesx86()
         {
-            // Outside Windows (Mono) neither variable is set: the program folder Mono knows, else /opt.
-            if (Environment.GetEnvironmentVariable("ProgramFiles") == null)
-                return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) is string p && p != "" ? p : "/opt";
+            // Outside Windows (Mono) neither variable is set and SpecialFolder.ProgramFiles is empty: /opt.
+            if (Environment.GetEnvironmentVariable("ProgramFiles") == null) return "/opt";
             // True for a 64-bit process, or a 32-bit process on 64-bit Windows (WOW64 sets
             // PROCESSOR_ARCHITEW6432). In both cases the x86 folder is the separate
             // ProgramFiles(x86) directory.

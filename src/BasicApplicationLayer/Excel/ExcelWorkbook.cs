@@ -128,7 +128,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                 xWriter.WriteStartElement("DocumentProperties", "urn:schemas-microsoft-com:office:office");
                 xWriter.WriteElementString("Author", objA.ApplicationCurrentUser);
                 xWriter.WriteElementString("LastAuthor", objA.ApplicationCurrentUser);
-                xWriter.WriteElementString("Created", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture));
+                xWriter.WriteElementString("Created", DateTime.UtcNow.ToString("s") + "Z");
                 xWriter.WriteElementString("Company", objA.ApplicationCompanyName);
                 xWriter.WriteElementString("Version", objA.ApplicationName + "  " + objA.ApplicationVersion);
                 xWriter.WriteEndElement();
@@ -458,7 +458,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
             xWriter.WriteStartElement("DocumentProperties", "urn:schemas-microsoft-com:office:office");
             xWriter.WriteElementString("Author", objA.ApplicationCurrentUser);
             xWriter.WriteElementString("LastAuthor", objA.ApplicationCurrentUser);
-            xWriter.WriteElementString("Created", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture));
+            xWriter.WriteElementString("Created", DateTime.UtcNow.ToString("s") + "Z");
             xWriter.WriteElementString("Company", objA.ApplicationCompanyName);
             xWriter.WriteElementString("Version", objA.ApplicationName + "  " + objA.ApplicationVersion);
             xWriter.WriteEndElement();

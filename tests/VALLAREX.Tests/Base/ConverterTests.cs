@@ -58,6 +58,7 @@ namespace VALLAREX.Tests.Base
         {
             Assert.Equal("78563412", Conv.int2Hex(0x12345678, 8, Endian.little));
             Assert.Equal("0A00", Conv.int2Hex(10, 4, Endian.little));
+            Assert.Equal("FFFFFFFF", Conv.int2Hex(0xFFFFFFFFL, 8, Endian.little));
             Assert.Equal("12 34 56", Conv.int2HexWithSpaceSeperator(0x123456, 3, Endian.big));
             Assert.Equal("00010101", Conv.strHex2Bin("15"));
             Assert.Equal(5, Conv.IntToIntFromBitArray(0x5A, 4, 4));

@@ -19,8 +19,8 @@ using KomSettings = VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticTo
 namespace VALLAREX.Tests.CommunicationLayer
 {
     /// <summary>C1–C9 against the driver stand-in (stubs/CommandInterface.cs); run under xvfb (Application.DoEvents).
-    /// C6 (EOL) and the TIM-object overload of C7 get no runtime test: EOLgroup and TIM_DIWA_Basic_DataObject need WPF.</summary>
-    public partial class CommunicationTests : IDisposable
+    /// The TIM-object overload of C7 gets no runtime test: TIM_DIWA_Basic_DataObject needs WPF.</summary>
+    public class CommunicationTests : IDisposable
     {
         private readonly Com com;
         private readonly ConcurrentQueue<StateEventArgs> states = new ConcurrentQueue<StateEventArgs>();
@@ -96,6 +96,7 @@ namespace VALLAREX.Tests.CommunicationLayer
             var ecu = data.ECUFileDataUploads[0].ECUList[0];
             Assert.Equal(ProjectTyp.DIWA_5, ecu.ProjectTyp);
             Assert.Contains("D5.13.3.0", ecu.Software);
+            Assert.Equal(2, ecu.NrOfEvents);                                           // [EventMem] of the stand-in's two entries
             Assert.Contains(progress, p => p.Item2 is ProgressArgs a && a.ProgressPercentage == 100 && a.NrOfSteps == 1);
         }
 
@@ -167,6 +168,36 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
+        public void C6_EolData_ReadAndWrittenBack()
+        {
+            string dir = FileNameMapping.Instance.PathEOLFilesProgramData, file = Path.Combine(dir, "DIWA5_EOL.xml");
+            byte[] old = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            try
+            {
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(file, "<ZenririxDiagnosticToolsEOL><ConfigFileInformation><EOLConfigVersion>1</EOLConfigVersion>" +
+                    "<ValidToSoftwareVersion Hardware=\"E300.1\">D5.13.3.0</ValidToSoftwareVersion></ConfigFileInformation><EOLDefines><SID><ID>1</ID>" +
+                    "<KommunikationLID>40</KommunikationLID><KommunikationDID>40</KommunikationDID><Name>G</Name><NameEN>G</NameEN><NameIT>G</NameIT>" +
+                    "<NameES>G</NameES><NamePL>G</NamePL><EOLparameter><NAME>P</NAME><BIT></BIT><BYTE>1</BYTE><UNIT>-</UNIT><Resolution>1</Resolution>" +
+                    "<TYP>UC</TYP><SecureFunction>0</SecureFunction></EOLparameter></SID></EOLDefines></ZenririxDiagnosticToolsEOL>");
+                com.StartCommunication();
+                var r = com.GetEOLdata(Worker());
+                Assert.Equal(1, r.ResultState);
+                var p = r.EOLdata.EOLData["40"].EOLParameters[0];
+                Assert.Equal(new[] { 5, 10, 0, 200 }, new[] { p.Value, p.Default, p.Min, p.Max });
+                Assert.False(r.EOLdata.EOLData["40"].IsReadOnly);
+
+                p.Value = 7;
+                Assert.Equal("40 - 1 ;", com.SetEOLdata(Worker(), r.EOLdata.EOLData, false).Result);
+                Assert.Equal("61 40 07 10", com.SendRequest(Worker(), "21 40").Result);
+            }
+            finally
+            {
+                if (old != null) File.WriteAllBytes(file, old); else File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void C7_TimWrite_RestartsTheEcuWhileOtherJobsWait()
         {
             com.StartCommunication();
@@ -174,7 +205,7 @@ namespace VALLAREX.Tests.CommunicationLayer
             CommunicationResult r = null;
             var job = new Thread(() => r = com.WriteTIMData(Worker(), "3B 90 " + tim));
             job.Start();
-            while (!progress.ToArray().Any(p => Equals(p.Item2, 3))) Thread.Sleep(100);
+            Assert.True(SpinWait.SpinUntil(() => { lock (progress) return progress.Any(p => Equals(p.Item2, 3)); }, 60000));   // bounded: no hang
             Assert.False(com.IsJobSynchFree());
             Assert.Equal("61 90 " + tim, com.SendRequest(Worker(), "21 90").Result);   // waits for the TIM job
             Assert.False(job.IsAlive);

@@ -78,12 +78,12 @@ namespace VALLAREX.Tests.ECUFile
         [InlineData("[ALADIN]\nTheObject=FOO\n")]
         [InlineData("PK\u0003\u0004 not a zip")]
         [InlineData("<ECUFileContainer xmlns=\"ZenririxDiagnosticTools\"><UploadList>")]
+        [InlineData(null)]
         public void UnknownOrBrokenFilesGiveNull(string content)
         {
             using (var t = new TempFolder())
             {
-                Assert.Null(Read(t, content));
-                Assert.Null(new ECUfileManager(t.File("missing.ecu")).GetECUData());
+                Assert.Null(content == null ? new ECUfileManager(t.File("missing.ecu")).GetECUData() : Read(t, content));
             }
         }
 
@@ -132,18 +132,17 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
-        // E3: typed objects -> multi-ECU file -> read back with date, E200/H4 and UDS intact
+        // E3: typed objects -> multi-ECU file -> read back with dates (header and delta info), E200/H4 and UDS intact
         [Fact]
         public void CreatorFileReadsBackLikeTheOriginals()
         {
             using (var t = new TempFolder())
             {
-                object Obj(string keys) => First(Read(t, Head + keys, Guid.NewGuid() + ".ecu")).Object;
+                object Obj(string keys) => First(Read(t, Head + keys + "[DeltaInfo]\nLastUploadDate=2023-12-01\nLastUploadTime=08:00:00\n", Guid.NewGuid() + ".ecu")).Object;
                 var creator = new Creator.ECUFileCreator { Filename = t.File("multi.ecu") };
                 creator.AppendUpload(new List<object> { Obj("TheObject=DIWA.5\nTheHardware=E300\n"), Obj("TheObject=DIWA.5H\nTheHardware=E300.1\n"),
                     Obj("TheObject=DIWA.3\nTheHardware=E310\n"), Obj("TheObject=DIWA.3\nTheHardware=E200/H4\n") });
-                object udsObj = Obj("TheObject=DIWA.5\nTheHardware=E300.2\nFormatType=3\n");
-                creator.AppendUpload(new List<object> { udsObj });
+                creator.AppendUpload(new List<object> { Obj("TheObject=DIWA.5\nTheHardware=E300.2\nFormatType=3\n") });
                 Assert.True(creator.CreateFile());
 
                 ECUFileData d = new ECUfileManager(creator.Filename).GetECUData();
@@ -155,8 +154,9 @@ namespace VALLAREX.Tests.ECUFile
                 Assert.Equal(ComProtocolTyp.UDS, uds.CommunicationProtocol);
                 Assert.IsType<UDS_DIWA6_ECUFile>(uds.ECUList[0].Object);
                 Assert.Equal(ECUHardwareTyp.E300_2, uds.ECUList[0].HardwareTyp);
-                string udsIni = new Creator.CreatorDIWA6uds((UDS_DIWA6_ECUFile)udsObj).GetECUFileContent();
-                Assert.IsType<UDS_DIWA6_ECUFile>(First(new ECUfileManager(udsIni, "u.ecu").GetECUData()).Object);
+                // delta info is read back for DIWA5, DIWA5H and E310 (E200 reads it only from FormatType=2 files, UDS not at all)
+                Assert.All(kwp.Take(3), x => Assert.Equal(new DateTime(2023, 12, 1, 8, 0, 0),
+                    ((ECUFileDeltaInfo)x.Object.GetType().GetProperty("DeltaData").GetValue(x.Object)).LastUploadDate));
             }
         }
 

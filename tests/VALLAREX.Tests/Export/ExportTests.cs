@@ -167,7 +167,7 @@ namespace VALLAREX.Tests.Export
                 var files = new List<string> { EcuFile(t, "a.ecu", "SN1", 1), EcuFile(t, "b.ecu", "SN2", 2), EcuFile(t, "c.ecu", "SN3", 3, 1, true) };
 
                 string xlsx = manager.ExportFleetData(files, "Operator", "Fleet", "Author", worker,
-                    true, true, true, true, true, true, true, true, true, true, true, false, null, false, false);
+                    true, true, true, true, true, true, true, true, true, true, true, false, new List<int> { 3, 7 }, false, false);
 
                 string fleet = Path.Combine(t.File("Office"), "Fleet");
                 Assert.Equal(Path.Combine(fleet, "Default Fleet Report 1_8.xlsx"), xlsx);

@@ -223,9 +223,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                 strBuilder.AppendLine("");
                 strBuilder.AppendLine("[DeltaInfo]");
                 strBuilder.AppendLine("VIN=" + objData.DeltaData.VIN);
-                strBuilder.AppendLine("LastUploadDate=" + objData.DeltaData.LastUploadDate.ToShortDateString());
+                strBuilder.AppendLine("LastUploadDate=" + objData.DeltaData.LastUploadDate.ToString("yyyy-MM-dd"));
                 strBuilder.AppendLine("LastUploadTime=" + objData.DeltaData.LastUploadDate.Hour.ToString("00") + ":" + objData.DeltaData.LastUploadDate.Minute.ToString("00") + ":" + objData.DeltaData.LastUploadDate.Second.ToString("00"));
-                strBuilder.AppendLine("OldDeltaPartnerUploadDate=" + objData.DeltaData.UploadDateOldFile.ToShortDateString());
+                strBuilder.AppendLine("OldDeltaPartnerUploadDate=" + objData.DeltaData.UploadDateOldFile.ToString("yyyy-MM-dd"));
                 strBuilder.AppendLine("OldDeltaPartnerUploadTime=" + objData.DeltaData.UploadDateOldFile.Hour.ToString("00") + ":" + objData.DeltaData.UploadDateOldFile.Minute.ToString("00") + ":" + objData.DeltaData.UploadDateOldFile.Second.ToString("00"));
                 strBuilder.AppendLine("FilenameDeltaPartnerNew=" + objData.DeltaData.FilenameNewFile);
                 strBuilder.AppendLine("FilenameDeltaPartnerOld=" + objData.DeltaData.FilenameOldFile);

@@ -113,8 +113,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             sb.AppendLine("Version=" + this.objData.Tool + " " + this.objData.ToolVersion);
             sb.AppendLine("TheUser=" + this.objData.User);
             sb.AppendLine("TheDate=" + this.objData.DateTime.ToString("yyyy-MM-dd"));
-            // The time is always HH:mm:ss with zero padding, unlike the date, which follows the
-            // current culture's short date format.
+            // The time is always HH:mm:ss with zero padding, the date yyyy-MM-dd (what the reader accepts).
             sb.AppendLine("TheTime=" + this.objData.DateTime.Hour.ToString("00") + ":" + this.objData.DateTime.Minute.ToString("00") + ":" + this.objData.DateTime.Second.ToString("00"));
             sb.AppendLine("TheHardware=E310");
             sb.AppendLine("TheObject=DIWA.3");
@@ -306,9 +305,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                 sb.AppendLine("VIN=" + this.objData.DeltaData.VIN);
                 // These lines use the same date and time pattern as the header, here for the last
                 // upload and the older delta partner.
-                sb.AppendLine("LastUploadDate=" + this.objData.DeltaData.LastUploadDate.ToShortDateString());
+                sb.AppendLine("LastUploadDate=" + this.objData.DeltaData.LastUploadDate.ToString("yyyy-MM-dd"));
                 sb.AppendLine("LastUploadTime=" + this.objData.DeltaData.LastUploadDate.Hour.ToString("00") + ":" + this.objData.DeltaData.LastUploadDate.Minute.ToString("00") + ":" + this.objData.DeltaData.LastUploadDate.Second.ToString("00"));
-                sb.AppendLine("OldDeltaPartnerUploadDate=" + this.objData.DeltaData.UploadDateOldFile.ToShortDateString());
+                sb.AppendLine("OldDeltaPartnerUploadDate=" + this.objData.DeltaData.UploadDateOldFile.ToString("yyyy-MM-dd"));
                 sb.AppendLine("OldDeltaPartnerUploadTime=" + this.objData.DeltaData.UploadDateOldFile.Hour.ToString("00") + ":" + this.objData.DeltaData.UploadDateOldFile.Minute.ToString("00") + ":" + this.objData.DeltaData.UploadDateOldFile.Second.ToString("00"));
                 
                 sb.AppendLine("FilenameDeltaPartnerNew=" + this.objData.DeltaData.FilenameNewFile);

@@ -83,7 +83,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
 
         /// <summary>
         /// Hardware and object names are fixed for this unit type. The time is written zero-padded
-        /// as HH:mm:ss, while the date uses the current culture's short date format.
+        /// as HH:mm:ss, the date as yyyy-MM-dd.
         /// </summary>
         private string GetALADINHeader()
         {
@@ -291,9 +291,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                 sb.AppendLine("");
                 sb.AppendLine("[DeltaInfo]");
                 sb.AppendLine("VIN=" + objData.DeltaData.VIN);
-                sb.AppendLine("LastUploadDate=" + objData.DeltaData.LastUploadDate.ToShortDateString());
+                sb.AppendLine("LastUploadDate=" + objData.DeltaData.LastUploadDate.ToString("yyyy-MM-dd"));
                 sb.AppendLine("LastUploadTime=" + objData.DeltaData.LastUploadDate.Hour.ToString("00") + ":" + objData.DeltaData.LastUploadDate.Minute.ToString("00") + ":" + objData.DeltaData.LastUploadDate.Second.ToString("00"));
-                sb.AppendLine("OldDeltaPartnerUploadDate=" + objData.DeltaData.UploadDateOldFile.ToShortDateString());
+                sb.AppendLine("OldDeltaPartnerUploadDate=" + objData.DeltaData.UploadDateOldFile.ToString("yyyy-MM-dd"));
                 sb.AppendLine("OldDeltaPartnerUploadTime=" + objData.DeltaData.UploadDateOldFile.Hour.ToString("00") + ":" + objData.DeltaData.UploadDateOldFile.Minute.ToString("00") + ":" + objData.DeltaData.UploadDateOldFile.Second.ToString("00"));
                 sb.AppendLine("FilenameDeltaPartnerNew=" + objData.DeltaData.FilenameNewFile);
                 sb.AppendLine("FilenameDeltaPartnerOld=" + objData.DeltaData.FilenameOldFile);

@@ -1466,7 +1466,9 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
         /// Packs the E300 key figures into a single 50 by 1 field with ID 0. The slot order is the
         /// layout readers of field 0 expect, so the slots must not be reordered. Slots 11 to 47 are
         /// cast to int before they are stored in the long array. Slots 48 and 49 are always 0.
-        /// Returns null when the key data is invalid or an exception is thrown.
+        /// SORT speed and stops (rows 50, 51) are not stored: every parser rebuilds them from the
+        /// delta fields 80/7 and 3-5 when the file is read. Returns null when the key data is
+        /// invalid or an exception is thrown.
         /// </summary>
         private RuntimeDataField CalculateKeyDataRuntimeField(DIWAKeyFigues keyfigures, int Version)
         {
