@@ -57,6 +57,10 @@ namespace VALLAREX.Tests.CommunicationLayer
             return w;
         }
 
+        /// <summary>ProgressChanged comes on pool threads, possibly after the job returned: wait (bounded) for a report.</summary>
+        private bool Reported(Func<Tuple<int, object>, bool> match) =>
+            SpinWait.SpinUntil(() => { lock (progress) return progress.Any(match); }, 10000);
+
         private static SimulatedEcu Ecu(string protocol) => CommandInterface.Ecus.First(e => e.Protocol == protocol && e.Type == "E300.1");
 
         [Fact]
@@ -97,7 +101,7 @@ namespace VALLAREX.Tests.CommunicationLayer
             Assert.Equal(ProjectTyp.DIWA_5, ecu.ProjectTyp);
             Assert.Contains("D5.13.3.0", ecu.Software);
             Assert.Equal(2, ecu.NrOfEvents);                                           // [EventMem] of the stand-in's two entries
-            Assert.Contains(progress, p => p.Item2 is ProgressArgs a && a.ProgressPercentage == 100 && a.NrOfSteps == 1);
+            Assert.True(Reported(p => p.Item2 is ProgressArgs a && a.ProgressPercentage == 100 && a.NrOfSteps == 1));
         }
 
         [Fact]
@@ -156,7 +160,7 @@ namespace VALLAREX.Tests.CommunicationLayer
                 Assert.Equal(0, com.Download(Worker(), dl, true, false).ResultState);
                 Assert.Equal("E300.1-D5.13.5.0", com.GetSoftwareInfo());
                 Assert.Equal("E300.1-D5.13.5.0-01048511", Ecu("KWP2000").Ident["FINGERPRINT"]);
-                Assert.Contains(progress, p => p.Item2 is ProgressArgs a && a.BlockID == 2 && a.ProgressPercentage == 100);
+                Assert.True(Reported(p => p.Item2 is ProgressArgs a && a.BlockID == 2 && a.ProgressPercentage == 100));
 
                 // a dataset for other software is refused, a broken image fails with the code of its part
                 var other = new DownloadObject { Loader = null, Software = null, DataSet = dl.DataSet, DownloadIndetifier = "E300.1-D5.13.3.0-00795511" };
@@ -205,12 +209,12 @@ namespace VALLAREX.Tests.CommunicationLayer
             CommunicationResult r = null;
             var job = new Thread(() => r = com.WriteTIMData(Worker(), "3B 90 " + tim));
             job.Start();
-            Assert.True(SpinWait.SpinUntil(() => { lock (progress) return progress.Any(p => Equals(p.Item2, 3)); }, 60000));   // bounded: no hang
+            Assert.True(Reported(p => Equals(p.Item2, 3)));
             Assert.False(com.IsJobSynchFree());
             Assert.Equal("61 90 " + tim, com.SendRequest(Worker(), "21 90").Result);   // waits for the TIM job
             Assert.False(job.IsAlive);
             Assert.Equal("7B 90", r.Result);
-            Assert.Equal(Tuple.Create(100, (object)12), progress.Last(p => Equals(p.Item2, 12)));
+            Assert.True(Reported(p => p.Item1 == 100 && Equals(p.Item2, 12)));
         }
 
         [Fact]
@@ -219,7 +223,7 @@ namespace VALLAREX.Tests.CommunicationLayer
             com.StartCommunication();
             var r = com.WriteTIMData(Worker(), "3B 90");
             Assert.StartsWith("7F 3B", r.Result);
-            Assert.Equal(Tuple.Create(-1, (object)2), progress.Last());
+            Assert.True(Reported(p => p.Item1 == -1 && Equals(p.Item2, 2)));
         }
 
         [Fact]
