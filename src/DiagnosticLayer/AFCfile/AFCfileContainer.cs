@@ -1,5 +1,3 @@
-using System;
-
 namespace VALLAREX.DiagnosticLayer.AFCfile
 {
     /// <summary>
@@ -8,7 +6,6 @@ namespace VALLAREX.DiagnosticLayer.AFCfile
     /// data set, software and loader; an E200 container (IsE200FlashContainer) a COD data set and
     /// a software HEX. The *FullFileName members are set by ExtractAFCFile to the written files.
     /// </summary>
-    [Serializable]
     public class AFCfileContainer
     {
         public bool IsE200FlashContainer { get; set; }
@@ -29,9 +26,5 @@ namespace VALLAREX.DiagnosticLayer.AFCfile
         public string E200SoftwareHEXContent { get; set; } = string.Empty;
         public string E200DataSetCodFullFileName { get; set; } = string.Empty;
         public string E200SoftwareHEXFullFileName { get; set; } = string.Empty;
-
-        public AFCfileContainer()
-        {
-        }
     }
 }

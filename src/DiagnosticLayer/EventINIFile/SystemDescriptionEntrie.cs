@@ -6,8 +6,8 @@ namespace VALLAREX.DiagnosticLayer.EventINIFile
     /// </summary>
     public class SystemDescriptionEntrie
     {
-        public string Identifier { get; set; } = VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable;
-        public string Unit { get; set; } = VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable;
-        public string Description { get; set; } = VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable;
+        public string Identifier { get; set; }
+        public string Unit { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -10,60 +10,20 @@ using VALLAREX.BasicApplicationLayer.Defines;
 namespace VALLAREX.DiagnosticLayer.SPconfiguration
 {
 	/// <summary>
-	/// SP configuration for DIWA 6 (UDS): twin of DIWASPKWPconfigDP as a plain class. The
-	/// configuration comes only from the EOL group "4B" of the DIWA_6 EOL definition, read by
-	/// the DIDs "22 20/21/22/23 [hexDID]" (value, default, min, max). UDS has no 0B layout and
-	/// no 3E position reply, so SPPosition stays UNKOWN.
+	/// SP configuration for DIWA 6 (UDS): twin of DIWASPKWPconfigDP as a plain class, holding its
+	/// result in the fields of DIWASPConfiguration. The configuration comes only from the EOL group
+	/// "4B" of the DIWA_6 EOL definition, read by the DIDs "22 20/21/22/23 [hexDID]" (value,
+	/// default, min, max); DataIsValid only after a complete parse. UDS has no 0B layout and no 3E
+	/// position reply, so SPPosition stays UNKOWN.
 	/// </summary>
-	public class DIWASPUDSconfigDP
+	public class DIWASPUDSconfigDP : DIWASPConfiguration
 	{
-		public string ConfigurationVariant { get; private set; }
-
-		private DIWASPConfigurationVariants objConfigurationVariant;
-		/// <summary>
-		/// Each assignment also refreshes the ConfigurationVariant text, as in the KWP class.
-		/// </summary>
-		public DIWASPConfigurationVariants ConfigurationVariantTyp
-		{
-			get { return objConfigurationVariant; }
-			set
-			{
-				objConfigurationVariant = value;
-				if (value == DIWASPConfigurationVariants.EOLconfigured) ConfigurationVariant = "configured via EOL";
-				else if (value == DIWASPConfigurationVariants.LIDconfigured) ConfigurationVariant = "configured via LID";
-				else ConfigurationVariant = "not available";
-			}
-		}
-
-		/// <summary>
-		/// True only after a complete parse of the EOL group 4B.
-		/// </summary>
-		public bool DataIsValid { get; set; }
-
-		public DIWASPSPPositionConfiguration ConfigurationV24 { get; set; }
-		public DIWASPSPPositionConfiguration ConfigurationOpen { get; set; }
-		public DIWASPSPPositionConfiguration ConfigurationGND { get; set; }
-		public DIWASPPosition SPPosition { get; set; }
-
 		/// <summary>
 		/// Last fully parsed reply to "22 20 [hexDID]"; an equal reply is not parsed again unless
 		/// NewSet is given.
 		/// </summary>
-		private string strLastUDSResponse;
-		private EOLConfiguration objEOLData = null;
-		private EOLManager objEOLManager = null;
-
-		public DIWASPUDSconfigDP()
-		{
-			objEOLManager = new EOLManager();
-			ConfigurationV24 = new DIWASPSPPositionConfiguration();
-			ConfigurationOpen = new DIWASPSPPositionConfiguration();
-			ConfigurationGND = new DIWASPSPPositionConfiguration();
-			ConfigurationVariantTyp = DIWASPConfigurationVariants.Unknown;
-			SPPosition = DIWASPPosition.UNKOWN;
-			DataIsValid = false;
-			strLastUDSResponse = Constants.strNotAvailable;
-		}
+		private string strLastUDSResponse = Constants.strNotAvailable;
+		private EOLManager objEOLManager = new EOLManager();
 
 		/// <summary>
 		/// 0/1 to switch state; anything else (-1 = parameter not found) is NotAvailable.
@@ -101,7 +61,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 		/// <summary>
 		/// Takes the stored UDS replies and fills the configuration the way the LID 4B branch of
 		/// DIWASPKWPconfigDP.SetKWPLIDData does: parameters EOL_SP_SETUP_AT_SP_SEL_{HIGH|OPEN|LOW}_*
-		/// map to ConfigurationV24, ConfigurationOpen and ConfigurationGND.
+		/// map to ConfigurationV24, ConfigurationOPEN and ConfigurationGND.
 		/// </summary>
 		public void SetUDSLIDData(List<LID_SID_DataValue> SPConfigUDSRequestList, bool NewSet)
 		{
@@ -120,7 +80,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 						string strResponse = objDID.Response;
 						if (strLastUDSResponse != strResponse || NewSet)
 						{
-							objEOLData = objEOLManager.GetEOLData(SPConfigUDSRequestList, ProjectTyp.DIWA_6);
+							EOLConfiguration objEOLData = objEOLManager.GetEOLData(SPConfigUDSRequestList, ProjectTyp.DIWA_6);
 							if (objEOLData.DataIsOk && objEOLData.EOLData["4B"].IsAvailable)
 							{
 								// Values of the parameters found and OK; a missing one reads -1.
@@ -138,8 +98,8 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 
 								// SPs whose mask bit is clear are NotAvailable, the others start
 								// Disactive before the selection is applied (bit 0 = SP1).
-								ConfigurationVariantTyp = DIWASPConfigurationVariants.EOLconfigured;
-								DIWASPSPPositionConfiguration[] confs = { ConfigurationV24, ConfigurationOpen, ConfigurationGND };
+								ConfigurationVariant = DIWASPConfigurationVariants.EOLconfigured;
+								DIWASPSPPositionConfiguration[] confs = { ConfigurationV24, ConfigurationOPEN, ConfigurationGND };
 								string[] inputs = { "HIGH_", "OPEN_", "LOW_" };
 								for (int sp = 1; sp <= 6; sp++)
 									foreach (DIWASPSPPositionConfiguration conf in confs)
@@ -176,7 +136,6 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 								}
 
 								strLastUDSResponse = strResponse;
-								objEOLData.EOLData["4B"].OrginalECUResponse = strLastUDSResponse;
 								DataIsValid = true;
 							}
 						}
@@ -184,7 +143,6 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 				}
 				else
 				{
-					SPPosition = DIWASPPosition.UNKOWN;
 					DataIsValid = false;
 				}
 			}
@@ -192,7 +150,6 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 			{
 				Logger loc_objLogger = new Logger();
 				loc_objLogger.Log(ex);
-				SPPosition = DIWASPPosition.UNKOWN;
 				DataIsValid = false;
 			}
 		}

@@ -122,16 +122,16 @@ namespace VALLAREX.Tests.DiagnosticFiles
                 DIWASPUDSconfigDP config = new DIWASPManager().GetSPConfigurationUDS(sid);
                 Assert.Equal(valid, config.DataIsValid);
                 if (!valid) return;
-                Assert.Equal(DIWASPConfigurationVariants.EOLconfigured, config.ConfigurationVariantTyp);
+                Assert.Equal(DIWASPConfigurationVariants.EOLconfigured, config.ConfigurationVariant);
                 Assert.Equal(new[] { DIWAECUSwitchStates.Disactive, DIWAECUSwitchStates.Disactive, DIWAECUSwitchStates.Active, DIWAECUSwitchStates.NotAvailable },
                     new[] { config.ConfigurationV24.SP1, config.ConfigurationV24.SP2, config.ConfigurationV24.SP3, config.ConfigurationV24.SP4 });
-                Assert.Equal(DIWAECUSwitchStates.Active, config.ConfigurationOpen.SP2);
+                Assert.Equal(DIWAECUSwitchStates.Active, config.ConfigurationOPEN.SP2);
                 Assert.Equal(DIWAECUSwitchStates.Active, config.ConfigurationGND.SP1);
                 Assert.Equal(50, config.ConfigurationV24.SensoTopSlider);
                 Assert.Equal(100, config.ConfigurationGND.SensoTopSlider);
                 Assert.Equal(DIWAECUSwitchStates.Active, config.ConfigurationV24.CharacterActivatAsFix);
                 Assert.Equal(DIWAECUSwitchStates.Active, config.ConfigurationV24.CharacterActivatKickdown);
-                Assert.Equal(DIWAECUSwitchStates.NotAvailable, config.ConfigurationOpen.CharacterActivatAsFix);
+                Assert.Equal(DIWAECUSwitchStates.NotAvailable, config.ConfigurationOPEN.CharacterActivatAsFix);
             }
         }
     }
