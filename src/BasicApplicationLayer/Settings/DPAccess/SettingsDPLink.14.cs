@@ -912,23 +912,24 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         public static void OnReportPageEOLChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetReportPage(d, 14, (bool)e.NewValue); }
 
         /// <summary>
-        /// The eight priority switches are written back together as the event memory filter.
+        /// Starts from the stored event memory filter; only priority prio (1 to 8) takes the new value.
         /// </summary>
-        private static void SetPriorityFilter(DependencyObject d)
+        private static void SetPriorityFilter(DependencyObject d, int prio, bool value)
         {
-            SettingsDPLink link = d as SettingsDPLink;
-            Settings.Instance.AllSettings.ReportingSets.EventMemoryFilter = new CustomeEventMemory(link.ShowPrio1, link.ShowPrio2, link.ShowPrio3,
-                link.ShowPrio4, link.ShowPrio5, link.ShowPrio6, link.ShowPrio7, link.ShowPrio8);
-            link.SettingsChangedFlag = true;
+            CustomeEventMemory o = Settings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
+            bool[] p = { o.Prio1, o.Prio2, o.Prio3, o.Prio4, o.Prio5, o.Prio6, o.Prio7, o.Prio8 };
+            p[prio - 1] = value;
+            Settings.Instance.AllSettings.ReportingSets.EventMemoryFilter = new CustomeEventMemory(p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7]);
+            (d as SettingsDPLink).SettingsChangedFlag = true;
         }
-        public static void OnShowPrio1Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio2Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio3Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio4Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio5Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio6Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio7Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
-        public static void OnShowPrio8Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d); }
+        public static void OnShowPrio1Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 1, (bool)e.NewValue); }
+        public static void OnShowPrio2Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 2, (bool)e.NewValue); }
+        public static void OnShowPrio3Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 3, (bool)e.NewValue); }
+        public static void OnShowPrio4Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 4, (bool)e.NewValue); }
+        public static void OnShowPrio5Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 5, (bool)e.NewValue); }
+        public static void OnShowPrio6Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 6, (bool)e.NewValue); }
+        public static void OnShowPrio7Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 7, (bool)e.NewValue); }
+        public static void OnShowPrio8Changed(DependencyObject d, DependencyPropertyChangedEventArgs e) { SetPriorityFilter(d, 8, (bool)e.NewValue); }
 
         /// <summary>
         /// The filter is active once a priority is hidden (see LoadPriorityFilter); switching it
