@@ -134,13 +134,18 @@ namespace VALLAREX.BasicApplicationLayer.Converter
 
         /// <summary>
         /// Character codes to text. Choice left open by the code: its callers pass hex bytes (event
-        /// information, service data: "41" or "414243"), so the text is read as hex pairs; spaces are skipped.
+        /// information, service data: "41" or "414243"), so the text is read as hex pairs; spaces are skipped,
+        /// and zero (padding) bytes give no character.
         /// </summary>
         public static string strDezASCII2strChar(string codes)
         {
             string s = codes.Replace(" ", "");
             StringBuilder sb = new StringBuilder();
-            for (int i = 0; i + 1 < s.Length; i += 2) sb.Append((char)Convert.ToByte(s.Substring(i, 2), 16));
+            for (int i = 0; i + 1 < s.Length; i += 2)
+            {
+                byte b = Convert.ToByte(s.Substring(i, 2), 16);
+                if (b != 0) sb.Append((char)b);
+            }
             return sb.ToString();
         }
 
@@ -258,14 +263,16 @@ namespace VALLAREX.BasicApplicationLayer.Converter
                 if (f.Length < latIndex + 4 || !valid(f)) return gps;
 
                 double lat = NMEADegrees(f[latIndex], 2), lon = NMEADegrees(f[latIndex + 2], 3);
+                // Minutes and seconds from the sentence's own "mm.mmmm", not worked back from the degrees.
+                double latMin = NMEAMinutes(f[latIndex], 2), lonMin = NMEAMinutes(f[latIndex + 2], 3);
                 bool south = f[latIndex + 1] == "S", west = f[latIndex + 3] == "W";
                 gps.DegreeOfLatitude = (int)lat;
-                gps.MinutesOfLatitude = Math.Floor((lat - (int)lat) * 60);
-                gps.SecondsOfLatitude = Math.Round(((lat - (int)lat) * 60 - gps.MinutesOfLatitude) * 60, 2);
+                gps.MinutesOfLatitude = Math.Floor(latMin);
+                gps.SecondsOfLatitude = Math.Round((latMin - gps.MinutesOfLatitude) * 60, 2);
                 gps.DirectionOfLatitude = south ? GPSLatitudeDirection.S : GPSLatitudeDirection.N;
                 gps.DegreeOfLongitude = (int)lon;
-                gps.MinutesOfLongitude = Math.Floor((lon - (int)lon) * 60);
-                gps.SecondsOfLongitude = Math.Round(((lon - (int)lon) * 60 - gps.MinutesOfLongitude) * 60, 2);
+                gps.MinutesOfLongitude = Math.Floor(lonMin);
+                gps.SecondsOfLongitude = Math.Round((lonMin - gps.MinutesOfLongitude) * 60, 2);
                 gps.DirectionOfLongitude = west ? GPSLongitudeDirection.W : GPSLongitudeDirection.O;
                 gps.Latitude = south ? -lat : lat;
                 gps.Longitude = west ? -lon : lon;
@@ -286,8 +293,13 @@ namespace VALLAREX.BasicApplicationLayer.Converter
         private static double NMEADegrees(string value, int degDigits)
         {
             double degrees = double.Parse(value.Substring(0, degDigits), CultureInfo.InvariantCulture);
-            double minutes = double.Parse(value.Substring(degDigits), CultureInfo.InvariantCulture);
-            return degrees + minutes / 60.0;
+            return degrees + NMEAMinutes(value, degDigits) / 60.0;
+        }
+
+        /// <summary>The "mm.mmmm" part of NMEA "dddmm.mmmm".</summary>
+        private static double NMEAMinutes(string value, int degDigits)
+        {
+            return double.Parse(value.Substring(degDigits), CultureInfo.InvariantCulture);
         }
 
         /// <summary>

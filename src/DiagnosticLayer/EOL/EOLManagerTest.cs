@@ -929,9 +929,9 @@ namespace VALLAREX.DiagnosticLayer.EOL
 
                 case EOLparameterTyps.COD:
                     {
-                        // COD, SC and UC decode identically here: one byte read as an unsigned
+                        // COD and UC decode identically here: one byte read as an unsigned
                         // value from 0 to 255. They differ only in how GetParameterState rates the
-                        // result.
+                        // result. SC (below) reads the byte as signed, -128 to 127.
                         if (ByteStart + 1 >= responseArrayLength)
                             return ReturnValue;
 
@@ -1038,9 +1038,9 @@ namespace VALLAREX.DiagnosticLayer.EOL
                         break;
 
                     case EOLparameterTyps.SC:
-                        // SC: the decoded byte is in 0..255. Example: 0x7E (126) rates as
-                        // ErrorIndicator and 0x7F (127) as NotAvailable. 123 to 125 and everything
-                        // from 128 up rate as OutOfRange.
+                        // SC: the decoded byte is signed, -128..127 (0x80 to 0xFF are negative
+                        // and rate OK). Example: 0x7E (126) rates as ErrorIndicator and 0x7F (127)
+                        // as NotAvailable. 123 to 125 rate as OutOfRange.
                         if (Value >= -128 && Value <= 122)
                             State = EOLparameterState.OK;
                         else if (Value == 126)
@@ -1053,9 +1053,9 @@ namespace VALLAREX.DiagnosticLayer.EOL
                         break;
 
                     case EOLparameterTyps.SS:
-                        // SS: the decoded word is in 0..0xFFFF. OK covers 0..0x7AFF,
-                        // 0x7E00..0x7EFF is an error, and 0x7F00..0x7FFF is not available.
-                        // 0x7B00..0x7DFF and everything from 0x8000 up rate as OutOfRange.
+                        // SS: the decoded word is signed, -0x8000..0x7FFF. OK covers
+                        // -0x8000..0x7AFF, 0x7E00..0x7EFF is an error, and 0x7F00..0x7FFF is not
+                        // available. 0x7B00..0x7DFF rate as OutOfRange.
                         if (Value >= -0x8000 && Value <= 0x7AFF)
                             State = EOLparameterState.OK;
                         else if (Value >= 0x7E00 && Value <= 0x7EFF)

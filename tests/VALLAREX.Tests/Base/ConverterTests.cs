@@ -73,6 +73,7 @@ namespace VALLAREX.Tests.Base
             Assert.Equal("AB", Conv.sHexToChar("41 42"));
             Assert.Equal("41", Conv.sASCIIToHex("A"));
             Assert.Equal("ABC", Conv.strDezASCII2strChar("414243"));
+            Assert.Equal("AB", Conv.strDezASCII2strChar("4142000000"));
             Assert.Equal(Constants.strError, Conv.sHexToChar("4G"));
             Assert.True(Conv.strBool2Bool("1"));
             Assert.False(Conv.strBool2Bool("0"));
@@ -103,6 +104,11 @@ namespace VALLAREX.Tests.Base
             Assert.Equal(7, rmc.MinutesOfLatitude);
             Assert.Equal(GPSLongitudeDirection.W, rmc.DirectionOfLongitude);
             Assert.False(Conv.strRMC2GPS("$GPRMC,123519,V,,,,,,,230394,,*6A").DataIsValid);
+
+            // Whole minutes stay whole: 7 deg 1' 0", not 7 deg 0' 60".
+            GPScoordinates whole = Conv.strRMC2GPS("$GPRMC,123519,A,0701.000,N,00902.000,E,022.4,084.4,230394,003.1,W*6A");
+            Assert.Equal(new double[] { 7, 1, 0, 9, 2, 0 }, new double[] { whole.DegreeOfLatitude, whole.MinutesOfLatitude, whole.SecondsOfLatitude,
+                whole.DegreeOfLongitude, whole.MinutesOfLongitude, whole.SecondsOfLongitude });
 
             GPScoordinates gga = Conv.strGGA2GPS("$GPGGA,123519,4807.038,S,01131.000,E,1,08,0.9,545.4,M,46.9,M,,*47");
             Assert.True(gga.DataIsValid);

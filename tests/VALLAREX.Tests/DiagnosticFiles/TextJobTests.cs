@@ -133,7 +133,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D12_TimXmlConfiguration_FileValuesOverDefaults_BadFileGivesDefaults()
+        public void D12_TimXmlConfiguration_FileValuesOverDefaults_HexRoundTrip_BadFileGivesDefaults()
         {
             using (var host = new HostFiles())
             {
@@ -146,6 +146,26 @@ namespace VALLAREX.Tests.DiagnosticFiles
                 Assert.Equal(4, config.DIWAdata.SerialNumber.NumberOfUsedBytes);
                 Assert.Equal(TIMValueTyp.ASCIIValue, config.DIWAdata.SerialNumber.DataTyp);
                 Assert.NotNull(config.DIWAdata.Type);
+
+                // A .tix line (27 hex bytes) through the fields of that layout and back, as
+                // TIM_DIWA_Basic_DataObject (WPF) splits and joins it: hex -> formatted value -> hex.
+                string line = "41 42 31 32 03 38 05 45 20 FF 43 03 46 30 41 32 42 38 55 20 23 07 15 20 24 01 31";
+                var d = config.DIWAdata;
+                string[] tokens = line.Split(' ');
+                var fields = new List<string>();
+                var hex = new List<string>();
+                foreach (var x in new[] { d.SerialNumber, d.Type, d.Generation, d.Version, d.InputTorque, d.InputAngleDrive, d.FlangeSide, d.Differential,
+                    d.PumpType, d.TurbineType, d.GuideWheelType, d.ReverseGear, d.Absorber, d.OutputAngleDrive, d.WorkingPressure, d.ProductionDate, d.RevisionDate })
+                {
+                    var read = new TIMValueObject(x.NumberOfUsedBytes, x.DataTyp, x.FormatedValueList, x.UseValidList);
+                    read.HexValue = string.Join("", tokens, hex.Count, x.NumberOfUsedBytes);
+                    var written = new TIMValueObject(x.NumberOfUsedBytes, x.DataTyp, x.FormatedValueList, x.UseValidList);
+                    written.FormatedValue = read.FormatedValue;
+                    fields.Add(read.FormatedValue);
+                    for (int i = 0; i < written.HexValue.Length; i += 2) hex.Add(written.HexValue.Substring(i, 2));
+                }
+                Assert.Equal(new[] { "AB12", "824", "5", "E", "32", "n.a.", "C", "3", "F", "0", "A", "2", "B", "56", "85", "2023-07-15", "2024-01-31" }, fields);
+                Assert.Equal(line, string.Join(" ", hex));
 
                 File.WriteAllText(file, "<TIMXMLconfigurationObject><MajorRevisionNumber>x");
                 config = new TIMXMLManager().GetXMLconfiguration();
