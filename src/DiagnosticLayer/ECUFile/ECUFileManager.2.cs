@@ -95,6 +95,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // km".
                             objReturn.Mileage = objKeyFigureData.E300keyData.TotalMileage.FormatedValue + " " + objKeyFigureData.E300keyData.TotalMileage.FormatedUnit;
                             objReturn.OperatingHours = objKeyFigureData.E300keyData.TotalTime.FormatedValue + " " + objKeyFigureData.E300keyData.TotalTime.FormatedUnit;
+                            objReturn.OperatingHoursValue = objKeyFigureData.E300keyData.TotalTime.ScaledValue;
                         }
                     }
 
@@ -215,6 +216,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             objReturn.MileageValue = (int)objKeyFigureData.E300keyData.TotalMileage.ScaledValue;
                             objReturn.Mileage = objKeyFigureData.E300keyData.TotalMileage.FormatedValue + " " + objKeyFigureData.E300keyData.TotalMileage.FormatedUnit;
                             objReturn.OperatingHours = objKeyFigureData.E300keyData.TotalTime.FormatedValue + " " + objKeyFigureData.E300keyData.TotalTime.FormatedUnit;
+                            objReturn.OperatingHoursValue = objKeyFigureData.E300keyData.TotalTime.ScaledValue;
                         }
                     }
 
@@ -388,6 +390,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             objReturn.MileageValue = (int)objKeyFigureData.E200keyData.TotalMileage.ScaledValue;
                             objReturn.Mileage = objKeyFigureData.E200keyData.TotalMileage.FormatedValue + " " + objKeyFigureData.E200keyData.TotalMileage.FormatedUnit;
                             objReturn.OperatingHours = objKeyFigureData.E200keyData.TotalTime.FormatedValue + " " + objKeyFigureData.E200keyData.TotalTime.FormatedUnit;
+                            objReturn.OperatingHoursValue = objKeyFigureData.E200keyData.TotalTime.ScaledValue;
                         }
                     }
 

@@ -778,9 +778,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                             string s = KeyFigures.E300keyData.TotalTime.FormatedValue;
 
-                            // Unlike the KWP path, OperatingHoursValue is not set here, so UDS
-                            // ECUs keep its default value.
                             TempECU.OperatingHours = s + " " + KeyFigures.E300keyData.TotalTime.FormatedUnit;
+                            TempECU.OperatingHoursValue = KeyFigures.E300keyData.TotalTime.ScaledValue;
                         }
                     }
 

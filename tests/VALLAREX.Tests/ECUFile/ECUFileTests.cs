@@ -90,10 +90,12 @@ namespace VALLAREX.Tests.ECUFile
         [Fact]
         public void ReadsAnXmlContainerWithSeveralUploadsAndEcus()
         {
+            // The E310 carries one event and runtime key data: total time 36,000,000 x 100 ms, mileage 50,000 km.
+            string runtime = string.Concat(Reports.EcuFiles.Records(Reports.EcuFiles.RuntimeWithKeyData(new long[] { 11, 36000000, 12, 50000 })).Select((r, i) => "&#10;" + (i + 1).ToString("D5") + "=" + r));
             string ecu = "<ECU><ProjectTyp>{0}</ProjectTyp><HardwareTyp>{1}</HardwareTyp><ECUFilecontent>" + Head.Replace("\n", "&#10;") + "{2}</ECUFilecontent></ECU>";
             string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><ECUFileContainer xmlns=\"ZenririxDiagnosticTools\"><ModifyDate>2024-01-31T12:00:00</ModifyDate>"
                 + "<UploadList><CommunicationProtocol>KWP2000</CommunicationProtocol>"
-                + string.Format(ecu, "DIWA_3", "E310", "TheObject=DIWA.3&#10;TheHardware=E310&#10;[IdentMem]&#10;Ident8C=[\"SN7\"]")
+                + string.Format(ecu, "DIWA_3", "E310", "TheObject=DIWA.3&#10;TheHardware=E310&#10;[IdentMem]&#10;Ident8C=[\"SN7\"]&#10;[EventMem]&#10;EventAnz=1&#10;Event1=12,0,0,0,0,1&#10;[DataBlock3]" + runtime)
                 + string.Format(ecu, "DIWA_5", "E300", "TheObject=DIWA.5&#10;TheHardware=E300")
                 + "</UploadList><UploadList><CommunicationProtocol>UDS</CommunicationProtocol>"
                 + string.Format(ecu, "DIWA_5", "E300_2", "TheObject=DIWA.5&#10;TheHardware=E300.2&#10;FormatType=3")
@@ -105,6 +107,9 @@ namespace VALLAREX.Tests.ECUFile
                 var kwp = d.ECUFileDataUploads[0].ECUList;
                 Assert.IsType<KWP_DIWA3_E310_ECUFile>(kwp[0].Object);
                 Assert.Equal("SN7", kwp[0].SerialNumber);
+                Assert.Equal(1, kwp[0].NrOfEvents);
+                Assert.Equal(50000, kwp[0].MileageValue);
+                Assert.Equal(36000000.0, kwp[0].OperatingHoursValue);   // the total time key figure, as on the DIWA5 path
                 Assert.IsType<KWP_DIWA5_ECUFile>(kwp[1].Object);
                 Assert.IsType<UDS_DIWA6_ECUFile>(d.ECUFileDataUploads[1].ECUList[0].Object);
             }

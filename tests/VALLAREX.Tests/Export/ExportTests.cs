@@ -22,11 +22,11 @@ namespace VALLAREX.Tests.Export
     {
         /// <summary>
         /// A hand-made readout (gaps/ecufile.md): header, serial and runtime data as Intel HEX records; k scales
-        /// the counters. DIWA.5: block [DataBlock3] (field 0: two values, header, rest; other fields: header
+        /// the counters. DIWA.5 (or DIWA.3 E310): block [DataBlock3] (field 0: two values, header, rest; other fields: header
         /// y|x|ID, then 4-byte little-endian values; 1000 h and 50,000 km per k). DIWA.3 E200: the 384-byte
         /// [E200BDS] block with operating time (byte 2) and output revolutions (byte 14).
         /// </summary>
-        private static string EcuFile(TempFolder t, string name, string serial, int day, long k = 1, bool e200 = false)
+        private static string EcuFile(TempFolder t, string name, string serial, int day, long k = 1, bool e200 = false, bool e310 = false)
         {
             var hex = new System.Text.StringBuilder();
             if (e200)
@@ -50,8 +50,8 @@ namespace VALLAREX.Tests.Export
                 hex.Append("00000000");
             }
             string data = hex.ToString();
-            var ini = new System.Text.StringBuilder("[ALADIN]\nTheObject=" + (e200 ? "DIWA.3" : "DIWA.5") + "\nTheUser=tester\nTheDate=2024-01-" + day.ToString("00") + "\nTheTime=12:00:00\n" +
-                "TheHardware=" + (e200 ? "E200" : "E300") + "\nTheSoftware=SW- 1.2.3.4\nTheDataset=DS1\n\n[IdentMem]\nIdent8C=[\"" + serial + "\"]\n\n[EventMem]\nEventAnz=0\n\n" +
+            var ini = new System.Text.StringBuilder("[ALADIN]\nTheObject=" + (e200 || e310 ? "DIWA.3" : "DIWA.5") + "\nTheUser=tester\nTheDate=2024-01-" + day.ToString("00") + "\nTheTime=12:00:00\n" +
+                "TheHardware=" + (e200 ? "E200" : e310 ? "E310" : "E300") + "\nTheSoftware=SW- 1.2.3.4\nTheDataset=DS1\n\n[IdentMem]\nIdent8C=[\"" + serial + "\"]\n\n[EventMem]\nEventAnz=0\n\n" +
                 (e200 ? "[SmartBoxInfo]\niAxle=500\nrDyn=500\n\n[E200BDS]\n" : "[DataBlock3]\n"));
             for (int line = 0, pos = 0; pos < data.Length; line++, pos += 64)
             {
@@ -218,7 +218,8 @@ namespace VALLAREX.Tests.Export
         {
             WithExportFolder((t, manager, worker) =>
             {
-                var files = new List<string> { EcuFile(t, "old.ecu", "SN1", 1, 1), EcuFile(t, "new.ecu", "SN1", 2, 2) };
+                var files = new List<string> { EcuFile(t, "old.ecu", "SN1", 1, 1), EcuFile(t, "new.ecu", "SN1", 2, 2),
+                    EcuFile(t, "old310.ecu", "SN2", 1, 1, e310: true), EcuFile(t, "new310.ecu", "SN2", 2, 2, e310: true) };
                 string deltaPath = t.File("Delta");
                 Directory.CreateDirectory(deltaPath);
 
@@ -229,18 +230,18 @@ namespace VALLAREX.Tests.Export
                 Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
 
                 Assert.EndsWith(".xlsx", run.Result);
-                // One delta (new minus old), exported as the one vehicle of the fleet file.
+                // One delta (new minus old) per serial, the E310's too, each exported as a vehicle of the fleet file.
                 string[] deltas = Directory.GetFiles(deltaPath, "*.ecu", SearchOption.AllDirectories);
-                Assert.Equal(new[] { "DeltaFile_SN1[0].ecu" }, deltas.Select(Path.GetFileName));
+                Assert.Equal(new[] { "DeltaFile_SN1[0].ecu", "DeltaFile_SN2[0].ecu" }, deltas.Select(Path.GetFileName).OrderBy(n => n));
                 XDocument doc = XDocument.Load(Path.Combine(t.File("Office"), "Fleet", "ServiceFleetData.xml"));
-                Assert.Single(doc.Root.Elements(), e => e.Name.LocalName == "Vehicle");
+                Assert.Equal(2, doc.Root.Elements().Count(e => e.Name.LocalName == "Vehicle"));
 
-                // The CSV twin walks the same partners: one data row for the one delta.
+                // The CSV twin walks the same partners: one data row per delta, the E310's (SN2) among them.
                 var csv = System.Threading.Tasks.Task.Run(() => manager.ExportFleetDeltaDataCSV(files, "", "", "", worker,
                     false, false, false, false, false, false, false, false, false, false, false, false, null,
                     false, false, true, 0, true, 0, true, 0, false, deltaPath));
                 Assert.True(csv.Wait(TimeSpan.FromMinutes(2)));
-                Assert.Equal(2, File.ReadAllLines(csv.Result).Count(l => l.Trim() != ""));
+                Assert.Equal(new[] { "SN1", "SN2" }, File.ReadAllLines(csv.Result).Skip(1).Where(l => l.Trim() != "").Select(l => l.Split(';')[10]).OrderBy(s => s));
             });
         }
 
