@@ -214,7 +214,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X4_DeltaExport_TwoReadoutsOfOneSerial_EndsAndExportsTheDelta()
+        public void X4_DeltaExport_TwoReadoutsPerSerial_DIWA5AndE310_EndsAndExportsEachDelta()
         {
             WithExportFolder((t, manager, worker) =>
             {
