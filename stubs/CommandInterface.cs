@@ -39,7 +39,7 @@ namespace InterfaceManagerV4Lib
         public event _ICommandInterfaceEvents_IfmStatusMessageEventHandler IfmStatusMessage;
         public event _ICommandInterfaceEvents_IfmTraceMessageEventHandler IfmTraceMessage;
 
-        class EcuObject { public int Com; public string Type; public List<int> Adr = new List<int>(); public bool Connected; }
+        class EcuObject { public int Com; public string Type; public List<int> Adr = new List<int>(); public bool Connected; public string[] UploadSids; }
         readonly Dictionary<int, string> coms = new Dictionary<int, string>();
         readonly Dictionary<int, EcuObject> objs = new Dictionary<int, EcuObject>();
         int nextObj = 1000;
@@ -90,6 +90,7 @@ namespace InterfaceManagerV4Lib
             var o = new EcuObject { Com = comId, Type = Key(conn) };
             foreach (string kv in conn.Split('|').Where(k => k.StartsWith("ECU_TESTER=")))
                 o.Adr.Add(Convert.ToInt32(kv.Substring(13, 2), 16));
+            o.UploadSids = conn.Split('|').Where(k => k.StartsWith("UPLOADSID=")).SelectMany(k => k.Substring(10).Split(',')).ToArray();
             objs[nextObj] = o;
             return nextObj++;
         }
@@ -178,7 +179,8 @@ namespace InterfaceManagerV4Lib
             return 0;
         }
 
-        /// <summary>Read-out of the ECU as the INI text of an ECU file.</summary>
+        /// <summary>Read-out of the ECU as the INI text of an ECU file; [SID] holds the positive replies to the
+        /// services of the object's UPLOADSID list ("21_40" -> SID_21_40=61 40 ..).</summary>
         public int IfmUpload(int id, int variant, out string content)
         {
             content = "";
@@ -188,13 +190,19 @@ namespace InterfaceManagerV4Lib
             Func<string, string> v = k => e.Ident.ContainsKey(k) ? e.Ident[k] : "";
             var t = new List<string> { "[ALADIN]", "TheObject=" + v("OBJECTTYPE"), "TheDate=" + DateTime.Now.ToString("yyyy-MM-dd"), "TheTime=" + DateTime.Now.ToString("HH:mm:ss"),
                 "TheHardware=" + (e.IsE200 ? "E200/" + e.ScanVersion : e.Type), "TheSoftware=" + v("SOFTWARE"), "TheDataset=" + v("DATASET"), "UploadVariant=" + variant };
-            bool uds = e.Protocol == "UDS_ISO_14229";
-            if (uds) t.Add("FormatType=3");
+            bool uds = e.Protocol == "UDS_ISO_14229", viab = v("OBJECTTYPE") == "VIAB";
+            if (uds || viab) t.Add("FormatType=" + (uds ? 3 : 2));   // the VIAB reader parses only its format 2
             t.AddRange(new[] { "[IdentMem]", "Ident8C=[\"" + v("SERIALNUMBER") + "\"]", uds ? "[EventMemChronical]" : "[EventMem]", "EventAnz=" + e.Events.Count });
-            // entries in the form the ECU file reader takes: E200 hex bytes, UDS the DTC (Event0..),
+            // entries in the form the ECU file reader takes: E200 and VIAB hex bytes, UDS the DTC (Event0..),
             // the other KWP ECUs decimal fields separated by commas
-            t.AddRange(e.Events.Select((x, i) => "Event" + (uds ? i : i + 1) + "=" + (e.IsE200 ? x : uds ? x.Substring(0, 11)
+            t.AddRange(e.Events.Select((x, i) => "Event" + (uds ? i : i + 1) + "=" + (e.IsE200 || viab ? x : uds ? x.Substring(0, 11)
                 : string.Join(",", x.Split(' ').Select(h => Convert.ToInt32(h, 16))))));
+            t.Add("[SID]");
+            foreach (string s in objs[id].UploadSids)
+            {
+                string r;
+                if (IfmSendRequest(id, s.Replace('_', ' '), out r) == 0 && !r.StartsWith("7F")) t.Add("SID_" + s + "=" + r);
+            }
             content = string.Join("\r\n", t) + "\r\n";
             return 0;
         }

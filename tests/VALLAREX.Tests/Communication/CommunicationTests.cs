@@ -13,6 +13,7 @@ using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using Xunit;
 using AppSettings = VALLAREX.BasicApplicationLayer.Settings.Settings;
+using CustomeEventMemory = VALLAREX.BasicApplicationLayer.Settings.CustomeEventMemory;
 using Com = VALLAREX.ApplicationFramework.CommunicationLayer.Communication;
 using KomSettings = VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSetting.Communication;
 
@@ -30,9 +31,8 @@ namespace VALLAREX.Tests.CommunicationLayer
 
         public CommunicationTests()
         {
-            var f = AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
-            kept = new object[] { K.ProtocolPriority1, K.ProtocolPriority2, K.ProtocolPriority3, K.KWP.ScanM3xxArea, K.MultiECUUpload, f.Prio1, f.Prio2, f.Prio8,
-                                  AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet };
+            kept = new object[] { K.ProtocolPriority1, K.ProtocolPriority2, K.ProtocolPriority3, K.KWP.ScanM3xxArea, K.MultiECUUpload,
+                                  AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter, AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet };
             K.ProtocolPriority1 = ComProtocolTyp.KWP2000; K.ProtocolPriority2 = ComProtocolTyp.Unknown; K.ProtocolPriority3 = ComProtocolTyp.Unknown;
             K.KWP.ScanM3xxArea = false; K.MultiECUUpload = false;
             CommandInterface.ResetEcus();
@@ -43,11 +43,10 @@ namespace VALLAREX.Tests.CommunicationLayer
         public void Dispose()
         {
             com.ShutDownLayer();
-            var f = AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
             K.ProtocolPriority1 = (ComProtocolTyp)kept[0]; K.ProtocolPriority2 = (ComProtocolTyp)kept[1]; K.ProtocolPriority3 = (ComProtocolTyp)kept[2];
             K.KWP.ScanM3xxArea = (bool)kept[3]; K.MultiECUUpload = (bool)kept[4];
-            f.Prio1 = (bool)kept[5]; f.Prio2 = (bool)kept[6]; f.Prio8 = (bool)kept[7];
-            AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet = (string)kept[8];
+            AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter = (CustomeEventMemory)kept[5];
+            AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet = (string)kept[6];
         }
 
         private BackgroundWorker Worker()
@@ -91,25 +90,43 @@ namespace VALLAREX.Tests.CommunicationLayer
         [Fact]
         public void C2_Upload_GivesTextTheEcuFileManagerReads()
         {
+            K.KWP.ScanM3xxArea = true; K.MultiECUUpload = true;
+            string sid = K.KWP.E3001.SIDlist.Last(s => s.StartsWith("21_"));             // a service of the E300.1's UPLOADSID list
+            Ecu("KWP2000").Data[sid.Replace('_', ' ')] = "AB CD";
+            // one VIAB event record: "57 01" and at least 84 bytes, as the VIAB reader decodes them
+            CommandInterface.Ecus.First(e => e.Type == "M300").Events.Add("57 01 00 10 01 01 " + string.Join(" ", Enumerable.Repeat("00", 80)));
             var r = com.Upload(Worker());
             Assert.Equal(0, r.ResultState);
-            var upload = Assert.Single(r.uploadResult.Uploads);
-            Assert.Equal(ECUHardwareTyp.E300_1, upload.Hardware);
-            var data = new ECUfileManager(upload.UploadContent, "upload.ecu").GetECUData();
-            Assert.NotNull(data);
-            var ecu = data.ECUFileDataUploads[0].ECUList[0];
-            Assert.Equal(ProjectTyp.DIWA_5, ecu.ProjectTyp);
-            Assert.Contains("D5.13.3.0", ecu.Software);
-            Assert.Equal(2, ecu.NrOfEvents);                                           // [EventMem] of the stand-in's two entries
-            Assert.True(Reported(p => p.Item2 is ProgressArgs a && a.ProgressPercentage == 100 && a.NrOfSteps == 1));
+            Assert.Equal(2, r.uploadResult.Uploads.Count);
+            using (var t = new TempFolder())
+            {
+                var upload = new Upload { Protocol = r.uploadResult.CommunicationProtocol, ECUList = r.uploadResult.Uploads.Select(u => new ECU
+                    { ProjectTyp = u.ProjectTyp, HardwareTyp = u.Hardware, SourceAddress = u.ECUSrcAdr, SerialNumber = u.SerialNumber, ECUFilecontent = u.UploadContent }).ToList() };
+                Assert.True(ECUFileCreator.WriteECUfile(new ECUFileContainer { UploadList = new List<Upload> { upload } }, t.File("upload.ecu"), false));
+                var ecus = new ECUfileManager(t.File("upload.ecu")).GetECUData().ECUFileDataUploads[0].ECUList;
+
+                var ecu = ecus.Single(e => e.HardwareTyp == ECUHardwareTyp.E300_1);
+                Assert.Equal(ProjectTyp.DIWA_5, ecu.ProjectTyp);
+                Assert.Contains("D5.13.3.0", ecu.Software);
+                Assert.Equal(2, ecu.NrOfEvents);                                       // [EventMem] of the stand-in's two entries
+                var sids = ((KWP_DIWA5_ECUFile)ecu.Object).SIDData.SIDValues;
+                Assert.Contains(sids, v => v.Request == sid.Replace('_', ' ') && v.Response == "61 " + sid.Substring(3) + " AB CD");
+                Assert.All(sids, v => Assert.False(v.Response.StartsWith("7F")));       // services the ECU does not hold are left out
+
+                var m300 = ecus.Single(e => e.HardwareTyp == ECUHardwareTyp.M300);
+                Assert.Equal(ProjectTyp.VIAB, m300.ProjectTyp);
+                Assert.Equal("0815.3000", m300.SerialNumber);
+                Assert.Equal(1, m300.NrOfEvents);
+            }
+            Assert.True(Reported(p => p.Item2 is ProgressArgs a && a.ProgressPercentage == 100 && a.NrOfSteps == 2));
         }
 
         [Fact]
         public void C3_E200EventMemory_PollFiltersByPriorityAndDeleteClears()
         {
             K.ProtocolPriority1 = ComProtocolTyp.ISO9141;
-            var f = AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter;
-            f.Prio1 = true; f.Prio2 = false; f.Prio8 = true;      // events 0x15 (prio 1), 0x01 (prio 2), 0x63 (no list: 8)
+            // events 0x15 (prio 1), 0x01 (prio 2), 0x63 (no list: 8)
+            AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter = new CustomeEventMemory(true, false, false, false, false, false, false, true);
             com.StartCommunication();
             Assert.Equal(ECUHardwareTyp.E200H5, com.GetHardwareInfo());
             Assert.Equal(2, com.PollEventem(Worker()).ResultState);
