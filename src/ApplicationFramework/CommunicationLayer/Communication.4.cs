@@ -422,14 +422,16 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
             private void EnterQueue()
             {
                 // The caller only blocks while another caller holds the gate; Reset afterwards
-                // claims it again. Wait and Reset are two separate steps, so two threads that both
-                // see the event set can pass together; this gate only serializes callers that
-                // arrive while the holder is working.
-                if (!StateMachineIsBusy.IsSet)
+                // claims it again. Wait and Reset run together under one lock, so only one
+                // thread can see the event set and claim it.
+                lock (StateMachineQueueLock)
                 {
-                    StateMachineIsBusy.Wait();
+                    if (!StateMachineIsBusy.IsSet)
+                    {
+                        StateMachineIsBusy.Wait();
+                    }
+                    StateMachineIsBusy.Reset();
                 }
-                StateMachineIsBusy.Reset();
             }
 
             /***********************************************************************************
@@ -447,6 +449,8 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
              * Signals whether the state machine is free for the next request
              * *********************************************************************************/
             private ManualResetEventSlim StateMachineIsBusy = new ManualResetEventSlim(true);
+
+            private readonly object StateMachineQueueLock = new object();
 
             /***********************************************************************************
              * Internal function to create a state machine to control internal communication 
