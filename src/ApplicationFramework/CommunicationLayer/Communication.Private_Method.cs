@@ -354,6 +354,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         for (int i = 0; i < objECUlist.Count; i++)
                         {
                             objECUlist = ConnectToECU(objECUlist, i);
+                            if (objECUlist == null) break;
                             objECUlist = DiscconnectFromECU(objECUlist, i);
                         }
                     }
@@ -671,6 +672,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
                         for (int i = 0; i < objECUlist.Count; i++)
                         {
                             objECUlist = ConnectToECU(objECUlist, i);
+                            if (objECUlist == null) break;
                             objECUlist = DiscconnectFromECU(objECUlist, i);
                         }
                     }
