@@ -59,7 +59,7 @@ namespace VALLAREX.BasicApplicationLayer
                 }
 
                 ValidateBuffer();
-                sendPropertyChanged("New item");
+                sendPropertyChanged("CompleteBuffer");
             }
             catch (Exception ex)
             {
