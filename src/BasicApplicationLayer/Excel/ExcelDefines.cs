@@ -565,6 +565,30 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                 strFullFilename = "";
             }
 
+            private sealed class Utf8StringWriter : StringWriter
+            {
+                public Utf8StringWriter(StringBuilder sb) : base(sb) { }
+                public override System.Text.Encoding Encoding { get { return System.Text.Encoding.UTF8; } }
+            }
+
+            private static ExcelCellStyle CopyStyle(ExcelCellStyle s)
+            {
+                ExcelCellStyle c = new ExcelCellStyle();
+                c.alignment = s.alignment;
+                c.valignment = s.valignment;
+                c.fontStyle = s.fontStyle;
+                c.fontsize = s.fontsize;
+                c.BackgroundColor = s.BackgroundColor;
+                c.ForeColor = s.ForeColor;
+                c.BorderColor = s.BorderColor;
+                c.Left = s.Left;
+                c.Right = s.Right;
+                c.Top = s.Top;
+                c.Bottom = s.Bottom;
+                c.ValueTyp = s.ValueTyp;
+                return c;
+            }
+
             bool CreateSheet(string filename,BackgroundWorker worker)
             {
 
@@ -578,7 +602,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                     string xmlTail = "";
                     string xmlMerged = "";
                     StringBuilder strbuilder = new StringBuilder();
-                    StringWriter stringWriter = new StringWriter(strbuilder);
+                    StringWriter stringWriter = new Utf8StringWriter(strbuilder);
                     XmlTextWriter writer = new XmlTextWriter(stringWriter);
                     writer.Formatting = Formatting.Indented;
                     writer.WriteStartDocument();
@@ -681,7 +705,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                                 // in any field get different IDs.
                                 if (!objCellStyleDict.ContainsKey(strId))
                                 {
-                                    objCellStyleDict.Add(strId, objWorksheet.CellMatrix[rcnt, ccnt].Style);
+                                    objCellStyleDict.Add(strId, CopyStyle(objWorksheet.CellMatrix[rcnt, ccnt].Style));
                                 }
                                 //now check for links
                                 if (objWorksheet.CellMatrix[rcnt, ccnt].valueTyp == ValueTyp.Link)
@@ -916,8 +940,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                     writer.Close();
                     // The Filename property is written, not the filename parameter; both hold the
                     // same value because both Create overloads pass strFullFilename. The XML
-                    // declaration in xmlHead comes from a StringWriter and so names UTF-16, while
-                    // the bytes here are UTF-8.
+                    // declaration in xmlHead names UTF-8, matching the bytes written here.
                     System.IO.File.WriteAllText(strFullFilename, xmlHead + xmlMerged + xmlTail +strbuilder.ToString(), System.Text.Encoding.UTF8);
                     return true;
                 }
