@@ -120,9 +120,8 @@ namespace VALLAREX.BasicApplicationLayer.IO
 
         /// <summary>
         /// Builds a new data object and reloads from disk, so unsaved in-memory edits are lost. The
-        /// new object starts with its own defaults for auto-save, empty keys, empty sections and
-        /// header, and does not take over the values held in this class. The encoding is passed
-        /// along.
+        /// new object takes over the auto-save, empty key, empty section and header values held in
+        /// this class. The encoding is passed along.
         /// </summary>
         private void InitClass(String Filename)
         {
@@ -132,6 +131,28 @@ namespace VALLAREX.BasicApplicationLayer.IO
             // the one below.
             this.objTheIniData = new SubC_IniFileData(strFilename, this.bIsCaseSensitive, mCoding);
             objTheIniData.sub_IniFileSaved += new OnIniFileSaved(TheIniData_sub_IniFileSaved);
+            this.ApplySettings();
+        }
+
+        private void ApplySettings()
+        {
+            this.objTheIniData.AutoSave = false;
+            this.objTheIniData.AcceptEmptyKeys = this.bAcceptEmptyKeys;
+            this.objTheIniData.AcceptEmptySections = this.bAcceptEmptySections;
+            this.objTheIniData.SetUseHeader(this.bUseHeader);
+            this.objTheIniData.AutoSave = this.bAutoSave;
+        }
+
+        private void ReloadContent()
+        {
+            SubC_IniFileData objOldData = this.objTheIniData;
+            objOldData.AutoSave = false;
+            objOldData.AcceptEmptyKeys = true;
+            objOldData.AcceptEmptySections = true;
+            String strContent = objOldData.GetContent();
+            this.objTheIniData = new SubC_IniFileData(this.bIsCaseSensitive, mCoding, strContent);
+            objTheIniData.sub_IniFileSaved += new OnIniFileSaved(TheIniData_sub_IniFileSaved);
+            this.ApplySettings();
         }
 
         public string GetFilename()
@@ -167,11 +188,17 @@ namespace VALLAREX.BasicApplicationLayer.IO
 
         /// <summary>
         /// Case handling is fixed when the data is parsed, so the data is reloaded from file with
-        /// the new setting and then saved if auto-save is on.
+        /// the new setting and then saved if auto-save is on. Data loaded from text is parsed
+        /// again from its current content.
         /// </summary>
         public void SetCaseSensitivity(Boolean IsCaseSensitive)
         {
             this.bIsCaseSensitive = IsCaseSensitive;
+            if (this.bIsFile == false)
+            {
+                this.ReloadContent();
+                return;
+            }
             this.InitClass(this.strFilename);
             if (this.bAutoSave == true) this.objTheIniData.Save();
         }
@@ -567,9 +594,9 @@ namespace VALLAREX.BasicApplicationLayer.IO
         public Boolean IsCaseSensetive
         {
             get { return this.bIsCaseSensitive; }
-            // Same as SetCaseSensitivity. The data is reloaded from file, and unsaved edits are
+            // Same as SetCaseSensitivity. The data is reloaded, and unsaved edits to a file are
             // lost.
-            set { this.bIsCaseSensitive = value; this.InitClass(this.strFilename); if (this.bAutoSave == true) this.objTheIniData.Save(); }
+            set { this.SetCaseSensitivity(value); }
         }
 
         /// <summary>
