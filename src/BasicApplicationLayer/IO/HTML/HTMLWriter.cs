@@ -4145,10 +4145,9 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
             Stringbuilder.Append(TagTableTD(Alignment.left, Valignment.middle, classe, 1500));
             Stringbuilder.Append(text);
             Stringbuilder.Append(HTMLWriter.TagTableTDEnd());
-            // After the row a further TR and a nested table tag are opened before TagTableEnd.
+            // After the row the TR is closed, then the table with TagTableEnd.
             // This sequence is what the output contains.
-            Stringbuilder.Append(TagTableTR());
-            Stringbuilder.Append(TagTable());
+            Stringbuilder.Append(TagTableTREnd());
             Stringbuilder.Append(TagTableEnd());
 
 
