@@ -106,10 +106,9 @@ namespace VALLAREX.BasicApplicationLayer.IO.XML {
                             // Keys whose name contains "KeyLess_" can mark a section as non-empty
                             // but are never written themselves.
                             if (this.diKeyNameMemory[strSection][strKey] != "" && this[strSection][strKey] != "" && !strKey.Contains("KeyLess_")) {
-                                // Name and value are written as given, without XML escaping, so a
-                                // value holding '<' or '&' yields a file the constructor cannot
-                                // read back.
-                                mWriter.WriteLine("   <Key Name=\"" + this.diKeyNameMemory[strSection][strKey] + "\">" + this[strSection][strKey] + "</Key>");
+                                // Name and value are XML-escaped, so a value holding '<' or '&'
+                                // can be read back by the constructor.
+                                mWriter.WriteLine("   <Key Name=\"" + System.Security.SecurityElement.Escape(this.diKeyNameMemory[strSection][strKey]) + "\">" + System.Security.SecurityElement.Escape(this[strSection][strKey]) + "</Key>");
                             }
                         }
                         mWriter.WriteLine("</Section>");
