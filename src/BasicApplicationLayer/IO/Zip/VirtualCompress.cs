@@ -76,6 +76,8 @@ namespace VALLAREX.BasicApplicationLayer.IO.Zip
                     // Setting ownership makes closing zipOut close fsOut as well; the later
                     // fsOut.Close call then acts on a stream that is already closed.
                     zipOut.IsStreamOwner = true;
+                    zipOut.Finish();
+                    fsOut.Flush();
                     return true;
                 }
                 else
@@ -121,11 +123,13 @@ namespace VALLAREX.BasicApplicationLayer.IO.Zip
         /// <returns></returns>
         public static List<VirtualTextFile> ZipToVirtual(string passwort, string ZipFilename)
         {
+            Stream s = null;
+            ZipFile zf = null;
             try
             {
                 List<VirtualTextFile> VTFileList = new List<VirtualTextFile>();
-                Stream s = File.OpenRead(ZipFilename);
-                ZipFile zf = new ZipFile(s);
+                s = File.OpenRead(ZipFilename);
+                zf = new ZipFile(s);
                 // Unlike the writer, a null password is assigned here as well.
                 if (passwort != "error_false_error_false")
                     zf.Password = passwort;
@@ -143,14 +147,15 @@ namespace VALLAREX.BasicApplicationLayer.IO.Zip
                     System.Text.StringBuilder result = new StringBuilder();
 
                     System.IO.StreamReader sr = new StreamReader(zipStream, System.Text.Encoding.Unicode);
-                    // Reading by line turns every break back into Environment.NewLine and appends
-                    // one after the last line, so content written without a trailing break comes
-                    // back with one.
+                    // Reading by line turns every break back into Environment.NewLine; no break
+                    // is appended after the last line.
                     while (sr.Peek() != -1)
                     {
                         string line = sr.ReadLine();
                         line = line.Replace("|CRLF|", Environment.NewLine);
-                        result.Append(line + Environment.NewLine);
+                        result.Append(line);
+                        if (sr.Peek() != -1)
+                            result.Append(Environment.NewLine);
                     }
                     VirtualTextFile VTF = new VirtualTextFile();
                     VTF.Content = result.ToString();
@@ -169,7 +174,18 @@ namespace VALLAREX.BasicApplicationLayer.IO.Zip
                 Logging.Logger logger = new VALLAREX.BasicApplicationLayer.IO.Logging.Logger();
                 logger.Log(oE);
                 // Any failure, including a wrong password, yields null rather than a partial list;
-                // streams opened before the failure are not closed here.
+                // streams opened before the failure are closed here.
+                try
+                {
+                    if (zf != null)
+                        zf.Close();
+                    if (s != null)
+                        s.Close();
+                }
+                catch (System.Exception oE2)
+                {
+                    logger.Log(oE2);
+                }
                 return null;
             }
         }
