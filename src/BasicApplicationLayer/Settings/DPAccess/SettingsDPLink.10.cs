@@ -967,11 +967,10 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
                 // properties. Those bounds must therefore be written back before this coercion can
                 // see a new range.
                 int temp_data = (int)data;
-                // Unlike the E3xx coercions, an out-of-range address is not clamped to the nearer
-                // bound. Either side of the range returns the same fixed value, so the requested
-                // value is dropped entirely.
-                if (temp_data < Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start) return 24;
-                if (temp_data > Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end) return 24;
+                // Like the E3xx coercions, an out-of-range address is clamped to the nearer
+                // bound of the stored range.
+                if (temp_data < Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start) return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;
+                if (temp_data > Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end) return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end;
                 else return data;
             }
             catch (Exception e)
@@ -1130,9 +1129,9 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             {
                 int temp_data = (int)data;
                 // This works the same as the E300 coercion: any value outside the stored E3xx
-                // start and end is replaced by one fixed value, not clamped.
-                if (temp_data < Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start) return 24;
-                if (temp_data > Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end) return 24;
+                // start and end is clamped to the nearer bound.
+                if (temp_data < Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start) return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;
+                if (temp_data > Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end) return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end;
                 else return data;
             }
             catch (Exception e)
