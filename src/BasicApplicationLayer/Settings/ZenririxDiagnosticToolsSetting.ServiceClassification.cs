@@ -266,12 +266,12 @@ namespace VALLAREX.BasicApplicationLayer.Settings
       }
 
       /// <summary>
-      /// Static fields are shared by all instances and are not written by XmlSerializer. The
+      /// Private fields are not written by XmlSerializer. The
       /// protocol objects are serialized through the public ISO9141, KWP and UDS properties
       /// instead.
       /// </summary>
       [XmlIgnoreAttribute()]
-      private static ISO9141protocol objISO9141 = null;
+      private ISO9141protocol objISO9141 = null;
 
       private bool bUseKWPProtocol;
       /// <summary>
@@ -287,10 +287,10 @@ namespace VALLAREX.BasicApplicationLayer.Settings
         }
       }
       /// <summary>
-      /// Shared by all Communication instances; see the note on objISO9141.
+      /// See the note on objISO9141.
       /// </summary>
       [XmlIgnoreAttribute()]
-      private static KWPprotocol objKWP = null;
+      private KWPprotocol objKWP = null;
 
       private bool bUseUDSProtocol;
       /// <summary>
@@ -306,10 +306,10 @@ namespace VALLAREX.BasicApplicationLayer.Settings
         }
       }
       /// <summary>
-      /// Shared by all Communication instances; see the note on objISO9141.
+      /// See the note on objISO9141.
       /// </summary>
       [XmlIgnoreAttribute()]
-      private static UDSprotocol objUDS = null;
+      private UDSprotocol objUDS = null;
 
       private bool bUseISO9141;
       /// <summary>
