@@ -282,25 +282,23 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
             bIsExtensionAvailable = false;
             objStatus = DIWAAdaptionStatus.NotAvailable;
 
-            // The limits come from the DIWAAdaptionSets level of the global settings, not from its
-            // AdaptionExtension1 member. The other constructor reads the limits from
-            // AdaptionExtension1, so the two constructors can produce different limits from the
-            // same settings. Each limit is a double and is copied here, so changing
-            // Settings.Instance later does not reach this instance.
-            iLimitShiftPAWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitShiftPAWarning;
+            // The limits come from the AdaptionExtension1 member of the global DIWAAdaptionSets,
+            // the same level the other constructor reads them from. Each limit is a double and is
+            // copied here, so changing Settings.Instance later does not reach this instance.
+            iLimitShiftPAWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitShiftPAWarning;
             // The PA error limit sits beside the PA warning limit. Nothing here requires the
             // warning value to be smaller than the error value.
-            iLimitShiftPAError = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitShiftPAError;
+            iLimitShiftPAError = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitShiftPAError;
             // The PR shift limits are read separately from the PA ones, so they can differ.
-            iLimitShiftPRWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitShiftPRWarning;
-            iLimitShiftPRError = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitShiftPRError;
+            iLimitShiftPRWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitShiftPRWarning;
+            iLimitShiftPRError = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitShiftPRError;
             // The brake limits come from the same settings level as the shift limits.
-            iLimitBrakePRWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitBrakePRWarning;
-            iLimitBrakePRError = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitBrakePRError;
+            iLimitBrakePRWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitBrakePRWarning;
+            iLimitBrakePRError = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitBrakePRError;
             // The PA brake limits are assigned after the PR ones. The order has no effect because
             // each line reads an independent setting.
-            iLimitBrakePAWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitBrakePAWarning;
-            iLimitBrakePAError = Settings.Instance.AllSettings.DIWAAdaptionSets.LimitBrakePAError;
+            iLimitBrakePAWarning = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitBrakePAWarning;
+            iLimitBrakePAError = Settings.Instance.AllSettings.DIWAAdaptionSets.AdaptionExtension1.LimitBrakePAError;
 
             #region PA
             // The arguments are always passed as warning offset, error offset, evaluate state.
@@ -793,8 +791,8 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
             objStatus = DIWAAdaptionStatus.NotAvailable;
 
             #region Limits
-            // The limits are read from AdaptionExtension1, one level below where the parameterless
-            // constructor reads them.
+            // The limits are read from AdaptionExtension1, the same level the parameterless
+            // constructor reads them from.
             iLimitShiftPAWarning = AdaptionSettings.AdaptionExtension1.LimitShiftPAWarning;
             // The PA shift error limit is copied as a double, like the other limits, so later
             // edits to AdaptionSettings do not reach this instance.
@@ -1296,8 +1294,8 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         /// </summary>
         public double LimitShiftPRError
         {
-            // The PR shift error limit comes from a different settings level depending on which
-            // constructor built the instance.
+            // The PR shift error limit comes from the AdaptionExtension1 settings level in both
+            // constructors.
             get { return iLimitShiftPRError; }
             set { iLimitShiftPRError = value; }
         }
