@@ -1082,13 +1082,13 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                   if (stop_0p5_Qual < speed_Amin_Qual)
                     stop_0p5_Qual = speed_Amin_Qual;
                 }
-                if (_StopAvg > 0.5 && _StopAvg <= 2.1)
+                else if (_StopAvg > 0.5 && _StopAvg <= 2.1)
                 {
                   stop_2p1_Qual = 100.0 - 90.0 * (2.1 - _StopAvg);
                   stop_0p5_Qual = 100.0 - (100.0 - 90.0 * (2.1 - _StopAvg));
-                  if (stop_0p5_Qual < 0)
+                  if (stop_2p1_Qual < 0)
                     stop_2p1_Qual = 0.0;
-                  if (stop_2p1_Qual < 0.0)
+                  if (stop_0p5_Qual < 0.0)
                     stop_0p5_Qual = 0.0;
                 }
                 else if (_StopAvg > 2.1 && _StopAvg <= 3.3)
