@@ -667,7 +667,6 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                         returnObjekt.ServiceClassification.RB2500.DataIsValid = false;
                         returnObjekt.ServiceClassification.RB3000.DataIsValid = false;
                     }
-                    returnObjekt.ServiceClassification.RB3000.DataIsValid = false;
                 }
                 catch (Exception ex)
                 {
