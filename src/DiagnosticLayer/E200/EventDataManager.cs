@@ -45,6 +45,10 @@ namespace VALLAREX.DiagnosticLayer.E200
                 {
                     objEventData.ErrorTyp = rawData.AmbientCondition1;
                 }
+                else
+                {
+                    objEventData.ErrorTyp = rawData.ErrorTyp;
+                }
 
                 objEventData.Frequency = rawData.Frequency;
                 objEventData.Priority = rawData.Priority;
