@@ -388,7 +388,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             {
                 try
                 {
-                    // Each buffer holds up to 10 event rows of 93 columns. Columns 0 to 91 take
+                    // Each buffer holds one row per listed event, 93 columns wide. Columns 0 to 91 take
                     // the comma fields of a row, and column 92 takes the 1-based running number of
                     // the event.
                     uint[,] aiEvents = new uint[10, 93];
@@ -437,6 +437,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         strINIsection = "EventMem";
                         iCntRuntime = iCntErrors;
                     }
+                    int iRowsMax = Math.Max(iCntRuntime, 0);
+                    aiEvents = new uint[iRowsMax, 93];
+                    aiErrors = new uint[iRowsMax, 93];
+                    aiFaults = new uint[iRowsMax, 93];
+                    aiNotes = new uint[iRowsMax, 93];
+                    aiEarlyWarnings = new uint[iRowsMax, 93];
                     // Numbering starts at 1 and advances only for rows that are present, so a
                     // skipped row leaves no gap. For example, if Event2 is missing, Event3 gets
                     // number 2.
