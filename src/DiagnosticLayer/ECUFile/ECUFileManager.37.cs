@@ -339,6 +339,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // 02. The counter then moves to 6, which is the "FF", so the loop
                             // stops.
                             ScalingLength = Convert.ToInt32(ScalingData[counter], 16);
+                            if (ScalingLength == 0)
+                                return CreateErrorIdentDataScaling();
 
                             tsdv.strOffset = ScalingLength.ToString("X2");
                             tsdv.strIdentifier = Convert.ToInt32(ScalingData[counter + 1 ], 16).ToString("X2");
