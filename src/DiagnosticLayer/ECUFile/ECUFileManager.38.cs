@@ -284,11 +284,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 if ((tmpSpeedClass != -1) && (tmpAccClass != -1))
                                                 {
                                                     // Several source cells can land in the same
-                                                    // speed/acceleration class. A later cell then
-                                                    // replaces the earlier value; the counts are not
-                                                    // added. Cells whose speed or acceleration falls
+                                                    // speed/acceleration class. A later cell's count
+                                                    // is then added to the earlier value.
+                                                    // Cells whose speed or acceleration falls
                                                     // outside the class ranges (class -1) are dropped.
-                                                    objTableField.Values[tmpSpeedClass, tmpAccClass] = objRuntimeData.DataFields[17].Values[speed, acc];
+                                                    objTableField.Values[tmpSpeedClass, tmpAccClass] += objRuntimeData.DataFields[17].Values[speed, acc];
                                                 }
                                             }
                                         }
@@ -344,7 +344,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 int tmpAccClass = ParserHelper.GetAccClass(tmpAccDependetTable[speed, acc]);
                                                 if ((tmpSpeedClass != -1) && (tmpAccClass != -1))
                                                 {
-                                                    objTableField.Values[tmpSpeedClass, tmpAccClass] = objRuntimeData.DataFields[18].Values[speed, acc];
+                                                    objTableField.Values[tmpSpeedClass, tmpAccClass] += objRuntimeData.DataFields[18].Values[speed, acc];
                                                 }
                                             }
                                         }
@@ -398,7 +398,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 int tmpAccClass = ParserHelper.GetAccClass(tmpAccDependetTable[speed, acc]);
                                                 if ((tmpSpeedClass != -1) && (tmpAccClass != -1))
                                                 {
-                                                    objTableField.Values[tmpSpeedClass, tmpAccClass] = objRuntimeData.DataFields[19].Values[speed, acc];
+                                                    objTableField.Values[tmpSpeedClass, tmpAccClass] += objRuntimeData.DataFields[19].Values[speed, acc];
                                                 }
                                             }
                                         }
