@@ -445,10 +445,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         do
                         {
                             IdentDataScaling = new KWP_IdentDataScalingValue();
-                            // A length byte of 0 would not advance startNewSegment. A length that
+                            // A length byte of 0 returns the error result. A length that
                             // jumps past the end makes the next read throw, which is caught and
                             // returns the error result.
                             scalingSegmentLength = Convert.ToInt32(ScalingHexstringArr[startNewSegment], 16);
+                            if (scalingSegmentLength == 0)
+                                return CreateErrorIdentDataScaling();
                             // strOffset holds the segment length as two hex digits, not a
                             // position.
                             IdentDataScaling.strOffset = scalingSegmentLength.ToString("X2");
