@@ -536,7 +536,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                             // If every listed event line was too short to parse, the memory is
                             // reported as deleted even though EventAnz was greater than zero.
-                            if (objEcuEventDataField.NumberOfEvents == 0) objEcuEventDataField.EventMemoryIsDeleted = true;
+                            if (e == intnumberOfEvents && objEcuEventDataField.NumberOfEvents == 0) objEcuEventDataField.EventMemoryIsDeleted = true;
                             objEcuEventDataField.DataIsValid = true;
                         }
                     }
