@@ -320,6 +320,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     if (blnLibEventmemoryFromFramDownload == false)
                     { strEventSection = "EventMem"; iActualNoOfEvents = iCurrentEventNumber; }
 
+                    int iArrayRows = Math.Max(10, iActualNoOfEvents);
+                    ArrayOfEvents = new uint[iArrayRows, 93];
+                    ArrayOfErrors = new uint[iArrayRows, 93];
+                    ArrayOfFaults = new uint[iArrayRows, 93];
+                    ArrayOfNotes = new uint[iArrayRows, 93];
+                    ArrayOfEarlyWarnings = new uint[iArrayRows, 93];
+
                     int iCounter = 1; //Dummy für Event-Nummer
 
                     for (int i = 0; i < iActualNoOfEvents; ++i)
