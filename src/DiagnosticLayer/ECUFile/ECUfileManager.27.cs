@@ -217,9 +217,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             {
                 try
                 {
-                    // Ten rows and 93 columns: up to 92 comma fields per event, and column 92
-                    // holds the event's 1-based running number. An 11th valid event throws
-                    // IndexOutOfRange, and the catch returns error data for the whole memory.
+                    // 93 columns: up to 92 comma fields per event, and column 92 holds the
+                    // event's 1-based running number. The rows are sized below, once the number
+                    // of events to read is known.
                     uint[,] aryAllEvents = new uint[10, 93];
                     uint[,] aryErrors = new uint[10, 93];
                     uint[,] aryFaults = new uint[10, 93];
@@ -266,6 +266,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         strSection = "EventMem";
                         intNumberOfEvents = intEventAnzCurrent;
                     }
+                    int intRows = Math.Max(intNumberOfEvents, 0);
+                    aryAllEvents = new uint[intRows, 93];
+                    aryErrors = new uint[intRows, 93];
+                    aryFaults = new uint[intRows, 93];
+                    aryNotes = new uint[intRows, 93];
+                    aryEarlyWarnings = new uint[intRows, 93];
                     for (int i = 0; i < intNumberOfEvents; i++)
                     {
                         strTmp = objIniFileAccess.GetValue(strSection, "Event" + (i + 1).ToString(), "???", mReplaceList);
