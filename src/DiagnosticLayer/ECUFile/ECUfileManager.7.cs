@@ -643,10 +643,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     {
                         identScalingItem = new KWP_IdentDataScalingValue();
 
-                        // The record length is also the step to the next record. A step of 0 would
-                        // repeat the same record forever, and a step below 3 or past the end
-                        // throws and is reported as corrupt.
+                        // The record length is also the step to the next record. A step of 0 is
+                        // rejected as corrupt, and a step below 3 or past the end throws and is
+                        // reported as corrupt.
                         intStep = Convert.ToInt32(strArray[intBufferCount]);
+                        if (intStep == 0) return (CreateErrorIdentDataScaling());
 
                         identScalingItem.strOffset = intStep.ToString("X2");
                         identScalingItem.strIdentifier = Convert.ToInt32(strArray[intBufferCount + 1]).ToString("X2");
