@@ -127,11 +127,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     //cln: Date of Manufacture 
                     try
                     {
-                        // Ident8F holds five comma-separated dates. Its first part overwrites the
-                        // programming date already read from Ident8B. If there are fewer than five
-                        // parts, all five fields fall back to not available, and the first four
-                        // are not kept either.
-                        ret.ZenririxECUProgrammingDate = objIniFileAccess.GetValue("IdentMem", "Ident8F", strNotAvailableString, mReplaceList).Split(',')[0];
+                        // Ident8F holds five comma-separated dates. Its first part is used as the
+                        // programming date only when Ident8B gave none. If there are fewer than five
+                        // parts, the programming date returns to the Ident8B value, the other four
+                        // fields fall back to not available, and parts already read are not kept.
+                        if (ret.ZenririxECUProgrammingDate == strNotAvailableString)
+                            ret.ZenririxECUProgrammingDate = objIniFileAccess.GetValue("IdentMem", "Ident8F", strNotAvailableString, mReplaceList).Split(',')[0];
                         ret.ZenririxSoftwareManufacturingDateyC1 = objIniFileAccess.GetValue("IdentMem", "Ident8F", strNotAvailableString, mReplaceList).Split(',')[1];
                         ret.ZenririxSoftwareManufacturingDateyC2 = objIniFileAccess.GetValue("IdentMem", "Ident8F", strNotAvailableString, mReplaceList).Split(',')[2];
                         ret.ZenririxHardwareManufacturingDate = objIniFileAccess.GetValue("IdentMem", "Ident8F", strNotAvailableString, mReplaceList).Split(',')[3];
@@ -140,7 +141,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     catch (Exception ex)
                     {
                         objLogger.Log(ex);
-                        ret.ZenririxECUProgrammingDate = this.strNotAvailableString;
+                        ret.ZenririxECUProgrammingDate = objIniFileAccess.GetValue("IdentMem", "Ident8B", strNotAvailableString, mReplaceList);
                         ret.ZenririxSoftwareManufacturingDateyC1 = this.strNotAvailableString;
                         ret.ZenririxSoftwareManufacturingDateyC2 = this.strNotAvailableString; 
                         ret.ZenririxHardwareManufacturingDate = this.strNotAvailableString; 
