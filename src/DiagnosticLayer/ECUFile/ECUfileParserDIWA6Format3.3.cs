@@ -546,7 +546,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         }
                     }
 
-                    if (Found01 & Found04 & RecordCountIsOK & CheckSumIsOK) bFileIsCorrect = true;
+                    bFileIsCorrect = Found01 & Found04 & RecordCountIsOK & CheckSumIsOK;
 
                     // The start address joins the 04 upper half with the first 00 lower half. For
                     // example, "0040" and "0000" give 0x00400000. If either record is missing, the
@@ -678,7 +678,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         }
                     }
 
-                    if (Found01 & Found04 & RecordCountIsOK & CheckSumIsOK) bFileIsCorrect = true;
+                    bFileIsCorrect = Found01 & Found04 & RecordCountIsOK & CheckSumIsOK;
 
                     // The start address is the 04 upper half joined with the first 00 lower half,
                     // read as one hex number.
