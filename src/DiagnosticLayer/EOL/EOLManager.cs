@@ -573,7 +573,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                             try
                             {
                                 XmlNodeList objXMLvalidSW_E300 = null;
-                                if (projectTyp == ProjectTyp.DIWA_5)
+                                if (projectTyp == ProjectTyp.DIWA_5 || projectTyp == ProjectTyp.DIWA_6)
                                 {
                                     objXMLvalidSW_E300 = objXMLfileInfo.SelectNodes(cstrEOLdefTagValidSoftware + " [@Hardware='E300.1']");
                                     objEOLconfig.ValidSoftwareVersion = objXMLvalidSW_E300.Item(0).InnerText;
