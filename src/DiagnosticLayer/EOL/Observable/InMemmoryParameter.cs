@@ -77,6 +77,11 @@ namespace VALLAREX.DiagnosticLayer.EOL.Observable
 				if (this.iMin <= this.iMax)
 				{
 					this.iMin = value;
+					if (this.iMax < this.iMin)
+					{
+						this.iMax = this.iMin;
+						NotifyPropertyChanged("Max");
+					}
 					// Raising Min pulls Value up through the range-checked setter. With Min 0
 					// raised to 10 and Value 5, Value becomes 10.
 					if(this.Value < this.iMin)
