@@ -220,9 +220,11 @@ namespace VALLAREX.DiagnosticLayer.EventTabFile
                                 // read.
                                 if (elemente.Length > 16)
                                 {
+                                    try
+                                    {
                                     UDSTab tab = new UDSTab();
-                                    // Field 0, the fault code, is the key. A repeated code makes
-                                    // Add throw, and that exception ends the constructor.
+                                    // Field 0, the fault code, is the key. For a repeated code the
+                                    // first row is kept; a row that cannot be parsed is skipped.
                                     int dtc = Converter.strHex2Int32(elemente[0], Endian.big);
                                     tab.SeverityZenririx = Converter.strHex2Int32(elemente[1], Endian.big);
                                     tab.SelfHealingZenririx = Convert.ToInt32(elemente[2]);
@@ -240,7 +242,13 @@ namespace VALLAREX.DiagnosticLayer.EventTabFile
                                     tab.SeverityIxrano = Converter.strHex2Int32(elemente[14], Endian.big);
                                     tab.SelfHealingIxrano = Convert.ToInt32(elemente[15]);
 
-                                    UDSTabData.Add(dtc, tab);
+                                    if (!UDSTabData.ContainsKey(dtc))
+                                        UDSTabData.Add(dtc, tab);
+                                    }
+                                    catch (Exception e)
+                                    {
+                                        System.Diagnostics.Debug.WriteLine("Fehler im UDS Tab: " + e.Message);
+                                    }
                                 }
                             }
                         }
