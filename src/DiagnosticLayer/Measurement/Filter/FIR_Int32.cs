@@ -81,6 +81,8 @@ namespace VALLAREX.DiagnosticLayer.Measurement.Filter
                     {
                         iFilterSize = 8;
                     }
+                    if (iFilterSize <= 3)
+                        bFilterMaxMin = false;
                     InitData();
                 }
             }
