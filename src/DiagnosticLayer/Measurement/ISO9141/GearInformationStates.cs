@@ -40,7 +40,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
         //G – WAD Fahrstufe R
         [Description("Neutral -> R;Neutral -> R")] Neutral_Rueckwaerts = 64,
         [Description("R-Sperre;R-lock")] Rueckwaertsgang_Sperre_B = 65,
-        [Description("R-Sperre;R gear")] Rueckwaertsgang_B = 66,
+        [Description("R-Gang;R gear")] Rueckwaertsgang_B = 66,
         [Description("Notbetrieb rückwärts;Limp-home mode reverse")] NotbetriebRueckwaerts = 67,
         [Description("EK offen bei Rückwärts;EK open in reverse gear")] EK_offen_bei_Rueckwaerts = 68,
 
