@@ -654,6 +654,10 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
                     // through the catch, which ends with DataIsValid false.
                     DataIsValid = true;
                 }
+                else
+                {
+                    ResetAll();
+                }
             }
             catch (Exception ex)
             {
@@ -669,7 +673,8 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
 
        /// <summary>
        /// Clearing MeasurementData re-enters its setter and SetValues. The empty text fails the
-       /// length test, so this does not loop. In the constructor the text is already empty and
+       /// length test and resets once more, but the setter then sees no change, so this does not
+       /// loop. In the constructor the text is already empty and
        /// nothing happens.
        /// </summary>
        private void ResetAll()
