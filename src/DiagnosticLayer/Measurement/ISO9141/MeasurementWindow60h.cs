@@ -332,6 +332,12 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
                     ConfigurationOFF.SP5 = DIWAECUSwitchStates.NotAvailable;
                     ConfigurationON.SP5 = DIWAECUSwitchStates.NotAvailable;
 
+                    this.SP1isFIX = false;
+                    this.SP2isFIX = false;
+                    this.SP3isFIX = false;
+                    this.SP4isFIX = false;
+                    this.SP5isFIX = false;
+
                     //----------------------------------------------
                     for (int i = 1; i <= 5; i++)
                     {
@@ -383,8 +389,8 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
                                 {
                                     ConfigurationOFF.SP1 = objOFFState;
                                     ConfigurationON.SP1 = objONState;
-                                    // Decoding only ever sets the fixed flags to true; they go
-                                    // back to false through ResetData or the property setter.
+                                    // Each decode first clears the fixed flags, then sets them to
+                                    // true for the fixed codes found in the response.
                                     this.SP1isFIX = true;
                                     break;
                                 }
