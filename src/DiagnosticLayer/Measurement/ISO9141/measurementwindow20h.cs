@@ -141,10 +141,22 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
 
                 int intPosLowerByte = Convert.ToInt32(strMeasurementValueList[2], 16);
                 int intPosHigherByte = Convert.ToInt32(strMeasurementValueList[3], 16);
-                // The position value is token 2 alone, e.g. 32 gives 50, paired with a
-                // DisplayScaling of 100.
+                // Tokens 2 and 3 are joined as decimal fields with the same two- or three-digit
+                // rule as the pedal value below.
                 int posValue = intPosLowerByte;
                 int posScale = 100;
+
+                if (intPosHigherByte < 100)
+                {
+                    posValue *= 100;
+                    posValue += intPosHigherByte;
+                }
+                else
+                {
+                    posValue *= 1000;
+                    posValue += intPosHigherByte;
+                    posScale = 1000;
+                }
 
                 int intPedalLowerByte = Convert.ToInt32(strMeasurementValueList[8], 16);
                 int intPedalHigherByte = Convert.ToInt32(strMeasurementValueList[9], 16);
