@@ -949,16 +949,16 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
                     {
                         SolenoidStates = new SolenoidValves();
                     }
-                    if (DataArrayLength >= 18)//PressureIntegrate1
+                    if (DataArrayLength >= 20)//PressureIntegrate1
                     {
-                        if ((DataArray[17] != "FE") && (DataArray[17] != "FF"))
+                        if ((DataArray[19] != "FE") && (DataArray[19] != "FF"))
                         {
-                            PressureIntegrate1.Value = Converter.strHex2Int32(DataArray[17], Endian.little);
+                            PressureIntegrate1.Value = Converter.strHex2Int32(DataArray[19], Endian.little);
                             PressureIntegrate1.State = MeasurementValueState.Value;
                         }
-                        else if (DataArray[17] == "FE")
+                        else if (DataArray[19] == "FE")
                         { PressureIntegrate1.Value = Constants.i32NotAvailable; PressureIntegrate1.State = MeasurementValueState.Faulty; }
-                        else if (DataArray[17] == "FF")
+                        else if (DataArray[19] == "FF")
                         { PressureIntegrate1.Value = Constants.i32NotAvailable; PressureIntegrate1.State = MeasurementValueState.NotAvailable; }
                     }
                     else
@@ -1761,6 +1761,11 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
                          else if (DataArray[89] == "FF")
                          { CoolantTempViaCAN.Value = Constants.i32NotAvailable; CoolantTempViaCAN.State = MeasurementValueState.NotAvailable; }
                      }
+                     else
+                     {
+                         CoolantTempViaCAN.Value = Constants.i32NotAvailable;
+                         CoolantTempViaCAN.State = MeasurementValueState.NotAvailable;
+                     }
 
                      if (DataArrayLength >= 92)//DriveDynamicDeclination
                      {
@@ -2112,6 +2117,9 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
 
             EngineMaxLossTorque.Value = Constants.i32NotAvailable;
             EngineMaxLossTorque.State = MeasurementValueState.NotAvailable;
+
+            Altitude.Value = Constants.i32NotAvailable;
+            Altitude.State = MeasurementValueState.NotAvailable;
 
             Declination.Value = Constants.i32NotAvailable;
             Declination.State = MeasurementValueState.NotAvailable;
