@@ -541,9 +541,9 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
                 int iLenght = strECUResponseDataBytes.GetLength(0);
                 int iTempValue = 0;
 
-                // Replies with fewer than 84 data bytes are treated as invalid and reset every
+                // Replies with fewer than 85 data bytes are treated as invalid and reset every
                 // value.
-                if (iLenght >= 84)
+                if (iLenght >= 85)
                 {
                     iTempValue = Converter.strHex2Int32(strECUResponseDataBytes[20], Endian.big);
                     
@@ -839,12 +839,12 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
                         }
                         else
                         {
-                            this.VehicleStandstillTime.State = MeasurementValueState.Value;
+                            this.VehicleStandstillTime.State = MeasurementValueState.NotAvailable;
                         }
                     }
                     else
                     {
-                        this.VehicleStandstillTime.State = MeasurementValueState.Value;
+                        this.VehicleStandstillTime.State = MeasurementValueState.NotAvailable;
                     }
 
                     iTempValue = Converter.strHex2Int32(strECUResponseDataBytes[78], Endian.big);
@@ -902,7 +902,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
 
 
     /// <summary>
-    /// Bindable view of a shorter reply, decoded like MeasurementWindowF0h. It needs at least 10
+    /// Bindable view of a shorter reply, decoded like MeasurementWindowF0h. It needs at least 11
     /// data bytes and fills only the termination cause, the invalid-signal cause and two measured
     /// values.
     /// </summary>
@@ -1098,8 +1098,8 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
                 int iLenght = strECUResponseDataBytes.GetLength(0);
                 int iTempValue = 0;
 
-                // Fewer than 10 data bytes is treated as invalid and resets every value.
-                if (iLenght >= 10)
+                // Fewer than 11 data bytes is treated as invalid and resets every value.
+                if (iLenght >= 11)
                 {
                     // Fields are read out of byte order. Byte 8 is the termination cause and
                     // accepts 0 to 9.
