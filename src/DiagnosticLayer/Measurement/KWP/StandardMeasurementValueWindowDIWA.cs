@@ -838,6 +838,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
             iVal = Converter.strHex2Int32(DataArray[50] + DataArray[51] + DataArray[52] + DataArray[53], Endian.big);
             BitArray Bits2 = Converter.IntToBitArray(iVal);
             InputStates = new InputSignales();
+            SetEOLConfiguration();
             InputStates.ABS.SignalState = GetSignalState(Bits1,0);
             InputStates.ANS.SignalState = GetSignalState(Bits1,2);
             InputStates.AUC_CON.SignalState = GetSignalState(Bits1,4);
@@ -862,6 +863,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
           else
           {
             InputStates = new InputSignales();
+            SetEOLConfiguration();
           }
 
           if (DataArrayLength >= 58)
@@ -870,6 +872,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
             int iVal = Converter.strHex2Int32(DataArray[54] + DataArray[55] + DataArray[56] + DataArray[57], Endian.big);
             BitArray Bits = Converter.IntToBitArray(iVal);
             OutputStates = new OutputSignales();
+            SetEOLConfiguration();
             OutputStates.BRK_SIG.SignalState = GetSignalState(Bits, 0);
             OutputStates.BSB_OUT.SignalState = GetSignalState(Bits, 2);
             OutputStates.RG_SIG.SignalState = GetSignalState(Bits, 4); 
@@ -882,6 +885,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
           else
           {
             OutputStates = new OutputSignales();
+            SetEOLConfiguration();
           }
 
           if (DataArrayLength >= 60)
@@ -1064,6 +1068,15 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
         LastCurrentErrorType = VALLAREX.BasicApplicationLayer.Defines.Constants.i32NotAvailable;
         LastCurrentStatusDTC = VALLAREX.BasicApplicationLayer.Defines.Constants.i32NotAvailable;
         SolenoidStates = new SolenoidValves();
+        GearRangeSelector = new PushButtonStates();
+        SpeedSensorF1.Value = Constants.i32NotAvailable;
+        SpeedSensorF1.State = MeasurementValueState.NotAvailable;
+        SpeedSensorF2.Value = Constants.i32NotAvailable;
+        SpeedSensorF2.State = MeasurementValueState.NotAvailable;
+        SpeedSensorF3.Value = Constants.i32NotAvailable;
+        SpeedSensorF3.State = MeasurementValueState.NotAvailable;
+        SpeedSensorF4.Value = Constants.i32NotAvailable;
+        SpeedSensorF4.State = MeasurementValueState.NotAvailable;
       }
       catch (Exception ex)
       {
