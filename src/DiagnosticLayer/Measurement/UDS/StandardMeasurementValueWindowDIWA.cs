@@ -875,6 +875,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.UDS
           {
             this.OutputStates = new OutputSignales();
           }
+          this.SetEOLConfiguration();
           if (this.DataArrayLength >= 61)
           {
             // The selector state is 16 bits from tokens 59-60, with six keys of two bits each in
@@ -1329,6 +1330,18 @@ namespace VALLAREX.DiagnosticLayer.Measurement.UDS
         this.LastCurrentErrorType = Constants.i32NotAvailable;
         this.LastCurrentStatusDTC = Constants.i32NotAvailable;
         this.SolenoidStates = new SolenoidValves();
+        this.SpeedSensorF1.Value = Constants.i32NotAvailable;
+        this.SpeedSensorF1.State = MeasurementValueState.NotAvailable;
+        this.SpeedSensorF2.Value = Constants.i32NotAvailable;
+        this.SpeedSensorF2.State = MeasurementValueState.NotAvailable;
+        this.SpeedSensorF3.Value = Constants.i32NotAvailable;
+        this.SpeedSensorF3.State = MeasurementValueState.NotAvailable;
+        this.SpeedSensorF4.Value = Constants.i32NotAvailable;
+        this.SpeedSensorF4.State = MeasurementValueState.NotAvailable;
+        this.InputStates = new InputSignales();
+        this.OutputStates = new OutputSignales();
+        this.GearRangeSelector = new PushButtonStates();
+        this.SetEOLConfiguration();
       }
       catch (Exception e)
       {
