@@ -473,7 +473,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     {
                         // An open last bin keeps only its lower bound, so the US output becomes
                         // "min >".
-                        dblMin = Convert.ToDouble(strValues[0]);
+                        dblMin = Convert.ToDouble(strarray[xInd].Contains("#END") ? strValues[1] : strValues[0]);
                         if (strarray[xInd].Contains("#END"))
                         {
                             strarray[xInd] = strValues[1].Trim() + " " + strValues[0].Trim();
@@ -596,7 +596,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     }
                     else if (xInd == strarray.Length - 1)
                     {
-                        dblMin = Convert.ToDouble(strValues[0]);
+                        dblMin = Convert.ToDouble(strarray[xInd].Contains("#END") ? strValues[1] : strValues[0]);
                         if (strarray[xInd].Contains("#END"))
                         {
                             strarray[xInd] = strValues[1].Trim() + " " + strValues[0].Trim();
@@ -669,7 +669,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     }
                     else if (xInd == strarray.Length - 1)
                     {
-                        dblMin = Convert.ToDouble(strValues[0]);
+                        dblMin = Convert.ToDouble(strarray[xInd].Contains("#END") ? strValues[1] : strValues[0]);
                         if (strarray[xInd].Contains("#END"))
                         {
                             strarray[xInd] = strValues[1].Trim() + " " + strValues[0].Trim();
@@ -741,7 +741,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     }
                     else if (xInd == strarray.Length - 1)
                     {
-                        dblMin = Convert.ToDouble(strValues[0]);
+                        dblMin = Convert.ToDouble(strarray[xInd].Contains("#END") ? strValues[1] : strValues[0]);
                         if (strarray[xInd].Contains("#END"))
                         {
                             strarray[xInd] = strValues[1].Trim() + " " + strValues[0].Trim();
@@ -812,7 +812,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     }
                     else if (xInd == strarray.Length - 1)
                     {
-                        dblMin = Convert.ToDouble(strValues[0]);
+                        dblMin = Convert.ToDouble(strarray[xInd].Contains("#END") ? strValues[1] : strValues[0]);
                         if (strarray[xInd].Contains("#END"))
                         {
                             strarray[xInd] = strValues[1].Trim() + " " + strValues[0].Trim();
