@@ -1003,7 +1003,7 @@ namespace VALLAREX.DiagnosticLayer.TIMFunctions
                                     // InputTorque = Automatical
                                     TIMDataArray[8] = "FF";
                                     // InputAngle
-                                    TIMDataArray[9] = "00";
+                                    TIMDataArray[9] = InputAngleDriveCode;
                                     // Acquired fragments from backbone
                                     TIMDataArray[10] = TypeOfFlangeSideCode;
                                     TIMDataArray[11] = DifferentialCode;
@@ -1016,10 +1016,10 @@ namespace VALLAREX.DiagnosticLayer.TIMFunctions
                                     TIMDataArray[14] = TypeOfGuideWheelCode;
                                     TIMDataArray[15] = ReverseGearCode;
                                     TIMDataArray[16] = "FF"; // Absorber = Automatical
-                                    // InputAngleDriveCode goes to slot 17, while slot 9 stays
-                                    // "00". These slots are read back as OutputAngleDrive and
-                                    // InputAngleDrive, respectively.
-                                    TIMDataArray[17] = InputAngleDriveCode;
+                                    // InputAngleDriveCode goes to slot 9, while slot 17 stays
+                                    // "00". These slots are read back as InputAngleDrive and
+                                    // OutputAngleDrive, respectively.
+                                    TIMDataArray[17] = "00";
                                     TIMDataArray[18] = OutputAngleDriveCode;
                                     // ProductionDate
                                     TIMDataArray[19] = ProductionDate.Substring(0, 2);
