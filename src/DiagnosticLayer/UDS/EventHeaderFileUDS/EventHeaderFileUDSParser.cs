@@ -77,7 +77,7 @@ namespace VALLAREX.DiagnosticLayer.UDS.EventHeaderFileUDS
                         {
                             started = false;
                         }
-                        else if (read.Contains(",") && started)
+                        else if ((read.Contains(",") || (read.Contains("/*") && RemoveInLineComments(read).Length > 0)) && started)
                         {
                             // After "0x" is removed, the first hex digit is the severity, the
                             // second is the self-healing value and the rest is the OEM DTC. For
@@ -166,7 +166,7 @@ namespace VALLAREX.DiagnosticLayer.UDS.EventHeaderFileUDS
             if (read.Contains("/*") && read.Contains("*/"))
             {
                 int one = read.IndexOf("/*");
-                int two = read.IndexOf("*/");
+                int two = read.IndexOf("*/", one + 2);
                 if (one >= 0 && two >= 0)
                 {
                     String tmp = read.Substring(0, one);
@@ -178,7 +178,7 @@ namespace VALLAREX.DiagnosticLayer.UDS.EventHeaderFileUDS
                     return RemoveInLineComments(tmp + tmp2).Trim();
                 }
                 else
-                    return "";
+                    return read;
             }
             else
             {
