@@ -257,10 +257,9 @@ namespace VALLAREX.Service
                        RuntimeTitleX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "L", "?");
                        RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
-                       // Unlike the X and Y blocks, this block does not test RuntimeTitleX for an
-                       // empty string. A non-empty XY sub-field list is enough to make it write an
-                       // element, even when the name is empty.
-                       if (runtimeSubFieldsXY != null && runtimeSubFieldsXY.Count > 0)
+                       // Like the Y block, this block writes an element only when RuntimeTitleX
+                       // is not empty and the XY sub-field list is non-null and non-empty.
+                       if (RuntimeTitleX != "" && runtimeSubFieldsXY != null && runtimeSubFieldsXY.Count > 0)
                        {
                            StreamWrite.WriteLine("");
                            StreamWrite.WriteLine("<xs:element name=" + Gaensefuesle + RuntimeTitleX + Gaensefuesle + " >");
