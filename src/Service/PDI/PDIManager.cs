@@ -620,7 +620,9 @@ namespace VALLAREX.Service.PDI
             {
                 String strCreateXMLobject = XMLSerializer.Serialize(formular, Encoding.UTF8);
 
-                File.WriteAllText("C:\\work\\PDIclaim.xml", strCreateXMLobject);
+                String strClaimFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
+                    "PDIclaim_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xml");
+                File.WriteAllText(strClaimFile, strCreateXMLobject);
                 return true;
             }
             catch (Exception e1)
