@@ -221,13 +221,14 @@ namespace VALLAREX.WELSATRO
         }
 
         /// <summary>
-        /// This variant never loads the service data. The strSD fields it copies therefore hold
-        /// whatever the last call to TransformServiceDataSetToInternalVariables set, or their
-        /// initial values if it was never called. It also skips the validity checks and always
-        /// marks the identification data valid.
+        /// E200 files carry no service data, so the service and transmission fields are not taken
+        /// from the strSD fields (those hold another file's values) and keep their not-available
+        /// defaults. If the file is invalid, the passed object is returned untouched.
         /// </summary>
         private RIOobject GetDIWA3E200IdentificationData(KWP_DIWA3_E200_ECUFile ecuFileDataObject, RIOobject objRIOdata)
         {            
+            if (ecuFileDataObject.DataIsValid)
+            {
             objRIOdata.IdentificationData.DateOFUpload = ecuFileDataObject.DateTime;
             objRIOdata.IdentificationData.Filename = ecuFileDataObject.BasicFilename;
             objRIOdata.IdentificationData.HardwareTyp = ecuFileDataObject.HardwareTyp;
@@ -236,19 +237,10 @@ namespace VALLAREX.WELSATRO
             objRIOdata.IdentificationData.ECUHardwareDescription = ecuFileDataObject.IdentificationData.HardwareInfo;
             objRIOdata.IdentificationData.ECUSerialNumber = ecuFileDataObject.IdentificationData.ECUSerialNumber;
             objRIOdata.IdentificationData.ECUSoftwareVersion = ecuFileDataObject.IdentificationData.SoftwareVersion;
-            objRIOdata.IdentificationData.ServiceInstallationLocationECU = this.strSDServiceInstallECU;
-            objRIOdata.IdentificationData.ServiceInstallationLocationOBD = this.strSDServiceInstallPlug;
-            objRIOdata.IdentificationData.ServiceProvider = this.strSDServiceEditor;
-            objRIOdata.IdentificationData.ServiceTelefon = this.strSDServicePhone;
-            objRIOdata.IdentificationData.Topography = this.strSDVehicleTopography;
             objRIOdata.IdentificationData.TransmissionGeneration = "DIWA.3";            
-            objRIOdata.IdentificationData.TransmissionType = this.strSDTransmissionType;
-            objRIOdata.IdentificationData.TransmissionModel = this.strSDTransmissionModel;
-            objRIOdata.IdentificationData.TransmissionModelInfo = this.strSDTransmissionTypeText;
-            objRIOdata.IdentificationData.TransmissionIAxle = this.strSDVehicleAxleRatio;
-            // This flag is set without any check, so an invalid E200 file still produces
-            // identification data marked valid.
+            // This flag is set only after the validity check above has passed.
             objRIOdata.IdentificationData.DataIsValid = true;
+            }
             return objRIOdata;
         }
 
