@@ -47,12 +47,17 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
     /// </summary>
     void EnterConstructorQueue()
     {
-      if (!ConstructorSynchIsBusy.IsSet)
+      lock (ConstructorQueueLock)
       {
-        ConstructorSynchIsBusy.Wait();
+        if (!ConstructorSynchIsBusy.IsSet)
+        {
+          ConstructorSynchIsBusy.Wait();
+        }
+        ConstructorSynchIsBusy.Reset();
       }
-      ConstructorSynchIsBusy.Reset();
     }
+
+    static readonly object ConstructorQueueLock = new object();
 
     void LeaveConstructorQueue()
     {
@@ -74,12 +79,17 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
     /// </summary>
     void EnterJobQueue()
     {
-      if (!JobSynchIsBusy.IsSet)
+      lock (JobQueueLock)
       {
-        JobSynchIsBusy.Wait();
+        if (!JobSynchIsBusy.IsSet)
+        {
+          JobSynchIsBusy.Wait();
+        }
+        JobSynchIsBusy.Reset();
       }
-      JobSynchIsBusy.Reset();
     }
+
+    static readonly object JobQueueLock = new object();
 
     void LeaveJobQueue()
     {
