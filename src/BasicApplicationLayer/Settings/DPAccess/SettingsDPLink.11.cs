@@ -28,7 +28,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
                 if (val >= Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start && val <= Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end)
                     return data;
                 else
-                    return (24);
+                    return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;
             }
             catch (Exception e)
             {
@@ -37,8 +37,8 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
                 // only sees the value snap to the fallback.
                 Logger log = new Logger();
                 log.Log(e);
-                // This is the same fallback as the out-of-range branch above, so a cast failure
-                // and an out-of-range input give the same result.
+                // Unlike the out-of-range branch above, which returns the range start, a cast
+                // failure gives this fixed fallback.
                 return (24);
             }
         }
@@ -156,7 +156,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         {
             // The coerce callback runs before OnKWPE305AdrChanged, so the changed handler only
             // ever sees a value that has already passed this range check or been replaced by the
-            // fallback.
+            // range start.
             try
             {
                 int val = (int)data;
@@ -165,7 +165,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
                 if (val >= Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start && val <= Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end)
                     return data;
                 else
-                    return (24);
+                    return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;
             }
             catch (Exception e)
             {
@@ -517,7 +517,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
                 if (val >= Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start && val <= Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_end)
                     return data;
                 else
-                    return (24);
+                    return Settings.Instance.AllSettings.Kommunikation.KWP.E3xx.KWPadr_start;
             }
             catch (Exception e)
             {
