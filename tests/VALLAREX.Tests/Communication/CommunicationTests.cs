@@ -260,6 +260,18 @@ namespace VALLAREX.Tests.CommunicationLayer
             Assert.Equal(CommunicationState.Initialized, states.Last().communicationState);
         }
 
+        [Fact]
+        public void ProbeConnectFails_KwpScanGivesWayToNextProtocol()
+        {
+            K.KWP.ScanM3xxArea = true; K.ProtocolPriority2 = ComProtocolTyp.ISO9141;
+            // the M300 answers its trial connect, then falls silent before the probe of both units
+            com.CommunicationInformationReceived += (s, e) =>
+            { if (e.Info.StartsWith("Disconnect from ECU object")) CommandInterface.Ecus.First(x => x.Type == "M300").Responding = false; };
+            com.StartCommunication();
+            Assert.DoesNotContain(states, s => s.communicationState == CommunicationState.SystemError);
+            Assert.Equal(ECUHardwareTyp.E200H5, com.GetHardwareInfo());
+        }
+
         [Theory]
         [InlineData(0, "OK")]
         [InlineData(-333, "SOFTWARE AND DATASET NOT COMPATIBLE")]
