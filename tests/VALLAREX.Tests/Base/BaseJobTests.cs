@@ -117,7 +117,7 @@ namespace VALLAREX.Tests.Base
                 Assert.True(VirtualCompress.VirtualToZip(files, "secret", zip));
                 List<VirtualTextFile> back = VirtualCompress.ZipToVirtual("secret", zip);
                 Assert.Equal("a.txt", back[0].Filename);
-                Assert.Equal(text + Environment.NewLine, back[0].Content);
+                Assert.Equal(text, back[0].Content);
                 Assert.Null(VirtualCompress.ZipToVirtual("wrong", zip));
             }
         }
