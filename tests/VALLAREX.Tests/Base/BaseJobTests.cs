@@ -59,6 +59,14 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
+        public void B2_IniText_KeepsDataWhenCaseSensitivityChanges()
+        {
+            var ini = new CIniFileAccess("[Ident]|Name=Box", true);
+            ini.SetCaseSensitivity(false);
+            Assert.Equal("Box", ini.GetValue("IDENT", "name"));
+        }
+
+        [Fact]
         public void B3_XmlSerializer_RoundTripAndSchema()
         {
             using (var tmp = new TempFolder())
