@@ -115,6 +115,20 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
+        public void B4_LanguageFile_MarkupCharactersReadBack()
+        {
+            using (var tmp = new TempFolder())
+            {
+                File.WriteAllText(tmp.File("Language.dtd"), SystemResources.Language);
+                string file = tmp.File("lang.xml");
+                var writer = new XMLLanguageWriter(file, Encoding.UTF8);
+                writer.SetValue("Main", "Title", "Fish & <Chips>");
+                Assert.True(writer.Save());
+                Assert.Equal("Fish & <Chips>", new XMLReader(file).GetLanguageNode("Main", "Title", "?_Title"));
+            }
+        }
+
+        [Fact]
         public void B5_VirtualCompress_PasswordZipRoundTrip()
         {
             using (var tmp = new TempFolder())
