@@ -283,8 +283,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             }
             #region Read ECU structures
             /// <summary>
-            /// Reads the event memory into rows of 93 columns each, with room for at most 10
-            /// events. Column 92 of each row holds the event's 1-based position in the file. Events
+            /// Reads the event memory into rows of 93 columns each, one row per listed
+            /// event. Column 92 of each row holds the event's 1-based position in the file. Events
             /// are sorted by their type byte: 1-2 go to errors, 3-4 to faults, 5, 6 and 8 to notes,
             /// and 7 to early warnings.
             /// </summary>
@@ -344,6 +344,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         EventSectionName = "EventMem";
                         UsedEventAnzCount = Anz;
                     }
+                    int RowCount = Math.Max(UsedEventAnzCount, 0);
+                    ResultIndex = new uint[RowCount, 93];
+                    ResultComfort = new uint[RowCount, 93];
+                    ResultChassis = new uint[RowCount, 93];
+                    ResultNote = new uint[RowCount, 93];
+                    ResultVerfiy = new uint[RowCount, 93];
 
                     int eventCounter = 1;
 
