@@ -188,7 +188,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             /// <summary>
             /// Splits the event memory into errors, faults, notes and early warnings by the size
             /// byte at index 5. Each row has 93 columns, and column 92 holds the event number. The
-            /// buffers have only 10 rows, so more events throw and fall through to the catch.
+            /// buffers have one row per listed event.
             /// </summary>
             private KWP_DIWA5_EcuEventDataField ReadEventMemory()
             {
@@ -252,6 +252,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         sectionname = "EventMem";
                         numberEvents = numberCurrentEvents;
                     }
+                    int numberRows = Math.Max(numberEvents, 0);
+                    EventList = new UInt32[numberRows, 93];
+                    ErroerList = new UInt32[numberRows, 93];
+                    FaultList = new UInt32[numberRows, 93];
+                    NoteList = new UInt32[numberRows, 93];
+                    WarningList = new UInt32[numberRows, 93];
 
                     #region Read Events
                     int mi = 1;
