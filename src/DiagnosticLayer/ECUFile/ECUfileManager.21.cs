@@ -145,8 +145,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             {
                 try
                 {
-                    // Each buffer holds at most 10 events; a section that declares more than 10
-                    // runs past the row bound, and the catch below turns that into error data.
+                    // Each buffer gets one row per declared event once the count is read below.
                     uint[,] EventList = new uint[10, 94];
                     uint[,] ErrorList = new uint[10, 94];
                     uint[,] FaultList = new uint[10, 94];
@@ -193,6 +192,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         section = "EventMem";
                         MaxSize = CurrentMemory;
                     }
+                    int RowCount = Math.Max(MaxSize, 0);
+                    EventList = new uint[RowCount, 94];
+                    ErrorList = new uint[RowCount, 94];
+                    FaultList = new uint[RowCount, 94];
+                    NoteList = new uint[RowCount, 94];
+                    EarlyWarningsList = new uint[RowCount, 94];
                     int entryCounter = 1;
                     for (int eventCounter = 0; eventCounter < MaxSize; eventCounter++)
                     {
@@ -289,7 +294,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     objEvents.StatusNumberOfLibEvents = Convert.ToUInt32(entryCounter-1);
 
                     // The result arrays are sized to the real counts. Callers see no unused rows
-                    // from the fixed 10-row buffers.
+                    // from the buffers.
                     objEvents.ArrayOfEvents = new uint[entryCounter-1, 94];
                     objEvents.ArrayOfErrors = new uint[errorEvents, 94];
                     objEvents.ArrayOfFaults = new uint[faultEvents, 94];
