@@ -926,6 +926,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         // The first number of an entry is its length. It moves the index to the
                         // next entry and decides how many scaling sizes are present.
                         length2 = Convert.ToInt32(ScalingString[i]);
+                        if (length2 == 0)
+                            return this.CreateErrorIdentDataScaling();
                         ident.strOffset = length2.ToString("X2"); //convert to 2 digit Hex value
 
                         // Identifiers are turned into two-digit hex, so decimal 146 becomes "92"
