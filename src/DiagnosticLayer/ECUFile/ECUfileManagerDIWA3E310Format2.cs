@@ -252,6 +252,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         {
                             tmpIdentDataScalingValue = new KWP_IdentDataScalingValue();
                             iOffset = Convert.ToInt32(aryScaling[i], 16);
+                            if (iOffset == 0)
+                                return CreateErrorIdentDataScaling();
                             tmpIdentDataScalingValue.strOffset = iOffset.ToString("X2");
                             tmpIdentDataScalingValue.strIdentifier = Convert.ToInt32(aryScaling[i + 1], 16).ToString("X2");
                             tmpIdentDataScalingValue.strScalingSize1 = Convert.ToInt32(aryScaling[i + 2], 16).ToString("X2");
@@ -290,7 +292,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                             tmpIdentDataScalingValue.strValue = strIdentData.Trim();
                             pDiwa3E310IdentScale.ScalingList.Add(tmpIdentDataScalingValue);
-                            // An offset of 0 leaves i unchanged, so the loop would never end. A
+                            // An offset of 0 is rejected above as corrupt. A
                             // record shorter than the bytes it reads, or one that runs past the
                             // end, makes an index throw, and the outer catch then returns the
                             // error field.
