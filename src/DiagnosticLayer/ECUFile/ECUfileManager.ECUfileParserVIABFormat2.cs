@@ -289,8 +289,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             tempKWPScalingValue = new KWP_IdentDataScalingValue();
                             // The first byte of each entry is its own length in tokens, and i
                             // advances by it. Lengths below 4 leave the size fields blank. A
-                            // length of 0 would never advance i, so the loop would not end.
+                            // length of 0 is reported as corrupt.
                             j = System.Convert.ToInt32(csIDDataScalingValueArray[i], 16);
+                            if (j == 0) { return CreateErrorIdentDataScaling(); }
                             tempKWPScalingValue.strOffset = j.ToString("X2");
                             tempKWPScalingValue.strIdentifier = System.Convert.ToInt32(csIDDataScalingValueArray[i + 1], 16).ToString("X2");
                             tempKWPScalingValue.strScalingSize1 = System.Convert.ToInt32(csIDDataScalingValueArray[i + 2], 16).ToString("X2");
