@@ -342,11 +342,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                             // GetSpeedClass and GetAccClass return -1 for values
                                             // outside their classes, and such cells are dropped.
                                             // If several source cells land on the same target
-                                            // cell, the value is assigned, not added, so the last
-                                            // one processed stays.
+                                            // cell, their values are added.
                                             if ((iSpEinlauf != -1) && (iAccEinlauf != -1))
                                             {
-                                                objA4E211.Values[iSpEinlauf, iAccEinlauf] = objRuntimeData.DataFields[(int)DIWAKeyFigureIndex.n_TPOESNominalspeedDistribution].Values[i, j];
+                                                objA4E211.Values[iSpEinlauf, iAccEinlauf] += objRuntimeData.DataFields[(int)DIWAKeyFigureIndex.n_TPOESNominalspeedDistribution].Values[i, j];
                                             }
                                         }
                                     }
@@ -414,7 +413,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                                             if ((iSpEinlauf != -1) && (iAccEinlauf != -1))
                                             {
-                                                objA6E322.Values[iSpEinlauf, iAccEinlauf] = objRuntimeData.DataFields[(int)DIWAKeyFigureIndex.n_TPOESNominalspeedConditioning].Values[i, j];
+                                                objA6E322.Values[iSpEinlauf, iAccEinlauf] += objRuntimeData.DataFields[(int)DIWAKeyFigureIndex.n_TPOESNominalspeedConditioning].Values[i, j];
                                             }
                                         }
                                     }
@@ -481,7 +480,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                                             if ((iSpEinlauf != -1) && (iAccEinlauf != -1))
                                             {
-                                                objA8E433.Values[iSpEinlauf, iAccEinlauf] = objRuntimeData.DataFields[(int)DIWAKeyFigureIndex.n_TPOESNominalspeedCalibrating].Values[i, j];
+                                                objA8E433.Values[iSpEinlauf, iAccEinlauf] += objRuntimeData.DataFields[(int)DIWAKeyFigureIndex.n_TPOESNominalspeedCalibrating].Values[i, j];
                                             }
                                         }
                                     }
