@@ -210,6 +210,32 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
+        // DIWA5 Format1 event memory with more than ten events: every event is read
+        [Fact]
+        public void Diwa5Format1ReadsElevenEvents()
+        {
+            string events = string.Concat(Enumerable.Range(1, 11).Select(i => "Event" + i + "=12,0,0,0,0,1\n"));
+            using (var t = new TempFolder())
+            {
+                var o = (KWP_DIWA5_ECUFile)First(Read(t, Head + "TheObject=DIWA.5\nTheHardware=E300\n[EventMem]\nEventAnz=11\n" + events)).Object;
+                Assert.True(o.EventMemory.DataIsValid);
+                Assert.Equal(11u, o.EventMemory.NumberOfEvents);
+            }
+        }
+
+        // DIWA5 Format2 scaling record of length 0: the read ends with the error record
+        [Fact]
+        public void Diwa5Format2ZeroLengthScalingRecordIsCorrupt()
+        {
+            using (var t = new TempFolder())
+            {
+                var read = System.Threading.Tasks.Task.Run(() => (KWP_DIWA5_ECUFile)First(Read(t,
+                    Head + "TheObject=DIWA.5\nTheHardware=E300.1\nFormatType=2\n[IdentMem]\nScaling=5A 81 00 93 01 FF\n")).Object);
+                Assert.True(read.Wait(TimeSpan.FromSeconds(30)));
+                Assert.False(read.Result.IdentificationDataScalingList.DataIsValid);
+            }
+        }
+
         // DIWA5 Format1 data blocks: data-set text from the dump (decimal codes), CAN message check state
         [Theory]
         [InlineData("01", "00", ScourcerState.OK)]
