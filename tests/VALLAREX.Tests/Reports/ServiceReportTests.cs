@@ -171,6 +171,16 @@ namespace VALLAREX.Tests.Reports
             Assert.Equal(100.0, average.ServiceClassification.SORTclassification.Quality, 6);
         }
 
+        [Fact]
+        public void R1_DIWA6FewStopsPointToSortCycle4()
+        {
+            // As above, but 0.3 stops per km: the lowest stop range, which points to SORT 4 too.
+            string runtime = EcuFiles.RuntimeWithKeyData(new long[] { 12, 35, 19, 3, 22, 900 }, 20, 10);
+            DIWAServiceReportData report = Report(Read("u", EcuFiles.ReadOut("DIWA6", runtime)));
+
+            Assert.Equal(SortZyklus.Sort4, report.ServiceClassification.SORTclassification.SortCycle);
+        }
+
         [Theory]
         [InlineData("iAxle=400\r\nrDyn=500\r\n", "iAxle=400\r\nrDyn=500\r\n", false)]
         [InlineData("iAxle=400\r\nrDyn=500\r\n", "iAxle=410\r\nrDyn=500\r\n", true)]
