@@ -219,6 +219,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             //SCaling Value einlesen
                             xScaling = new KWP_IdentDataScalingValue();
                             offset = Convert.ToInt32(sArray[iStelle], 16);
+                            if (offset == 0)
+                                return CreateErrorIdentDataScaling();
                             xScaling.strOffset = offset.ToString("X2");
 
                             xScaling.strIdentifier = Convert.ToInt32(sArray[iStelle + 1], 16).ToString("X2");
