@@ -679,6 +679,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         // entry. Example: "3,146,10,5,149,4,1,2,255" gives entry 92 (3 items) and
                         // entry 95 (5 items), then stops at the 255 end marker.
                         Lenth = Convert.ToInt32(ValueTemp[i]);
+                        if (Lenth == 0)
+                            return CreateErrorIdentDataScaling();
                         objScaling.strOffset = Lenth.ToString("X2");
                         //IDENTIFIER
                         objScaling.strIdentifier = Convert.ToInt32(ValueTemp[i + 1]).ToString("X2");
@@ -717,9 +719,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         }
                         objScaling.strValue = Temp.Trim();
                         objIdent.ScalingList.Add(objScaling);
-                        // A length of 0 would never move i, so the loop would repeat the same
-                        // entry. A length below 3 makes the next entry start inside this one's
-                        // fields. Any length keeps the loop bounded only if it is at least 1.
+                        // A length of 0 returns error data above. A length below 3 makes the
+                        // next entry start inside this one's fields. Any length keeps the loop
+                        // bounded only if it is at least 1.
                         i = i + Lenth;
                     } while (i < ValueTemp.Length - 1);
                     objIdent.DataIsValid = true;
