@@ -31,10 +31,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 // one blank library entry as empty and otherwise reports corrupt data.
                 try
                 {
-                    // Each staging table holds at most 10 events of 93 columns. Columns 0 to 91
-                    // take the comma-separated fields and column 92 takes the running event id. An
-                    // eleventh stored event, or more than 92 fields, throws and ends in the catch
-                    // block.
+                    // Each staging table holds one row per listed event, 93 columns wide. Columns 0
+                    // to 91 take the comma-separated fields and column 92 takes the running event
+                    // id. More than 92 fields throws and ends in the catch block.
                     uint[,] ArrayOfEvents = new uint[10, 93];
                     uint[,] ArrayOfErrors = new uint[10, 93];
                     uint[,] ArrayOfFaults = new uint[10, 93];
@@ -93,6 +92,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         ewCount = intNumberOfCurrentEvents;
 
                     }
+                    int intRows = Math.Max(ewCount, 0);
+                    ArrayOfEvents = new uint[intRows, 93];
+                    ArrayOfErrors = new uint[intRows, 93];
+                    ArrayOfFaults = new uint[intRows, 93];
+                    ArrayOfNotes = new uint[intRows, 93];
+                    ArrayOfEarlyWarnings = new uint[intRows, 93];
 
 
 
