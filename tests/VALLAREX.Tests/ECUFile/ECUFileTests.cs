@@ -210,29 +210,52 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
-        // DIWA5 Format1 event memory with more than ten events: every event is read
-        [Fact]
-        public void Diwa5Format1ReadsElevenEvents()
+        // More than ten events are all read, not turned into error data
+        [Theory]
+        [InlineData("DIWA.5\nTheHardware=E300")]
+        [InlineData("DIWA.3\nTheHardware=E310")]
+        [InlineData("DIWA.5H\nTheHardware=E300.1")]
+        public void ReadsMoreThanTenEvents(string obj)
         {
             string events = string.Concat(Enumerable.Range(1, 11).Select(i => "Event" + i + "=12,0,0,0,0,1\n"));
             using (var t = new TempFolder())
             {
-                var o = (KWP_DIWA5_ECUFile)First(Read(t, Head + "TheObject=DIWA.5\nTheHardware=E300\n[EventMem]\nEventAnz=11\n" + events)).Object;
-                Assert.True(o.EventMemory.DataIsValid);
-                Assert.Equal(11u, o.EventMemory.NumberOfEvents);
+                Assert.Equal(11, First(Read(t, Head + "TheObject=" + obj + "\n[EventMem]\nEventAnz=11\n" + events)).NrOfEvents);
             }
         }
 
-        // DIWA5 Format2 scaling record of length 0: the read ends with the error record
-        [Fact]
-        public void Diwa5Format2ZeroLengthScalingRecordIsCorrupt()
+        // A scaling record of length 0 gives the error result instead of looping forever
+        [Theory]
+        [InlineData("DIWA.5\nTheHardware=E300", "0,146,1,255")]
+        [InlineData("DIWA.5\nTheHardware=E300.1\nFormatType=2", "5A 81 00 92 01 FF")]
+        [InlineData("DIWA.5H\nTheHardware=E300.1", "0,146,1,255")]
+        [InlineData("DIWA.5H\nTheHardware=E300.1\nFormatType=2", "5A 81 00 92 01 FF")]
+        [InlineData("DIWA.3\nTheHardware=E310", "0,146,1,255")]
+        [InlineData("DIWA.3\nTheHardware=E310\nFormatType=2", "5A 81 00 92 01 FF")]
+        [InlineData("VIAB\nFormatType=2", "5A 81 00 92 01 FF")]
+        [InlineData("DIWAhybrid\nFormatType=2", "5A 81 00 92 01 FF")]
+        public void ScalingLengthZeroIsCorrupt(string obj, string scaling)
         {
             using (var t = new TempFolder())
             {
-                var read = System.Threading.Tasks.Task.Run(() => (KWP_DIWA5_ECUFile)First(Read(t,
-                    Head + "TheObject=DIWA.5\nTheHardware=E300.1\nFormatType=2\n[IdentMem]\nScaling=5A 81 00 93 01 FF\n")).Object);
+                var read = System.Threading.Tasks.Task.Run(() => First(Read(t, Head + "TheObject=" + obj + "\n[IdentMem]\nIdent92=X\nScaling=" + scaling + "\n")).Object);
                 Assert.True(read.Wait(TimeSpan.FromSeconds(30)));
-                Assert.False(read.Result.IdentificationDataScalingList.DataIsValid);
+                object list = read.Result.GetType().GetProperty("IdentificationDataScalingList").GetValue(read.Result);
+                Assert.False((bool)list.GetType().GetProperty("DataIsValid").GetValue(list));
+            }
+        }
+
+        // FRAM check (UDS): a bad checksum or a missing end record leaves the blocks unread
+        [Theory]
+        [InlineData(":00000001FF\r\n", ":00000001FF\r\n", true)]
+        [InlineData(":020000040040BA", ":020000040040BB", false)]
+        [InlineData(":00000001FF\r\n", "", false)]
+        public void UdsFramCheck(string from, string to, bool valid)
+        {
+            string ini = Reports.EcuFiles.ReadOut("DIWA6", Reports.EcuFiles.Runtime()).Replace(from, to);
+            using (var t = new TempFolder())
+            {
+                Assert.Equal(valid, ((UDS_DIWA6_ECUFile)First(Read(t, ini)).Object).RuntimeData.DataIsValid);
             }
         }
 
