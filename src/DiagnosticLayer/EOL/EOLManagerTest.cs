@@ -620,10 +620,10 @@ namespace VALLAREX.DiagnosticLayer.EOL
                         try
                         {
                             System.Xml.XmlNodeList ValidSoftwareNode;
-                            // DIWA_5 reads the version for hardware E300.1. Every other accepted
-                            // project reads the one for E310. A missing entry is logged and leaves
+                            // DIWA_5 and DIWA_6 read the version for hardware E300.1. DIWA_3
+                            // reads the one for E310. A missing entry is logged and leaves
                             // the version fields unset without aborting the load.
-                            if (projectTyp == ProjectTyp.DIWA_5)
+                            if (projectTyp == ProjectTyp.DIWA_5 || projectTyp == ProjectTyp.DIWA_6)
                             {
                                 ValidSoftwareNode = xmlFileInfo.SelectNodes("ValidToSoftwareVersion [@Hardware='E300.1']");
                                 EOLDataContainer.ValidSoftwareVersion = ValidSoftwareNode.Item(0).InnerText;
