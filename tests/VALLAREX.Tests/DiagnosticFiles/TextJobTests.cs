@@ -114,6 +114,18 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
+        public void D6_UdsTable_RepeatedCode_FirstRowKept()
+        {
+            using (var host = new HostFiles())
+            {
+                host.Write(Path.Combine(FileNameMapping.Instance.PathEventINIFilesProgramData, "UDSTab.evt"),
+                    "{0x012345,0x02,1,0x03,0,0x04,1,0x05,0,100,7,0x06,0x07,1,0x08,0,0}\r\n{0x012345,0x09,1,0x03,0,0x04,1,0x05,0,100,7,0x06,0x07,1,0x08,0,0}\r\n");
+                var tab = (UDSTabManager)Activator.CreateInstance(typeof(UDSTabManager), true);
+                Assert.Equal(2, tab.GetUDSdata(0x012345).SeverityZenririx);
+            }
+        }
+
+        [Fact]
         public void D9_InternalNotes_ByNumberProjectAndDtc_ShortEntryIgnored()
         {
             using (var host = new HostFiles())
