@@ -84,6 +84,17 @@ namespace VALLAREX.Tests.DiagnosticFiles
             Assert.Equal(MeasurementValueState.NotAvailable, window.VehicleDesiredSpeed.State);
         }
 
+        [Fact]
+        public void D10_Measurement27h_OtherLengthReplyResets()
+        {
+            var window = new VALLAREX.DiagnosticLayer.Measurement.ISO9141.MeasurementWindow27h();
+            window.MeasurementData = string.Join(" ", Enumerable.Repeat("0B", 25));
+            Assert.True(window.DataIsValid);
+            window.MeasurementData = "7F 21 12";
+            Assert.False(window.DataIsValid);
+            Assert.Equal(MeasurementValueState.NotAvailable, window.Motordrehzahl.State);
+        }
+
         [Theory]
         [InlineData("61 0B 03 00 00 02 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21 00", true)]
         [InlineData("61 0B 03 00 00 02 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21", false)]
