@@ -93,6 +93,17 @@ namespace VALLAREX.Tests.WELSATRO
         }
 
         [Fact]
+        public void W1_E200AfterE310_TakesNoServiceDataOfTheEarlierFile()
+        {
+            var manager = new WELSATROManager();
+            RIOobject e310 = manager.GetData(VALLAREX.Tests.Reports.EcuFiles.ReadOut("E310", null, VALLAREX.Tests.Reports.EcuFiles.ServiceRecord("03", "31", "ZF-5")), "A.ecu").WELSATROObjectsList[0];
+            RIOobject e200 = manager.GetData(VALLAREX.Tests.Analysis.Readouts.IniE200(1), "B.ecu").WELSATROObjectsList[0];
+            Assert.Equal("ZF-5", e310.IdentificationData.TransmissionType);
+            Assert.Equal(VALLAREX.BasicApplicationLayer.Defines.Constants.strNotAvailable, e200.IdentificationData.TransmissionType);
+            Assert.True(e200.IdentificationData.DataIsValid);
+        }
+
+        [Fact]
         public void W1_CalculateDifferences_OfTwoReadOutsOfOneEcu()
         {
             var manager = new WELSATROManager();
