@@ -266,32 +266,24 @@ namespace VALLAREX.Tests.Export
         [Fact]
         public void X6_PdiForm_WrittenAndReadBack()
         {
-            // The claim goes to the fixed path C:\work\PDIclaim.xml; under Mono (no drive letters) that is
-            // C:/work/PDIclaim.xml below the current directory, so the test runs in a temp folder holding C:/work.
-            string keptDir = Environment.CurrentDirectory;
-            using (var t = new TempFolder())
+            // Each claim goes to a new PDIclaim_*.xml file in the user's documents folder, so a second claim keeps the first.
+            string docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            string number = "G-" + Guid.NewGuid().ToString("N");
+            Func<string[]> made = () => Directory.GetFiles(docs, "PDIclaim_*.xml").Where(f => File.ReadAllText(f).Contains(number)).ToArray();
+            try
             {
-                string dir = Path.DirectorySeparatorChar == '\\' ? @"C:\work" : Path.Combine(t.Path, "C:", "work");
-                string path = Path.Combine(dir, "PDIclaim.xml");
-                bool existed = Directory.Exists(dir);
-                byte[] kept = File.Exists(path) ? File.ReadAllBytes(path) : null;
-                try
-                {
-                    Directory.CreateDirectory(dir);
-                    Environment.CurrentDirectory = t.Path;
-                    var form = new PDIFormular { GetriebeNummer = "G-17", Kunde = "Fleet & Co", MotorLeistung = "220 kW" };
-                    Assert.True(new PDIManager().GetPDIXMLdocument(form));
-                    var back = (PDIFormular)new System.Xml.Serialization.XmlSerializer(typeof(PDIFormular)).Deserialize(new StringReader(File.ReadAllText(path)));
-                    Assert.Equal("G-17", back.GetriebeNummer);
-                    Assert.Equal("Fleet & Co", back.Kunde);
-                    Assert.Equal("220 kW", back.MotorLeistung);
-                }
-                finally
-                {
-                    Environment.CurrentDirectory = keptDir;
-                    if (kept != null) File.WriteAllBytes(path, kept); else if (File.Exists(path)) File.Delete(path);
-                    if (!existed && Directory.Exists(dir) && !Directory.EnumerateFileSystemEntries(dir).Any()) Directory.Delete(dir);
-                }
+                var form = new PDIFormular { GetriebeNummer = number, Kunde = "Fleet & Co", MotorLeistung = "220 kW" };
+                Assert.True(new PDIManager().GetPDIXMLdocument(form));
+                Assert.True(new PDIManager().GetPDIXMLdocument(form));
+                Assert.Equal(2, made().Length);
+                var back = (PDIFormular)new System.Xml.Serialization.XmlSerializer(typeof(PDIFormular)).Deserialize(new StringReader(File.ReadAllText(made()[0])));
+                Assert.Equal(number, back.GetriebeNummer);
+                Assert.Equal("Fleet & Co", back.Kunde);
+                Assert.Equal("220 kW", back.MotorLeistung);
+            }
+            finally
+            {
+                foreach (string f in made()) File.Delete(f);
             }
         }
     }
