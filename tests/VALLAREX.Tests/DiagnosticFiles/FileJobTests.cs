@@ -169,6 +169,20 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
+        public void D14_DtcHeader_LastEntryWithoutComma_StrayCommentMarkersNoCrash()
+        {
+            using (var tmp = new TempFolder())
+            {
+                string h = tmp.Write("dtc.h", "static const DTC_SELFHEALING_SEVERITY dtcTable[] = {\r\n"
+                    + "  */ 0x56, /* 0x010205 */\r\n  0x12ABCD /* 0x010203 */\r\n};\r\n"
+                    + "static const uint8 dtcPriority[] = {\r\n  0x07 /* 0x010203 */\r\n};\r\n");
+                OEMDependingEventUDS ev = Assert.Single(new EventHeaderFileUDSParser(h).GetUDSventList());
+                Assert.Equal(0x010203, ev.ZenririxDTC);
+                Assert.Equal(7, ev.OEMprio);
+            }
+        }
+
+        [Fact]
         public void D15_DatasetTable_SavedUserTableIsReadBack_WrongZipGivesEmptyTable()
         {
             var sets = AppSettings.Instance.AllSettings.PathsAndFilesSets;
