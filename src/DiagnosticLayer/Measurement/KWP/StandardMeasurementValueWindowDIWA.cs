@@ -1077,6 +1077,9 @@ namespace VALLAREX.DiagnosticLayer.Measurement.KWP
         SpeedSensorF3.State = MeasurementValueState.NotAvailable;
         SpeedSensorF4.Value = Constants.i32NotAvailable;
         SpeedSensorF4.State = MeasurementValueState.NotAvailable;
+        InputStates = new InputSignales();
+        OutputStates = new OutputSignales();
+        SetEOLConfiguration();
       }
       catch (Exception ex)
       {
