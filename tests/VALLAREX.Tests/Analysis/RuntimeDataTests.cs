@@ -52,5 +52,12 @@ namespace VALLAREX.Tests.Analysis
             Assert.Equal(1, f73.Values[0, 1]);
             Assert.Equal(610, f73.Values[10, 6]);
         }
+
+        [Fact]
+        public void Open_last_bin_is_formatted_as_lower_bound()
+        {
+            Assert.Equal("200 > Nm", RuntimeHelpers.FormatUnits(new[] { "[#END,100]", "[100,200]", "[#END,200]" }, "Nm")[2]);
+            Assert.Equal("80 > km/h", RuntimeHelpers.FormatUnits(new[] { "[#END,40]", "[#END,80]" }, "km/h")[1]);
+        }
     }
 }
