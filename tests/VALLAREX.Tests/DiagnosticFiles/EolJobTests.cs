@@ -95,6 +95,21 @@ namespace VALLAREX.Tests.DiagnosticFiles
             Assert.Equal(MeasurementValueState.NotAvailable, window.Motordrehzahl.State);
         }
 
+        [Fact]
+        public void D10_StandardWindows_KeepEolPortMappingAfterReply()
+        {
+            var group = new VALLAREX.DiagnosticLayer.EOL.Observable.EOLgroup();
+            group.EOLParameters.Add(new VALLAREX.DiagnosticLayer.EOL.Observable.EOLParameter { Name = "EOL_FLEXI_ABS_SETTING_", ValueUnchecked = 0x13, ParameterIsOK = true });
+            var eol = new VALLAREX.DiagnosticLayer.EOL.Observable.EOLConfiguration { DataIsOk = true };
+            eol.EOLData.Add("4D", group);
+            string zeros = string.Join(" ", Enumerable.Repeat("00", 68));
+            var kwp = new VALLAREX.DiagnosticLayer.Measurement.KWP.StandardMeasurementValueWindowDIWA { EOLconfiguration = eol, LID = "61 " + zeros };
+            var uds = new VALLAREX.DiagnosticLayer.Measurement.UDS.StandardMeasurementValueWindowDIWA { EOLconfiguration = eol, SID = "62 " + zeros };
+            Assert.Equal(MeasurementValueState.Value, kwp.SpeedSensorF4.State);
+            Assert.Equal(MeasurementValueState.Value, uds.SpeedSensorF4.State);
+            Assert.True(kwp.InputStates.ABS.Port.Inverted && uds.InputStates.ABS.Port.Inverted);
+        }
+
         [Theory]
         [InlineData("61 0B 03 00 00 02 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21 00", true)]
         [InlineData("61 0B 03 00 00 02 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21", false)]
