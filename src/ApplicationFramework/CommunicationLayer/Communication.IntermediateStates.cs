@@ -309,7 +309,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 
             /// <summary>
             /// Event filter of the settings (Prio1..8), the same rule as
-            /// ECUfileManager.CheckEventIsAllowedForUser (ECUfileManager.4.cs); the flags are read at
+            /// ECUfileManager.CheckEventIsAllowedForUser (ECUfileManager.LoadDIWA6FileInfoAndRetarderParser.cs); the flags are read at
             /// the start of communication (GetEventMemPrioSettings).
             /// </summary>
             private bool CheckEventIsAllowedForUser(int priority)

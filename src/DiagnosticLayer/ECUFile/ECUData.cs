@@ -63,7 +63,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     /// <summary>
     /// Raw DIWA.5 runtime fields (16 x 16 M1-n1 classes) the acceleration histograms are built
     /// from. The IDs are not named in the code; taken from the DIWA5 Format2 parser, which does
-    /// the same with literal IDs (ECUFileManager.38.cs: 17, 18, 19 and 16 for all four).
+    /// the same with literal IDs (ECUFileManager.KWPDIWA5Format2AccelerationTables.cs: 17, 18, 19 and 16 for all four).
     /// </summary>
     public enum DIWAKeyFigureIndex
     {
@@ -74,7 +74,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     }
 
     /// <summary>
-    /// DIWA.5 runtime field IDs, taken from the literal IDs of ECUFileManager.38.cs: field 0x22
+    /// DIWA.5 runtime field IDs, taken from the literal IDs of ECUFileManager.KWPDIWA5Format2AccelerationTables.cs: field 0x22
     /// (torque offset), the 32 x 40 acceleration tables 552-554 and their sum 555, and the
     /// 32-row fields 22, 39, 40, 41 that supersede the raw fields 16-19.
     /// </summary>
