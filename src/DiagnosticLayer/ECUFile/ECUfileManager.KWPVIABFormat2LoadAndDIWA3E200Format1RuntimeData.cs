@@ -384,10 +384,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                     // Field Position and Length are in bytes, so both are doubled to index the hex
                     // string. For example, Position 4 and Length 2 read characters 8..11.
-                    val = Converter.strHex2Int32(Input.Substring((int)Output.DataFields[3].Position*2, (int)Output.DataFields[3].Length*2), Endian.little);
+                    val = Converter.strHex2Int32(Input.Substring(Output.DataFields[3].Position*2, Output.DataFields[3].Length*2), Endian.little);
                     
                     //CHECKSUM
-                    string strTest = Input.Substring((int)Output.DataFields[65].Position * 2, (int)Output.DataFields[65].Length * 2);
+                    string strTest = Input.Substring(Output.DataFields[65].Position * 2, Output.DataFields[65].Length * 2);
                     CRC32Value = (uint)Converter.strHex2Int32(strTest, Endian.little);
 
                     //FAULTDET
@@ -400,7 +400,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // All fields are decoded as little-endian and unsigned.
                     foreach (KeyValuePair<int, E200_RuntimeField> DataPair in Output.DataFields)
                     {
-                        DataPair.Value.Value = Converter.strHex2Int64(Input.Substring((int)DataPair.Value.Position * 2, (int)DataPair.Value.Length * 2), Endian.little, false);
+                        DataPair.Value.Value = Converter.strHex2Int64(Input.Substring(DataPair.Value.Position * 2, DataPair.Value.Length * 2), Endian.little, false);
                         // Only keys up to 101 can be valid. Higher keys are still decoded but
                         // always flagged invalid.
                         if (DataPair.Key <= number) DataPair.Value.DataIsValid = true;
