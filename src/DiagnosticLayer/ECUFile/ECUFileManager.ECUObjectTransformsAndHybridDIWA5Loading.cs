@@ -65,7 +65,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // NrOfEventsAfterUserFilter is never more than the number of rows in
                             // the array. The priority is read from column 5 of each event row; if
                             // the array layout changes, this index must change with it.
-                            for (int Zaehler = 0; Zaehler < (int)arrayOfEvents.GetLength(0); Zaehler++)
+                            for (int Zaehler = 0; Zaehler < arrayOfEvents.GetLength(0); Zaehler++)
                             {
                                 // The priority cell is cast to int before the check, so a
                                 // fractional or out-of-range value in that column changes which
@@ -194,7 +194,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         if (ecuData.EventMemory.ArrayOfEvents != null)
                         {
                             var arrayOfEvents = ecuData.EventMemory.ArrayOfEvents;
-                            for (int Zaehler = 0; Zaehler < (int)arrayOfEvents.GetLength(0); Zaehler++)
+                            for (int Zaehler = 0; Zaehler < arrayOfEvents.GetLength(0); Zaehler++)
                             {
                                 // The same column-5 priority filter is used as for the DIWA 5H
                                 // files; the event array layout is assumed to match.
@@ -300,7 +300,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         if (ecuData.EventMemory.ArrayOfEvents != null)
                         {
                             var arrayOfEvents = ecuData.EventMemory.ArrayOfEvents;
-                            for (int Zaehler = 0; Zaehler < (int)arrayOfEvents.GetLength(0); Zaehler++)
+                            for (int Zaehler = 0; Zaehler < arrayOfEvents.GetLength(0); Zaehler++)
                             {
                                 if (CheckEventIsAllowedForUser((int)arrayOfEvents[Zaehler, 5]))
                                 {
