@@ -95,7 +95,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         }
                         else
                         {
-                            tmpData = (long)VALLAREX.BasicApplicationLayer.Converter.Converter.strHex2Int64(sDataItem, VALLAREX.BasicApplicationLayer.Converter.Endian.little, false);
+                            tmpData = VALLAREX.BasicApplicationLayer.Converter.Converter.strHex2Int64(sDataItem, VALLAREX.BasicApplicationLayer.Converter.Endian.little, false);
                             Data.Add(tmpData);
                         }
                         nSG++;
