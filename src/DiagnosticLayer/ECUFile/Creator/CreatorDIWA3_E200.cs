@@ -372,7 +372,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
                 	string Offs = Lof;
                 	int poston = LineLength * 2 * i;
                 	int Length = LineLength * 2;
-                	string RDS = ":" + LineL + APos + Offs + HexCode.ToString().Substring(poston, Length);
+                	string RDS = ":" + LineL + APos + Offs + HexCode.Substring(poston, Length);
                 	RDS += CalculateChecksum(RDS, false);
                 	if (LineMarker == false)
                     	strBuilder.AppendLine(RDS);
@@ -416,7 +416,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
 						int poston = LineLength * 2 * LineCount;
 						int Length = LineLength * 2;
 						//Letzte Zeile mit FF Auffüllen
-						string RDS = ":" + LineL + APos + Offs + HexCode.Substring(poston, LastLineLength) + "FF" + sEQ.Substring(0, 2 * (LineLength - LastLineLength / 2) - 2).ToString();                   
+						string RDS = ":" + LineL + APos + Offs + HexCode.Substring(poston, LastLineLength) + "FF" + sEQ.Substring(0, 2 * (LineLength - LastLineLength / 2) - 2);                   
 						RDS += CalculateChecksum(RDS, false);
 
 						if (LineMarker == false)
