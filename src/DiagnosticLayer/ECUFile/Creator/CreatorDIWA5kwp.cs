@@ -359,18 +359,18 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.Creator
             {
                 for (int xCnt = 0; xCnt < field.xNum; xCnt++)
                 {
-                    long strValue = field.Values[xCnt, yCnt];
+                    long lValue = field.Values[xCnt, yCnt];
                     // Negative values are clamped to zero before hex conversion, so a field can
                     // never carry a negative count.
-                    if (strValue < 0)
-                        strValue = 0;
+                    if (lValue < 0)
+                        lValue = 0;
 
                     valueCounter++;
                     string strFieldValue = "";
 
                     // Each value takes 8 hex characters (4 bytes), little-endian, so 1 becomes
                     // "01000000".
-                    strFieldValue = vallarexConverter.Converter.int2Hex((int)strValue, 8, vallarexConverter.Endian.little);
+                    strFieldValue = vallarexConverter.Converter.int2Hex((int)lValue, 8, vallarexConverter.Endian.little);
                     
                     // For the log entry the header goes after the first two values, so the record
                     // reads value, value, header, then the rest; with fewer than three values in
