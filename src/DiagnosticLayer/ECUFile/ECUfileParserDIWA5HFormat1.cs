@@ -143,45 +143,45 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             RuntimeDataField tmpRDF = new RuntimeDataField();
 
                             int currentListStep = 3; //current ArrayList position to check
-                            // Z comes from element 2 and S from element 1. Z is the first index of
-                            // Values and S the second.
-                            int Z = (int)hashMapTemp[key][2]; //Size X
-                            int S = (int)hashMapTemp[key][1]; //Size Y
+                            // xSize comes from element 2 and ySize from element 1. xSize is the first index of
+                            // Values and ySize the second.
+                            int xSize = (int)hashMapTemp[key][2]; //Size X
+                            int ySize = (int)hashMapTemp[key][1]; //Size Y
 
                             //Hardcoded overwrite of Parameter Ident ID 0
                             if (key == 0)
                             {
                                 // Block 0 is always reshaped into one column holding every payload
                                 // value, whatever its header said.
-                                Z = hashMapTemp[key].Length - 3;
-                                S = 1;
+                                xSize = hashMapTemp[key].Length - 3;
+                                ySize = 1;
                             }
 
                             long tmpValue = 0;
 
                             currentListStep = 3;
-                            tmpRDF.Values = new long[Z, S];
+                            tmpRDF.Values = new long[xSize, ySize];
                             //Set a[0].b[1]
                             //a is at position start+3 from Arraylist start1+2+2+1 = array size + sizeofarray + 1
-                            //b is a+Z from Arraylist
+                            //b is a+xSize from Arraylist
 
-                            for (int k = 1; k <= Z; k++)
+                            for (int k = 1; k <= xSize; k++)
                             {
                                 // Values are stored column by column. Values[k-1, i-1] is read
-                                // from element k + 2 + (i - 1) * Z. With Z = 3 and S = 2,
+                                // from element k + 2 + (i - 1) * xSize. With xSize = 3 and ySize = 2,
                                 // Values[0,0] comes from element 3 and Values[0,1] from element 6.
                                 currentListStep = k + 2;
-                                for (int i = 1; i <= S; i++)
+                                for (int i = 1; i <= ySize; i++)
                                 {
                                     tmpValue = hashMapTemp[key][currentListStep];
-                                    currentListStep = currentListStep + Z;
+                                    currentListStep = currentListStep + xSize;
                                     tmpRDF.Values[k - 1, i - 1] = tmpValue;
                                 }
                             }
                             tmpRDF.DataIsValid = true;
                             tmpRDF.ID = key;
-                            tmpRDF.xNum = Z;
-                            tmpRDF.yNum = S;
+                            tmpRDF.xNum = xSize;
+                            tmpRDF.yNum = ySize;
                             readDIWAOut.DataFields.Add(key, tmpRDF);
                         }
                     }
