@@ -316,11 +316,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             private int GetNextArraySize(string Hex) //Calc XSize * YSize
             {
                 string convertStyle = @"0123456789ABCDEF";
-                int kk = convertStyle.IndexOf(Hex.Substring(0, 1)) * 16 + convertStyle.IndexOf(Hex.Substring(1, 1));
-                int jj = convertStyle.IndexOf(Hex.Substring(2, 1)) * 16 + convertStyle.IndexOf(Hex.Substring(3, 1));
-                int ON = kk * jj;
+                int Xsize = convertStyle.IndexOf(Hex.Substring(0, 1)) * 16 + convertStyle.IndexOf(Hex.Substring(1, 1));
+                int Ysize = convertStyle.IndexOf(Hex.Substring(2, 1)) * 16 + convertStyle.IndexOf(Hex.Substring(3, 1));
+                int ArraySize = Xsize * Ysize;
 
-                return ON;
+                return ArraySize;
             }
 
             private int[] GetNewIntArray(int ID, ArrayList list, int XNum, int YNum)
@@ -434,13 +434,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 {
                     //This routin gives you the complete FRAM-Data in INTEL HEX format or info if File is correct or not
                     string line;
-                    string a = @"[FRAM]";
-                    string l = @"";
-                    string t = @"";
+                    string strSection = @"[FRAM]";
+                    string strLowerLine = @"";
+                    string strRecordType = @"";
                     bool FRAMSectionFound = false;
                     string EOFRecord = @"";
                     string allValueHex = @"";
-                    a = a.ToLower();
+                    strSection = strSection.ToLower();
 
                     bool Found01 = false;
                     bool Found04 = false;
@@ -464,15 +464,15 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             line = line.Trim();
                             if (line != "")
                             {
-                                l = line.ToLower();
+                                strLowerLine = line.ToLower();
 
                                 // Section names are compared case-insensitively. Any other '['
                                 // line ends the FRAM section.
-                                if (l == a) //Found section	
+                                if (strLowerLine == strSection) //Found section	
                                 {
                                     FRAMSectionFound = true;
                                 }
-                                else if ((l != a) && (l.Substring(0, 1) == @"["))
+                                else if ((strLowerLine != strSection) && (strLowerLine.Substring(0, 1) == @"["))
                                 {
                                     FRAMSectionFound = false;
                                 }
@@ -491,24 +491,24 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                             // 7-8 the record type, and the last two the checksum.
                                             // A line shorter than nine characters throws and the
                                             // whole section is reported as not OK.
-                                            EOFRecord = t = line.Substring(7, 2); //<==Special case EOF-Record no end of line, EOF not included in Datasize, EOF CS : 04
+                                            EOFRecord = strRecordType = line.Substring(7, 2); //<==Special case EOF-Record no end of line, EOF not included in Datasize, EOF CS : 04
                                             if (CheckFRAMChecksum)
                                             {
                                                 if (CalculateChecksum(line, true) != line.Substring(line.Length - 2, 2))
                                                     CheckSumIsOK = false;
                                             }
 
-                                            if (t == "04")
+                                            if (strRecordType == "04")
                                             {
                                                 Found04 = true;
-                                                // For a type 04 record, t is overwritten with the
+                                                // For a type 04 record, strRecordType is overwritten with the
                                                 // upper 16 address bits from the data field. That
                                                 // value is never "00" or "01" as a two-character
                                                 // string, so the checks below do not also fire for
                                                 // the same line.
-                                                strRecords04 = EOFRecord = t = line.Substring(9, 4);
+                                                strRecords04 = EOFRecord = strRecordType = line.Substring(9, 4);
                                             }
-                                            if (t == "00")
+                                            if (strRecordType == "00")
                                             {
                                                 //RecordStart must id:0000,0010,0020 easier 16bit addicted
                                                 RecordStartAdress = Convert.ToInt32(line.Substring(3, 4), 16);
@@ -534,7 +534,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 // with 16 bytes adds 32 hex characters.
                                                 allValueHex = allValueHex + line.Substring(9, line.Length - 11);
                                             }
-                                            if (t == "01")
+                                            if (strRecordType == "01")
                                             {
                                                 Found01 = true;
                                             }
@@ -579,13 +579,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 {
                     //This routin gives you the complete FRAM-Data in INTEL HEX format or info if File is correct or not
                     string line;
-                    string a = @"[FRAM]";
-                    string l = @"";
-                    string t = @"";
+                    string strSection = @"[FRAM]";
+                    string strLowerLine = @"";
+                    string strRecordType = @"";
                     bool FRAMSectionFound = false;
                     string EOFRecord = @"";
                     string allValueHex = @"";
-                    a = a.ToLower();
+                    strSection = strSection.ToLower();
 
                     bool Found01 = false;
                     bool Found04 = false;
@@ -609,13 +609,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             line = line.Trim();
                             if (line != "")
                             {
-                                l = line.ToLower();
+                                strLowerLine = line.ToLower();
 
-                                if (l == a) //Found section	
+                                if (strLowerLine == strSection) //Found section	
                                 {
                                     FRAMSectionFound = true;
                                 }
-                                else if ((l != a) && (l.Substring(0, 1) == @"["))
+                                else if ((strLowerLine != strSection) && (strLowerLine.Substring(0, 1) == @"["))
                                 {
                                     FRAMSectionFound = false;
                                 }
@@ -629,22 +629,22 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                             sb.Append(line + Environment.NewLine);
                                             // Same record layout as in the file-based overload:
                                             // type at characters 7-8, and a type 04 record
-                                            // rewrites t with its address word.
-                                            EOFRecord = t = line.Substring(7, 2); //<==Special case EOF-Record no end of line, EOF not included in Datasize, EOF CS : 04
+                                            // rewrites strRecordType with its address word.
+                                            EOFRecord = strRecordType = line.Substring(7, 2); //<==Special case EOF-Record no end of line, EOF not included in Datasize, EOF CS : 04
                                             if (CheckFRAMChecksum)
                                             {
                                                 if (CalculateChecksum(line, true) != line.Substring(line.Length - 2, 2))
                                                     CheckSumIsOK = false;
                                             }
 
-                                            if (t == "04")
+                                            if (strRecordType == "04")
                                             {
                                                 Found04 = true;
-                                                // After this, t holds the address word, so this line
+                                                // After this, strRecordType holds the address word, so this line
                                                 // is not also handled as a data or end record.
-                                                strRecords04 = EOFRecord = t = line.Substring(9, 4);
+                                                strRecords04 = EOFRecord = strRecordType = line.Substring(9, 4);
                                             }
-                                            if (t == "00")
+                                            if (strRecordType == "00")
                                             {
                                                 //RecordStart must id:0000,0010,0020 easier 16bit addicted
                                                 RecordStartAdress = Convert.ToInt32(line.Substring(3, 4), 16);
@@ -666,7 +666,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 // header characters and the 2 checksum characters.
                                                 allValueHex = allValueHex + line.Substring(9, line.Length - 11);
                                             }
-                                            if (t == "01")
+                                            if (strRecordType == "01")
                                             {
                                                 Found01 = true;
                                             }
@@ -711,8 +711,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             /// </summary>
             private string CalculateChecksum(string s, bool sIsWithChecksum)
             {
-                short kk = 0;
-                short b = 0;
+                short sum = 0;
+                short byteValue = 0;
                 s = s.Trim();
                 // Strips the leading ':' and, when it is present, the trailing two-character
                 // checksum, so only the bytes that are summed are left.
@@ -721,21 +721,21 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                 for (int i = 0; i < s.Length; i = i + 2)
                 {
-                    b = (short)Convert.ToInt32(s.Substring(i, 2), 16);
+                    byteValue = (short)Convert.ToInt32(s.Substring(i, 2), 16);
                     // Subtracting in a short keeps the running value negative. ToString("X") then
                     // gives forms like "FF1E", and only the last two characters are used.
-                    kk = (short)(kk - b);
+                    sum = (short)(sum - byteValue);
                 }
 
-                string aa = kk.ToString("X"); //converts kk in a Hex string 
+                string strChecksum = sum.ToString("X"); //converts sum in a Hex string 
                 // One-digit results such as "5" are padded to "05" so they compare with the
                 // two-character checksum in the record.
-                if (aa.Length > 1) //if we want to save an long Value in an short, the string has to be cutted 
-                    aa = aa.Substring(aa.Length - 2, 2); //cut string from string end
+                if (strChecksum.Length > 1) //if we want to save an long Value in an short, the string has to be cutted 
+                    strChecksum = strChecksum.Substring(strChecksum.Length - 2, 2); //cut string from string end
                 else
-                    aa = "0" + aa;
+                    strChecksum = "0" + strChecksum;
 
-                return aa;
+                return strChecksum;
             }
 
             #endregion
