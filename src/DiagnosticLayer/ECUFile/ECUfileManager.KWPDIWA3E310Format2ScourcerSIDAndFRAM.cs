@@ -1233,8 +1233,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             {
                 // The checksum is the two's complement of the sum of all bytes. Only the low byte
                 // counts, so the overflow of the Int16 does not matter.
-                Int16 _int16 = 0;
-                Int16 _int162 = 0;
+                Int16 sum = 0;
+                Int16 byteValue = 0;
 
                 s = s.Trim();
 
@@ -1250,22 +1250,22 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 // sum to 0xE2, and 0 - 0xE2 ends in 0x1E.
                 for (int offset = 0; offset < s.Length; offset += 2)
                 {
-                    _int162 = (Int16)Convert.ToInt32(s.Substring(offset, 2), 16);
-                    _int16 = (Int16)(_int16 - _int162);
+                    byteValue = (Int16)Convert.ToInt32(s.Substring(offset, 2), 16);
+                    sum = (Int16)(sum - byteValue);
                 }
-                string _hex;
+                string strChecksum;
                 // A negative Int16 prints as four hex digits ("FF1E"), so the last two digits are
                 // taken. A single digit is padded, so 0x5 becomes "05".
-                _hex = _int16.ToString("X");
+                strChecksum = sum.ToString("X");
 
-                if (_hex.Length > 1)
-                    _hex = _hex.Substring(_hex.Length - 2, 2);
+                if (strChecksum.Length > 1)
+                    strChecksum = strChecksum.Substring(strChecksum.Length - 2, 2);
                 else
-                    _hex = "0" + _hex;
+                    strChecksum = "0" + strChecksum;
 
                 // The result is upper case, so a file checksum written in lower case never
                 // matches.
-                return _hex;
+                return strChecksum;
             }
 
             /// <summary>
