@@ -728,7 +728,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     int dataLength = strRaw.Length;
                     String strToken = "";
                     int iBlock = 0;
-                    string iByte = "XXX";
+                    string strKey = "XXX";
                     string strString = "";
                     bool blnBlock = false;
                     bool blnByte = false;
@@ -752,7 +752,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 {
                                     sServiceData = new ServiceDataValue();
                                     sServiceData.Group = iBlock;
-                                    sServiceData.Key = iByte;
+                                    sServiceData.Key = strKey;
                                     sServiceData.Value = strString;
                                     sServiceData.Value = sServiceData.Value.Replace("|CRLF|", Environment.NewLine);
                                     eServiceData.ServiceData.Add(sServiceData);
@@ -767,7 +767,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 {
                                     sServiceData = new ServiceDataValue();
                                     sServiceData.Group = iBlock;
-                                    sServiceData.Key = iByte;
+                                    sServiceData.Key = strKey;
                                     sServiceData.Value = strString;
                                     sServiceData.Value = sServiceData.Value.Replace("|CRLF|", Environment.NewLine);
                                     eServiceData.ServiceData.Add(sServiceData);
@@ -789,7 +789,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                     {
                                         // The key keeps the raw hex token. Until the first key is
                                         // read, it is "XXX".
-                                        iByte = strToken;
+                                        strKey = strToken;
                                         blnByte = false;
                                     }
                                     else
@@ -813,16 +813,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                     int iStartadrFRAMdata = 0;
                     int iLengthFRAMdata = 0;
-                    int strSearch; int strFormat; int iLen = 0;
+                    int iStart; int iLength; int iLen = 0;
                     if (strEntry != "???")
                     {
-                        strSearch = 0;
-                        strFormat = strEntry.IndexOf(',');
-                        iStartadrFRAMdata = Convert.ToInt32(strEntry.Substring(strSearch, strFormat), 16);
+                        iStart = 0;
+                        iLength = strEntry.IndexOf(',');
+                        iStartadrFRAMdata = Convert.ToInt32(strEntry.Substring(iStart, iLength), 16);
 
-                        strSearch = strEntry.IndexOf(',') + 2;
-                        strFormat = strEntry.Length - strSearch;
-                        iLengthFRAMdata = Convert.ToInt32((strEntry.Substring(strSearch, strFormat).Trim()), 16); //KELMS-1981 Trimming the entry to get the exact height of service data
+                        iStart = strEntry.IndexOf(',') + 2;
+                        iLength = strEntry.Length - iStart;
+                        iLengthFRAMdata = Convert.ToInt32((strEntry.Substring(iStart, iLength).Trim()), 16); //KELMS-1981 Trimming the entry to get the exact height of service data
                         // iLen is computed but not used afterward.
                         iLen = iStartadrFRAMdata - RawData.iStartAdr;
                     }
