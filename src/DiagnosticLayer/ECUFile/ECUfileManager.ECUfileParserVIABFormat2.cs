@@ -282,7 +282,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     if (csIDDataScalingValueArray[csIDDataScalingValueArray.Length - 1] != "FF") { return CreateErrorIdentDataScaling(); }
                     if (csIDDataScalingValueArray[0] == "5A" && csIDDataScalingValueArray[1] == "81")
                     {
-                        string iOldIdentByte = "";
+                        string strOldIdentByte = "";
                         int iNewByte = 0;
                         do
                         {
@@ -304,14 +304,14 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // Consecutive entries with the same identifier refer to successive
                             // comma-separated parts of that identifier's ident value. For example,
                             // the third repeat picks part [2].
-                            if (iOldIdentByte == tempKWPScalingValue.strIdentifier)
+                            if (strOldIdentByte == tempKWPScalingValue.strIdentifier)
                             {
                                 iNewByte++;
                             }
                             else
                                 iNewByte = 0;
 
-                            iOldIdentByte = tempKWPScalingValue.strIdentifier;
+                            strOldIdentByte = tempKWPScalingValue.strIdentifier;
                             string GetValueFromIni = objIniFileAccess.GetValue("IdentMem", "Ident" + tempKWPScalingValue.strIdentifier, "", mReplaceList);
                             if (GetValueFromIni.IndexOf(',') > 0)
                             {

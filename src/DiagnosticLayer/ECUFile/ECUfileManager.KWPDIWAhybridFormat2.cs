@@ -705,7 +705,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     bool bFileIsOkCombined = false;
 
                     string strFullAdresse = "";
-                    string iStartOffset = "";
+                    string strStartOffset = "";
                     int iLineStartAdr = 0;
                     int iNextLineStartAdr = 0;
 
@@ -757,7 +757,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 // strDummy now holds the four address digits, not
                                                 // "04", so the type tests below no longer match this
                                                 // line.
-                                                iStartOffset = strDummy = Intelstring.Substring(9, 4);
+                                                strStartOffset = strDummy = Intelstring.Substring(9, 4);
                                             }
 
                                             // Data record. Its payload is everything between the
@@ -823,7 +823,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // digits. Example: "1000" + "0100" gives 0x10000100. If no 04 record or no
                     // data record was seen, the string is shorter, and an empty string makes
                     // Convert throw, which falls into the catch.
-                    ret.iStartAdr = Convert.ToInt32(iStartOffset + strFullAdresse, 16);
+                    ret.iStartAdr = Convert.ToInt32(strStartOffset + strFullAdresse, 16);
                     ret.strCompleteFRAM = strBuilder.ToString();
 
                     return ret;
@@ -866,7 +866,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     bool bFileIsOkCombined = false;
 
                     string strFullAdresse = "";
-                    string iStartOffset = "";
+                    string strStartOffset = "";
                     int iLineStartAdr = 0;
                     int iNextLineStartAdr = 0;
 
@@ -916,7 +916,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 bStartAdresseRead = true;
                                                 // strDummy now holds the address digits, so the type
                                                 // tests below skip this line.
-                                                iStartOffset = strDummy = Intelstring.Substring(9, 4);
+                                                strStartOffset = strDummy = Intelstring.Substring(9, 4);
                                             }
 
                                             if (strDummy == "00")
@@ -969,7 +969,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     ret.bFileIsOK = bFileIsOkCombined;
                     ret.strIntelHexData = strIntelHexData;
                     // The segment digits come first, then the first record's 16-bit address.
-                    ret.iStartAdr = Convert.ToInt32(iStartOffset + strFullAdresse, 16);
+                    ret.iStartAdr = Convert.ToInt32(strStartOffset + strFullAdresse, 16);
                     ret.strCompleteFRAM = strBuilder.ToString();
 
                     return ret;

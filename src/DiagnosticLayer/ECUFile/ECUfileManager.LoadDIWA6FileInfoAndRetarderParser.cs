@@ -445,11 +445,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 {
                     string strScalingLine = "";
                     string[] strScallingArray;
-                    int strLength = 0;
+                    int iLength = 0;
                     strScalingLine = objIniFileAccess.GetValue("IdentMem", "Scaling", "???", mReplaceList);
                     strScalingLine = strScalingLine.Trim();
-                    strLength = strScalingLine.Split(' ').Length;
-                    strScallingArray = new String[strLength];
+                    iLength = strScalingLine.Split(' ').Length;
+                    strScallingArray = new String[iLength];
                     strScallingArray = strScalingLine.Split(' ');
                     KWP_IdentDataScalingValue objIdentScalignValue = new KWP_IdentDataScalingValue();
                     KWP_VIAB_EcuIdentScalingDataField objField = new KWP_VIAB_EcuIdentScalingDataField();
