@@ -16,10 +16,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         private int iAxle;
         private int iRdyn;
         private int iMileage;
-        /// <summary>
-        /// Holds a string despite its integer-style name.
-        /// </summary>
-        private string iIMEI;
+        private string strIMEI;
         private string strPlatform;
         private string strPhoneIdent;
 
@@ -33,14 +30,14 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
             iAxle = Constants.i32NotAvailable;
             iRdyn = Constants.i32NotAvailable;
             iMileage = Constants.i32NotAvailable;
-            iIMEI = Constants.strNotAvailable;
+            strIMEI = Constants.strNotAvailable;
             DataIsValid = false;
         }
 
         public string IMEI
         {
-            get { return iIMEI; }
-            set { iIMEI = value; }
+            get { return strIMEI; }
+            set { strIMEI = value; }
         }
 
         public int Mileage
