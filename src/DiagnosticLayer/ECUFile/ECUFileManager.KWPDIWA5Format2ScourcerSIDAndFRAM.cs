@@ -570,8 +570,8 @@ public partial class ECUfileManager : BaseClass, IECUFileManager
             string ValueUsed = "0123456789ABCDEF";
             int sizeValue = (ValueUsed.IndexOf(Hex.Substring(0, 1)) * 16) + (ValueUsed.IndexOf(Hex.Substring(1, 1)));
             int xValue = (ValueUsed.IndexOf(Hex.Substring(2, 1)) * 16) + (ValueUsed.IndexOf(Hex.Substring(3, 1)));
-            int newArr = sizeValue * xValue;
-            return newArr;
+            int arraySize = sizeValue * xValue;
+            return arraySize;
         }
 
         /// <summary>

@@ -709,8 +709,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 // a lowercase digit gives IndexOf -1.
                 int x1 = HexTable.IndexOf(Hex.Substring(0, 1)) * 16 + HexTable.IndexOf(Hex.Substring(1, 1));
                 int y1 = HexTable.IndexOf(Hex.Substring(2, 1)) * 16 + HexTable.IndexOf(Hex.Substring(3, 1));
-                int useable = x1 * y1;
-                return useable;
+                int size = x1 * y1;
+                return size;
             }
             private int[] GetNewIntArray(int ID, ArrayList list, int XNum, int YNum)
             {
