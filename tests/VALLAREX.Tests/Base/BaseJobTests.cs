@@ -30,7 +30,7 @@ namespace VALLAREX.Tests.Base
     public class BaseJobTests
     {
         [Fact]
-        public void B1_Logger_WritesMessageIntoSessionLog()
+        public void Logger_WritesMessageIntoSessionLog()
         {
             Logger logger = new Logger();
             string marker = "base test " + Guid.NewGuid().ToString("N");
@@ -41,7 +41,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B2_Ini_ReadsSetsAndSaves()
+        public void Ini_ReadsSetsAndSaves()
         {
             using (var tmp = new TempFolder())
             {
@@ -59,7 +59,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B2_IniText_KeepsDataWhenCaseSensitivityChanges()
+        public void IniText_KeepsDataWhenCaseSensitivityChanges()
         {
             var ini = new CIniFileAccess("[Ident]|Name=Box", true);
             ini.SetCaseSensitivity(false);
@@ -67,7 +67,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B3_XmlSerializer_RoundTripAndSchema()
+        public void XmlSerializer_RoundTripAndSchema()
         {
             using (var tmp = new TempFolder())
             {
@@ -86,7 +86,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B4_LanguageFile_WriteThenRead()
+        public void LanguageFile_WriteThenRead()
         {
             using (var tmp = new TempFolder())
             {
@@ -115,7 +115,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B4_LanguageFile_MarkupCharactersReadBack()
+        public void LanguageFile_MarkupCharactersReadBack()
         {
             using (var tmp = new TempFolder())
             {
@@ -129,7 +129,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B5_VirtualCompress_PasswordZipRoundTrip()
+        public void VirtualCompress_PasswordZipRoundTrip()
         {
             using (var tmp = new TempFolder())
             {
@@ -145,7 +145,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B6_Registry_SetGetDelete()
+        public void Registry_SetGetDelete()
         {
             var reg = new RegistryAccessClass();
             string name = "VALLAREX.Tests.Base";
@@ -159,7 +159,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B7_ApplicationInformation_AndSupportFiles()
+        public void ApplicationInformation_AndSupportFiles()
         {
             var info = new CApplicationInformation();
             Assert.True(Directory.Exists(info.ApplicationLoggingPath));
@@ -172,7 +172,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B9_SmallHelpers()
+        public void SmallHelpers()
         {
             using (var tmp = new TempFolder())
             {

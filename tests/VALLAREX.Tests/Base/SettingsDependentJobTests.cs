@@ -11,7 +11,7 @@ namespace VALLAREX.Tests.Base
     public class SettingsDependentJobTests
     {
         [Fact]
-        public void B7_FileNameMapping_ResolvesPathsAndWritesDtd()
+        public void FileNameMapping_ResolvesPathsAndWritesDtd()
         {
             FileNameMapping map = FileNameMapping.Instance;
             string dtd = Path.Combine(map.PathEventINIFilesProgramData, "Language.DTD");
@@ -21,7 +21,7 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
-        public void B10_PlayInform_UsesEmbeddedWav()
+        public void PlayInform_UsesEmbeddedWav()
         {
             var sets = AppSettings.Instance.AllSettings.ApplicationSets;
             bool play = sets.PlaySounds, own = sets.PlayIndividualSounds;

@@ -63,7 +63,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         private static SimulatedEcu Ecu(string protocol) => CommandInterface.Ecus.First(e => e.Protocol == protocol && e.Type == "E300.1");
 
         [Fact]
-        public void C1_StartCommunication_ListsEcusSwitchesAndStops()
+        public void StartCommunication_ListsEcusSwitchesAndStops()
         {
             K.KWP.ScanM3xxArea = true;
             com.StartCommunication();
@@ -88,7 +88,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C2_Upload_GivesTextTheEcuFileManagerReads()
+        public void Upload_GivesTextTheEcuFileManagerReads()
         {
             K.KWP.ScanM3xxArea = true; K.MultiECUUpload = true;
             string sid = K.KWP.E3001.SIDlist.Last(s => s.StartsWith("21_"));             // a service of the E300.1's UPLOADSID list
@@ -122,7 +122,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C3_E200EventMemory_PollFiltersByPriorityAndDeleteClears()
+        public void E200EventMemory_PollFiltersByPriorityAndDeleteClears()
         {
             K.ProtocolPriority1 = ComProtocolTyp.ISO9141;
             // events 0x15 (prio 1), 0x01 (prio 2), 0x63 (no list: 8)
@@ -137,7 +137,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C3_DeleteEventMemories_ClearsEveryEcuOfTheNetwork()
+        public void DeleteEventMemories_ClearsEveryEcuOfTheNetwork()
         {
             K.KWP.ScanM3xxArea = true;
             CommandInterface.Ecus.First(e => e.Type == "M300").Events.Add("57 01 00 10 01 01 00 00 00 00");
@@ -149,7 +149,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C4_RequestsListsAndWriteMemory()
+        public void RequestsListsAndWriteMemory()
         {
             Assert.Equal("61 40 05 10", com.SendRequest(Worker(), "21 40").Result);
             var list = com.SendRequest(Worker(), new List<string> { "21 41", "21 99" });
@@ -164,7 +164,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C5_Download_ChangesSoftwareAndWritesFingerprint()
+        public void Download_ChangesSoftwareAndWritesFingerprint()
         {
             using (var t = new TempFolder())
             {
@@ -189,7 +189,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C6_EolData_ReadAndWrittenBack()
+        public void EolData_ReadAndWrittenBack()
         {
             string dir = FileNameMapping.Instance.PathEOLFilesProgramData, file = Path.Combine(dir, "DIWA5_EOL.xml");
             byte[] old = File.Exists(file) ? File.ReadAllBytes(file) : null;
@@ -219,7 +219,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
-        public void C7_TimWrite_RestartsTheEcuWhileOtherJobsWait()
+        public void TimWrite_RestartsTheEcuWhileOtherJobsWait()
         {
             com.StartCommunication();
             string tim = string.Join(" ", Enumerable.Range(1, 27).Select(i => i.ToString("X2")));
@@ -277,14 +277,14 @@ namespace VALLAREX.Tests.CommunicationLayer
         [InlineData(-333, "SOFTWARE AND DATASET NOT COMPATIBLE")]
         [InlineData(-42, "-42 : Pre-Programming error.")]
         [InlineData(-77, "RETURN ERROR UNKNOWN")]
-        public void C8_ResultTexts(int code, string text)
+        public void ResultTexts(int code, string text)
         {
             Assert.Equal(text, Transformer.CommunicationResultStateToMessage(code));
             Assert.Equal("E300.1", Transformer.GetHardwareString(ECUHardwareTyp.E300_1));
         }
 
         [Fact]
-        public void C9_FittingDatasets_NewestReleasedFirst()
+        public void FittingDatasets_NewestReleasedFirst()
         {
             using (var t = new TempFolder())
             {

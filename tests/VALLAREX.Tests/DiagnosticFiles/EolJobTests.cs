@@ -34,7 +34,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D4_EolDefinitionAndReplies_SignedTypesRated_RequestLists_NegativeReplyOrNoFile()
+        public void EolDefinitionAndReplies_SignedTypesRated_RequestLists_NegativeReplyOrNoFile()
         {
             using (var host = new HostFiles())
             {
@@ -67,7 +67,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D10_MeasurementF0h_DecodesReply_FFBytesNotAvailable_OtherReplyResets()
+        public void MeasurementF0h_DecodesReply_FFBytesNotAvailable_OtherReplyResets()
         {
             string[] bytes = Enumerable.Repeat("00", 85).ToArray();
             bytes[20] = "01"; bytes[21] = "02"; bytes[36] = "10"; bytes[37] = "27"; bytes[40] = "FF"; bytes[41] = "FF";
@@ -85,7 +85,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D10_Measurement27h_OtherLengthReplyResets()
+        public void Measurement27h_OtherLengthReplyResets()
         {
             var window = new VALLAREX.DiagnosticLayer.Measurement.ISO9141.MeasurementWindow27h();
             window.MeasurementData = string.Join(" ", Enumerable.Repeat("0B", 25));
@@ -96,7 +96,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D10_StandardWindows_KeepEolPortMappingAfterReply()
+        public void StandardWindows_KeepEolPortMappingAfterReply()
         {
             var group = new VALLAREX.DiagnosticLayer.EOL.Observable.EOLgroup();
             group.EOLParameters.Add(new VALLAREX.DiagnosticLayer.EOL.Observable.EOLParameter { Name = "EOL_FLEXI_ABS_SETTING_", ValueUnchecked = 0x13, ParameterIsOK = true });
@@ -114,7 +114,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         [InlineData("61 0B 03 00 00 02 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21 00", true)]
         [InlineData("61 0B 03 00 00 02 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21", false)]
         [InlineData("61 0B 03 00 00 07 01 00 01 31 00 01 00 01 00 20 01 03 00 00 00 21 00", false)]
-        public void D11_SwitchConfigurationKwp_From21_0B(string response, bool valid)
+        public void SwitchConfigurationKwp_From21_0B(string response, bool valid)
         {
             var sid = new KWP_DIWA5_ECUSIDDataField { DataIsValid = true };
             sid.SIDValues.Add(new LID_SID_DataValue { Request = "21 0B", Response = response, ResponseTyp = ResponseTyp.PositiveResponse });
@@ -134,7 +134,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         [Theory]
         [InlineData("03", true)]
         [InlineData("07", false)]
-        public void D11_SwitchConfigurationUds_FromEolDids(string selectedHigh, bool valid)
+        public void SwitchConfigurationUds_FromEolDids(string selectedHigh, bool valid)
         {
             string sel = "EOL_SP_SETUP_AT_SP_SEL_";
             using (var host = new HostFiles())

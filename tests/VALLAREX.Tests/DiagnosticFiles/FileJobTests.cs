@@ -22,7 +22,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
     public class FileJobTests
     {
         [Fact]
-        public void D1_FlashContainer_RoundTrip_WritesPartsOnce_RejectsWrongZipAndEscapingNames()
+        public void FlashContainer_RoundTrip_WritesPartsOnce_RejectsWrongZipAndEscapingNames()
         {
             var sets = AppSettings.Instance.AllSettings.PathsAndFilesSets;
             string[] kept = { sets.PathDataSet, sets.PathSoftware, sets.PathLoader, sets.PathFlashContainer };
@@ -78,7 +78,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D2_BdsDump_FromFileAndFromMultiLineContent_DecodesLittleEndianFields()
+        public void BdsDump_FromFileAndFromMultiLineContent_DecodesLittleEndianFields()
         {
             using (var tmp = new TempFolder())
             {
@@ -98,7 +98,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D2_BdsDump_ControlWordDiffers_OnlyFirstKeysValid_WrongLengthOrMissingFileInvalid()
+        public void BdsDump_ControlWordDiffers_OnlyFirstKeysValid_WrongLengthOrMissingFileInvalid()
         {
             KWP_DIWA3_E200_BDSRuntimeDataField runtime = new BDSfileManager(BdsDump(8), "a.bds").GetBDSData().RuntimeData;
             Assert.True(runtime.DataIsValid);
@@ -111,7 +111,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D7_GpsFile_IniTakesCountedRmc_PlainNmeaTakesRmc_MissingFileInvalid()
+        public void GpsFile_IniTakesCountedRmc_PlainNmeaTakesRmc_MissingFileInvalid()
         {
             using (var tmp = new TempFolder())
             {
@@ -140,7 +140,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D8_IntelHex_RecordsWithChecksums_TooLongForMaxLengthGivesEmpty()
+        public void IntelHex_RecordsWithChecksums_TooLongForMaxLengthGivesEmpty()
         {
             string hex = IntelHex.CreateIntelHex("01 02 03 04 05", 0x100, 1000, 4, true, false);
             Assert.Equal(new[] { ":020000040040BA", ":0401000001020304F1", ":0101040005F5", ":00000001FF", "" },
@@ -150,7 +150,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D14_DtcHeader_SeverityArrayThenPriorityArray_MissingFileEmpty()
+        public void DtcHeader_SeverityArrayThenPriorityArray_MissingFileEmpty()
         {
             using (var tmp = new TempFolder())
             {
@@ -169,7 +169,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D14_DtcHeader_LastEntryWithoutComma_StrayCommentMarkersNoCrash()
+        public void DtcHeader_LastEntryWithoutComma_StrayCommentMarkersNoCrash()
         {
             using (var tmp = new TempFolder())
             {
@@ -183,7 +183,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D15_DatasetTable_SavedUserTableIsReadBack_WrongZipGivesEmptyTable()
+        public void DatasetTable_SavedUserTableIsReadBack_WrongZipGivesEmptyTable()
         {
             var sets = AppSettings.Instance.AllSettings.PathsAndFilesSets;
             string kept = sets.PathUserPathE200LookUpTable;
@@ -212,7 +212,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D16_VddFile_ListedAndRead_BadLineOrUnknownVersionNotOk()
+        public void VddFile_ListedAndRead_BadLineOrUnknownVersionNotOk()
         {
             string version = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string folder = FileNameMapping.Instance.PathVDDFilesProgramData;

@@ -22,7 +22,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
     public class TextJobTests
     {
         [Fact]
-        public void D3_E200Event_TextsFromEventXml_RangesChecked()
+        public void E200Event_TextsFromEventXml_RangesChecked()
         {
             string lang = AppSettings.Instance.AllSettings.ApplicationSets.ActualControlLanguage.ToString();
             using (var host = new HostFiles())
@@ -52,7 +52,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D5_EventIni_TextsAndSystemDescriptions_FilePerProject_MissingFileInvalid()
+        public void EventIni_TextsAndSystemDescriptions_FilePerProject_MissingFileInvalid()
         {
             string folder = FileNameMapping.Instance.PathEventINIFilesProgramData;
             using (var host = new HostFiles())
@@ -80,7 +80,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D6_EventTable_VersionListed_RowsOf18And23Fields_UdsTabJoined_UnknownVersionError()
+        public void EventTable_VersionListed_RowsOf18And23Fields_UdsTabJoined_UnknownVersionError()
         {
             string version = "E300-D5.T" + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var host = new HostFiles())
@@ -114,7 +114,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D6_UdsTable_RepeatedCode_FirstRowKept()
+        public void UdsTable_RepeatedCode_FirstRowKept()
         {
             using (var host = new HostFiles())
             {
@@ -126,7 +126,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D9_InternalNotes_ByNumberProjectAndDtc_ShortEntryIgnored()
+        public void InternalNotes_ByNumberProjectAndDtc_ShortEntryIgnored()
         {
             using (var host = new HostFiles())
             {
@@ -145,7 +145,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D12_TimXmlConfiguration_FileValuesOverDefaults_HexRoundTrip_BadFileGivesDefaults()
+        public void TimXmlConfiguration_FileValuesOverDefaults_HexRoundTrip_BadFileGivesDefaults()
         {
             using (var host = new HostFiles())
             {
@@ -187,7 +187,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
         }
 
         [Fact]
-        public void D13_UdsIdentificationLayout_FieldsOfOneOem_UnknownOemNull()
+        public void UdsIdentificationLayout_FieldsOfOneOem_UnknownOemNull()
         {
             using (var host = new HostFiles())
             {

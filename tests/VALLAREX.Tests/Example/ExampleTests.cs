@@ -8,7 +8,7 @@ namespace VALLAREX.Tests.Example
     public class ExampleTests
     {
         [Fact]
-        public void P1_UploadSavesAnEcuFileThatIsReadAndReported_MissingFileEndsNonZero()
+        public void UploadSavesAnEcuFileThatIsReadAndReported_MissingFileEndsNonZero()
         {
             using (TempFolder temp = new TempFolder())
             {

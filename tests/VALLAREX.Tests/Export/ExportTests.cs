@@ -89,7 +89,7 @@ namespace VALLAREX.Tests.Export
         private static readonly bool[] NoSections = new bool[12];
 
         [Fact]
-        public void X1_WorkbookWithTwoStyledSheets_ReadsBackAsSpreadsheetXml()
+        public void WorkbookWithTwoStyledSheets_ReadsBackAsSpreadsheetXml()
         {
             using (var t = new TempFolder())
             {
@@ -127,7 +127,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X2_TableTabControlAndDivBlock_WriteBalancedMarkup()
+        public void TableTabControlAndDivBlock_WriteBalancedMarkup()
         {
             var format = new HtmlTabFieldFormat(UseID.False, "", DisplayStyle.block, HtmlStyle.table, HtmlValign.top, Alignment.left, -1, false, "", -1);
             var table = new HtmlTabField[2, 2];
@@ -160,7 +160,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X3_FleetXmlFromTwoEcuFiles_ValidatesAgainstWrittenSchemas_TemplateRelinked()
+        public void FleetXmlFromTwoEcuFiles_ValidatesAgainstWrittenSchemas_TemplateRelinked()
         {
             WithExportFolder((t, manager, worker) =>
             {
@@ -197,7 +197,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X3_EmptyFileListAndCancel_WriteNoVehicle()
+        public void EmptyFileListAndCancel_WriteNoVehicle()
         {
             WithExportFolder((t, manager, worker) =>
             {
@@ -214,7 +214,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X4_DeltaExport_TwoReadoutsPerSerial_DIWA5AndE310_EndsAndExportsEachDelta()
+        public void DeltaExport_TwoReadoutsPerSerial_DIWA5AndE310_EndsAndExportsEachDelta()
         {
             WithExportFolder((t, manager, worker) =>
             {
@@ -246,7 +246,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X5_CsvExport_OneRowPerEcuWithTheHeadersColumnCount()
+        public void CsvExport_OneRowPerEcuWithTheHeadersColumnCount()
         {
             WithExportFolder((t, manager, worker) =>
             {
@@ -264,7 +264,7 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
-        public void X6_PdiForm_WrittenAndReadBack()
+        public void PdiForm_WrittenAndReadBack()
         {
             // Each claim goes to a new PDIclaim_*.xml file in the user's documents folder, so a second claim keeps the first.
             string docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);

@@ -42,7 +42,7 @@ namespace VALLAREX.Tests.Reports
         ECUFileData.ECUFileDataUpload.ECU Upload(string file) => new ECUfileManager(file).GetECUData().ECUFileDataUploads[0].ECUList[0];
 
         [Fact]
-        public void R3_CustomerTemplateSavedAndLoaded()
+        public void CustomerTemplateSavedAndLoaded()
         {
             ServiceDataManager manager = new ServiceDataManager();
             manager.Kunde.Value = "Acme";
@@ -60,7 +60,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R3_ServiceDataReadFromEcuFileChangedWrittenBackAndReadAgain()
+        public void ServiceDataReadFromEcuFileChangedWrittenBackAndReadAgain()
         {
             settings.Kommunikation.CompressECUFiles = false;
             string file = EcuFile();
@@ -81,7 +81,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R3_FramBytesIntelHexAndOldUploadImport()
+        public void FramBytesIntelHexAndOldUploadImport()
         {
             ServiceDataManager manager = new ServiceDataManager();
             Assert.True(manager.SetServiceDataViaUpload(Upload(EcuFile())));
@@ -100,7 +100,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R3_CharactersBeyondOneByteOrMarkerBytesKeepTheFramStreamAligned()
+        public void CharactersBeyondOneByteOrMarkerBytesKeepTheFramStreamAligned()
         {
             ServiceDataManager manager = new ServiceDataManager();
             Assert.True(manager.SetServiceDataViaUpload(Upload(EcuFile())));
@@ -114,7 +114,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R3_MissingMandatoryTransmissionTypeBlocksWriting()
+        public void MissingMandatoryTransmissionTypeBlocksWriting()
         {
             ServiceDataManager manager = new ServiceDataManager();
             Assert.True(manager.SetServiceDataViaUpload(Upload(EcuFile())));
@@ -135,7 +135,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R4_ChoiceListsFromPdiFilesAndCatalogueZip()
+        public void ChoiceListsFromPdiFilesAndCatalogueZip()
         {
             LanguageCodesHelpDesc oldLanguage = settings.ApplicationSets.ActualHelpDescLanguage;
             settings.ApplicationSets.ActualHelpDescLanguage = LanguageCodesHelpDesc.en;

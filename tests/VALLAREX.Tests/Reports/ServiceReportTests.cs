@@ -69,7 +69,7 @@ namespace VALLAREX.Tests.Reports
         [InlineData("DIWA5H", typeof(KWP_DIWA5H_ECUFile), 110.0, STATE.OK)]
         [InlineData("E310", typeof(KWP_DIWA3_E310_ECUFile), 100.0, STATE.Warning)]
         [InlineData("E310", typeof(KWP_DIWA3_E310_ECUFile), 100.5, STATE.OK)]
-        public void R1_ReportOfEachFamilyRatesSumpTemperatureAgainstTheSettingsLimit(string family, Type type, double limit, STATE expected)
+        public void ReportOfEachFamilyRatesSumpTemperatureAgainstTheSettingsLimit(string family, Type type, double limit, STATE expected)
         {
             settings.ServiceReportClassification.TmaxSumpSets.Limit = limit;
             object readOut = Read(family, EcuFiles.ReadOut(family, EcuFiles.Runtime(19, 40, 20, 10, 21, 9)));
@@ -87,7 +87,7 @@ namespace VALLAREX.Tests.Reports
         [Theory]
         [InlineData(100.0, STATE.Warning)]
         [InlineData(100.5, STATE.OK)]
-        public void R1_E200ReportRatesSumpTemperatureAgainstTheSettingsLimit(double limit, STATE expected)
+        public void E200ReportRatesSumpTemperatureAgainstTheSettingsLimit(double limit, STATE expected)
         {
             // Each oil-temperature time field of the E200 is spread ×10 over two 5 °C classes:
             // field 37 = 2 puts 10 counts in classes 19 and 20, so the maximum is 100 °C.
@@ -104,7 +104,7 @@ namespace VALLAREX.Tests.Reports
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void R1_DIWA5HReportCarriesTheHybridAdaptionRating(bool withAdaption)
+        public void DIWA5HReportCarriesTheHybridAdaptionRating(bool withAdaption)
         {
             // The hybrid adaption block needs at least 830 bytes; without it the analysis is
             // invalid and the report keeps its empty, invalid adaption section.
@@ -125,7 +125,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R2_AverageOfTwoReportsAndTheirDelta()
+        public void AverageOfTwoReportsAndTheirDelta()
         {
             settings.ServiceReportClassification.TmaxSumpSets.Limit = 105;
             KWP_DIWA5_ECUFile a = (KWP_DIWA5_ECUFile)Read("a", EcuFiles.ReadOut("DIWA5", EcuFiles.Runtime(20, 10)));
@@ -153,7 +153,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R2_SortCycle4SetsItsQualityInReportAndAverage()
+        public void SortCycle4SetsItsQualityInReportAndAverage()
         {
             // Key data: 35 h × 360000 / 36000 distance counts = SORT speed 35.0 km/h, 0.5 stops per
             // km (index 19, tenths), 90 % drive to standstill (index 22, tenths): all three
@@ -172,7 +172,7 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
-        public void R1_DIWA6FewStopsPointToSortCycle4()
+        public void DIWA6FewStopsPointToSortCycle4()
         {
             // As above, but 0.3 stops per km: the lowest stop range, which points to SORT 4 too.
             string runtime = EcuFiles.RuntimeWithKeyData(new long[] { 12, 35, 19, 3, 22, 900 }, 20, 10);
@@ -185,7 +185,7 @@ namespace VALLAREX.Tests.Reports
         [InlineData("iAxle=400\r\nrDyn=500\r\n", "iAxle=400\r\nrDyn=500\r\n", false)]
         [InlineData("iAxle=400\r\nrDyn=500\r\n", "iAxle=410\r\nrDyn=500\r\n", true)]
         [InlineData("iAxle=400\r\nrDyn=500\r\n", "iAxle=400\r\nrDyn=510\r\n", true)]
-        public void R2_E200DeltaIsNullWhenAxleOrTyreDiffer(string first, string second, bool isNull)
+        public void E200DeltaIsNullWhenAxleOrTyreDiffer(string first, string second, bool isNull)
         {
             KWP_DIWA3_E200_ECUFile a = (KWP_DIWA3_E200_ECUFile)Read("a", EcuFiles.ReadOut("E200", null, extra: first));
             KWP_DIWA3_E200_ECUFile b = (KWP_DIWA3_E200_ECUFile)Read("b", EcuFiles.ReadOut("E200", null, extra: second));

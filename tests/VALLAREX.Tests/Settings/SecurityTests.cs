@@ -24,7 +24,7 @@ namespace VALLAREX.Tests.SettingsSecurity
             "<FlashFeature>on</FlashFeature><TIMFeature>on</TIMFeature><Runtime_ID_0042>on</Runtime_ID_0042></SecurityFileContent>";
 
         [Fact]
-        public void S3_DefaultMode_GrantsTheDefaultRightsOnly()
+        public void DefaultMode_GrantsTheDefaultRightsOnly()
         {
             var sec = new SecurityManager();
             Assert.True(start.DefaultMode);
@@ -40,7 +40,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         }
 
         [Fact]
-        public void S4_WrongCode_KeepsTheDefaultLevel()
+        public void WrongCode_KeepsTheDefaultLevel()
         {
             var sec = new SecurityManager();
             string oldMail = sec.UserMailAdr, oldCode = sec.UserSecurityCode;
@@ -65,7 +65,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         }
 
         [Fact]
-        public void S5_LicenceFile_IsReadIntoSecurityFileContent()
+        public void LicenceFile_IsReadIntoSecurityFileContent()
         {
             using (var tmp = new TempFolder())
             {
@@ -83,7 +83,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         [Theory]
         [InlineData(true)]   // the current user's licence, expired
         [InlineData(false)]  // another user's licence
-        public void S5_ExpiredOrForeignLicence_GrantsNothing(bool expired)
+        public void ExpiredOrForeignLicence_GrantsNothing(bool expired)
         {
             var sec = new SecurityManager();
             string folder = Path.Combine(new CApplicationInformation().ApplicationDataPath, "Resources", "Licence");

@@ -29,7 +29,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         }
 
         [Fact]
-        public void S1_LoadWritesDefaults_SaveWritesChange_ResetRestoresDefault()
+        public void LoadWritesDefaults_SaveWritesChange_ResetRestoresDefault()
         {
             WithSettingsFiles(xml =>
             {
@@ -53,7 +53,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         }
 
         [Fact]
-        public void S2_ControlLanguageChange_RaisesEventOnceAndSetsThreadCulture()
+        public void ControlLanguageChange_RaisesEventOnceAndSetsThreadCulture()
         {
             WithSettingsFiles(xml =>
             {
@@ -84,7 +84,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         }
 
         [Fact]
-        public void S2_CommunicationReset_TakesPortNumberFromPortNameDigits()
+        public void CommunicationReset_TakesPortNumberFromPortNameDigits()
         {
             WithSettingsFiles(xml =>
             {

@@ -65,7 +65,7 @@ namespace VALLAREX.Tests.WELSATRO
         [Theory]
         [InlineData("DIWA.5", "E300")]
         [InlineData("DIWA.3", "E310")]
-        public void W1_GetDataFromFile_EcuFileOfTwoFamilies(string theObject, string hardware)
+        public void GetDataFromFile_EcuFileOfTwoFamilies(string theObject, string hardware)
         {
             using (var tmp = new TempFolder())
             {
@@ -78,7 +78,7 @@ namespace VALLAREX.Tests.WELSATRO
         }
 
         [Fact]
-        public void W1_GetDataFromFile_BdsFile_AndGetDataFromMemory()
+        public void GetDataFromFile_BdsFile_AndGetDataFromMemory()
         {
             using (var tmp = new TempFolder())
             {
@@ -93,7 +93,7 @@ namespace VALLAREX.Tests.WELSATRO
         }
 
         [Fact]
-        public void W1_E200AfterE310_TakesNoServiceDataOfTheEarlierFile()
+        public void E200AfterE310_TakesNoServiceDataOfTheEarlierFile()
         {
             var manager = new WELSATROManager();
             RIOobject e310 = manager.GetData(VALLAREX.Tests.Reports.EcuFiles.ReadOut("E310", null, VALLAREX.Tests.Reports.EcuFiles.ServiceRecord("03", "31", "ZF-5")), "A.ecu").WELSATROObjectsList[0];
@@ -104,7 +104,7 @@ namespace VALLAREX.Tests.WELSATRO
         }
 
         [Fact]
-        public void W1_CalculateDifferences_OfTwoReadOutsOfOneEcu()
+        public void CalculateDifferences_OfTwoReadOutsOfOneEcu()
         {
             var manager = new WELSATROManager();
             RIOobject older = manager.GetData(ReadOut("DIWA.5", "E300", 1, 1), "A.ecu").WELSATROObjectsList[0];
