@@ -6,7 +6,7 @@ using static VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticToolsSett
 
 namespace VALLAREX.Tests.Analysis
 {
-    /// <summary>A1: adaption values rated against settings limits (warning 1.0, error 2.0 bar).</summary>
+    /// <summary>Adaption values rated against settings limits (warning 1.0, error 2.0 bar).</summary>
     public class AdaptionRatingTests
     {
         private static DIWAAdaption Limits()

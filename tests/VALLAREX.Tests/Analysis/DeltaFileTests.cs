@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.Analysis
 {
-    /// <summary>A4: delta ECU file from two read-outs of one unit, read back through ECUfileManager.</summary>
+    /// <summary>Delta ECU file from two read-outs of one unit, read back through ECUfileManager.</summary>
     public class DeltaFileTests
     {
         [Fact]

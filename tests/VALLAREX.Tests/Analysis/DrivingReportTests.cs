@@ -5,7 +5,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.Analysis
 {
-    /// <summary>A5: driving report of two drives (read-outs A→B and C→D) with the user's fuel figures.</summary>
+    /// <summary>Driving report of two drives (read-outs A→B and C→D) with the user's fuel figures.</summary>
     public class DrivingReportTests
     {
         private static ECUFileData.ECUFileDataUpload.ECU Readout(TempFolder dir, string name, long k, long fuel, int day)

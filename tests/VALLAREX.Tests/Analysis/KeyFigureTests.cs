@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.Analysis
 {
-    /// <summary>A2: key figures of one read-out and between two (SI units, the default).</summary>
+    /// <summary>Key figures of one read-out and between two (SI units, the default).</summary>
     public class KeyFigureTests
     {
         [Theory]

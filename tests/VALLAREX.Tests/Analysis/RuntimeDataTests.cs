@@ -8,7 +8,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.Analysis
 {
-    /// <summary>A3: runtime histograms decorated for a report and written to a SpreadsheetML workbook.</summary>
+    /// <summary>Runtime histograms decorated for a report and written to a SpreadsheetML workbook.</summary>
     public class RuntimeDataTests
     {
         [Fact]

@@ -26,7 +26,7 @@ namespace VALLAREX.Tests.Base
 
     public enum SampleEnum { [Description("First value")] First, Second }
 
-    /// <summary>Jobs B1-B7 and B9 through the real classes.</summary>
+    /// <summary>Logger, INI, XML, language file, compression, registry, application information and helpers through the real classes.</summary>
     public class BaseJobTests
     {
         [Fact]

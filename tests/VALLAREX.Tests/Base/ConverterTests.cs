@@ -7,7 +7,7 @@ using Conv = VALLAREX.BasicApplicationLayer.Converter.Converter;
 
 namespace VALLAREX.Tests.Base
 {
-    /// <summary>B8: the conversions the ECU file parsers and key figures rest on.</summary>
+    /// <summary>The conversions the ECU file parsers and key figures rest on.</summary>
     public class ConverterTests
     {
         [Theory]

@@ -7,7 +7,7 @@ using AppSettings = VALLAREX.BasicApplicationLayer.Settings.Settings;
 
 namespace VALLAREX.Tests.Base
 {
-    /// <summary>Jobs B7 (resource paths) and B10, which read the settings.</summary>
+    /// <summary>Resource paths and the inform sound, which read the settings.</summary>
     public class SettingsDependentJobTests
     {
         [Fact]

@@ -19,8 +19,8 @@ using KomSettings = VALLAREX.BasicApplicationLayer.Settings.ZenririxDiagnosticTo
 
 namespace VALLAREX.Tests.CommunicationLayer
 {
-    /// <summary>C1–C9 against the driver stand-in (stubs/CommandInterface.cs); run under xvfb (Application.DoEvents).
-    /// The TIM-object overload of C7 gets no runtime test: TIM_DIWA_Basic_DataObject needs WPF.</summary>
+    /// <summary>The communication jobs against the driver stand-in (stubs/CommandInterface.cs); run under xvfb (Application.DoEvents).
+    /// The TIM-object overload of the TIM write gets no runtime test: TIM_DIWA_Basic_DataObject needs WPF.</summary>
     public class CommunicationTests : IDisposable
     {
         private readonly Com com;

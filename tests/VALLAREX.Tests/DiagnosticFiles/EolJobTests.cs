@@ -12,7 +12,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.DiagnosticFiles
 {
-    /// <summary>D4, D10, D11: EOL definition plus ECU replies, live measurement, selector-switch configuration.</summary>
+    /// <summary>EOL definition plus ECU replies, live measurement, selector-switch configuration.</summary>
     public class EolJobTests
     {
         /// <summary>DIWA5_EOL.xml with one group (LID and DID 4B); each parameter "NAME;BYTE;TYP".</summary>

@@ -18,7 +18,7 @@ using AppSettings = VALLAREX.BasicApplicationLayer.Settings.Settings;
 
 namespace VALLAREX.Tests.DiagnosticFiles
 {
-    /// <summary>D1, D2, D7, D8, D14, D15, D16: files in, data out.</summary>
+    /// <summary>Files in, data out.</summary>
     public class FileJobTests
     {
         [Fact]

@@ -18,7 +18,7 @@ using AppSettings = VALLAREX.BasicApplicationLayer.Settings.Settings;
 
 namespace VALLAREX.Tests.DiagnosticFiles
 {
-    /// <summary>D3, D5, D6, D9, D12, D13: text and XML files in the program's folders.</summary>
+    /// <summary>Text and XML files in the program's folders.</summary>
     public class TextJobTests
     {
         [Fact]

@@ -33,7 +33,7 @@ namespace VALLAREX.Tests.ECUFile
             return ":" + string.Concat(b.Select(x => x.ToString("X2"))) + ((byte)(-b.Sum(x => x))).ToString("X2");
         }
 
-        // E1: one header-only file per family and format
+        // One header-only file per family and format
         [Theory]
         [InlineData("TheObject=DIWA.5\nTheHardware=E300\n", ProjectTyp.DIWA_5, ECUHardwareTyp.E300, typeof(KWP_DIWA5_ECUFile))]
         [InlineData("TheObject=DIWA.5\nTheHardware=E300.1\nFormatType=2\n", ProjectTyp.DIWA_5, ECUHardwareTyp.E300_1, typeof(KWP_DIWA5_ECUFile))]
@@ -115,7 +115,7 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
-        // E2: save a container (XML and zip), read it back (file and object)
+        // Save a container (XML and zip), read it back (file and object)
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -137,7 +137,7 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
-        // E3: typed objects -> multi-ECU file -> read back with dates (header and delta info), E200/H4 and UDS intact
+        // Typed objects -> multi-ECU file -> read back with dates (header and delta info), E200/H4 and UDS intact
         [Fact]
         public void CreatorFileReadsBackLikeTheOriginals()
         {
@@ -165,7 +165,7 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
-        // E4: each value type, little-endian, from the variable's offset; values past the dump are left out
+        // Each value type, little-endian, from the variable's offset; values past the dump are left out
         [Theory]
         [InlineData(CVariables.UC, 3, "255 66 255", new[] { 255, 66, 255 })]
         [InlineData(CVariables.SC, 2, "-1 66", new[] { -1, 66 })]

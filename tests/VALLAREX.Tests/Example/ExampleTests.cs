@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.Example
 {
-    /// <summary>P1: the example program's two runs, in-process, against the interface stand-in.</summary>
+    /// <summary>The example program's two runs, in-process, against the interface stand-in.</summary>
     public class ExampleTests
     {
         [Fact]

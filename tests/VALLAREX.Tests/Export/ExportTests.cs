@@ -17,11 +17,11 @@ using HtmlValign = VALLAREX.BasicApplicationLayer.IO.HTML.Valignment;
 
 namespace VALLAREX.Tests.Export
 {
-    /// <summary>X1–X6: spreadsheet and HTML writers, fleet XML/delta/CSV export, PDI form.</summary>
+    /// <summary>Spreadsheet and HTML writers, fleet XML/delta/CSV export, PDI form.</summary>
     public class ExportTests
     {
         /// <summary>
-        /// A hand-made readout (gaps/ecufile.md): header, serial and runtime data as Intel HEX records; k scales
+        /// A hand-made readout: header, serial and runtime data as Intel HEX records; k scales
         /// the counters. DIWA.5 (or DIWA.3 E310): block [DataBlock3] (field 0: two values, header, rest; other fields: header
         /// y|x|ID, then 4-byte little-endian values; 1000 h and 50,000 km per k). DIWA.3 E200: the 384-byte
         /// [E200BDS] block with operating time (byte 2) and output revolutions (byte 14).

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.Reports
 {
-    /// <summary>R3 (service-data editing) and R4 (choice lists) on hand-made files.</summary>
+    /// <summary>Service-data editing and choice lists on hand-made files.</summary>
     public class ServiceDataTests : IDisposable
     {
         readonly TempFolder tmp = new TempFolder();

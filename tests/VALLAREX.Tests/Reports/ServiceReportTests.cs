@@ -9,7 +9,7 @@ using Xunit;
 namespace VALLAREX.Tests.Reports
 {
     /// <summary>
-    /// R1, R2: service reports from hand-made read-outs read through ECUfileManager. The rating
+    /// Service reports from hand-made read-outs read through ECUfileManager. The rating
     /// used is the maximum sump temperature (runtime table 64, highest class with at least 10
     /// counts, 5 °C per class) against the settings' TmaxSump limit.
     /// </summary>

@@ -12,7 +12,7 @@ namespace VALLAREX.Tests.SettingsSecurity
         public readonly bool DefaultMode = new SecurityManager().IsDefaultMode;
     }
 
-    /// <summary>S3–S5: user rights. Nothing here computes a key or writes a licence that grants rights.</summary>
+    /// <summary>User rights. Nothing here computes a key or writes a licence that grants rights.</summary>
     public class SecurityTests : IClassFixture<SecurityStart>
     {
         private readonly SecurityStart start;

@@ -11,7 +11,7 @@ using AppSettings = VALLAREX.BasicApplicationLayer.Settings.Settings;
 
 namespace VALLAREX.Tests.SettingsSecurity
 {
-    /// <summary>S1, S2: the settings file in the user's documents folder and the section values.</summary>
+    /// <summary>The settings file in the user's documents folder and the section values.</summary>
     public class SettingsTests
     {
         /// <summary>The file lives in the user's documents folder: keep what was there and put it back.</summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VALLAREX.Tests.WELSATRO
 {
-    /// <summary>W1: read-out models from hand-made ECU and BDS files, and the differences of two read-outs.</summary>
+    /// <summary>Read-out models from hand-made ECU and BDS files, and the differences of two read-outs.</summary>
     public class WelsatroTests
     {
         static string Le(long v) => string.Concat(BitConverter.GetBytes((uint)v).Select(b => b.ToString("X2")));
