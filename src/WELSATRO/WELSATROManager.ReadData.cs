@@ -227,7 +227,7 @@ namespace VALLAREX.WELSATRO
                     if (objRuntimeData.DataIsValid)
                     {
                         VALLAREX.WELSATRO.SubClasses.RuntimeField objRuntimeNewData = new VALLAREX.WELSATRO.SubClasses.RuntimeField();
-                        objRuntimeNewData.DataIsValid = (bool)objRuntimeData.DataIsValid;
+                        objRuntimeNewData.DataIsValid = objRuntimeData.DataIsValid;
                         objRuntimeNewData.FieldName = objRuntimeData.FieldName;
                         objRuntimeNewData.Group = objRuntimeData.Group;
                         objRuntimeNewData.GroupName = objRuntimeData.GroupName;
@@ -279,7 +279,7 @@ namespace VALLAREX.WELSATRO
                     if (objRuntimeData.DataIsValid)
                     {
                         VALLAREX.WELSATRO.SubClasses.RuntimeField objRuntimeNewData = new VALLAREX.WELSATRO.SubClasses.RuntimeField();
-                        objRuntimeNewData.DataIsValid = (bool)objRuntimeData.DataIsValid;
+                        objRuntimeNewData.DataIsValid = objRuntimeData.DataIsValid;
                         objRuntimeNewData.FieldName = objRuntimeData.FieldName;
                         objRuntimeNewData.Group = objRuntimeData.Group;
                         objRuntimeNewData.GroupName = objRuntimeData.GroupName;
@@ -323,7 +323,7 @@ namespace VALLAREX.WELSATRO
                     if (objRuntimeData.DataIsValid)
                     {
                         VALLAREX.WELSATRO.SubClasses.RuntimeField objRuntimeNewData = new VALLAREX.WELSATRO.SubClasses.RuntimeField();
-                        objRuntimeNewData.DataIsValid = (bool)objRuntimeData.DataIsValid;
+                        objRuntimeNewData.DataIsValid = objRuntimeData.DataIsValid;
                         objRuntimeNewData.FieldName = objRuntimeData.FieldName;
                         objRuntimeNewData.Group = objRuntimeData.Group;
                         objRuntimeNewData.GroupName = objRuntimeData.GroupName;
@@ -365,7 +365,7 @@ namespace VALLAREX.WELSATRO
                     if (objRuntimeData.DataIsValid)
                     {
                         VALLAREX.WELSATRO.SubClasses.RuntimeField objRuntimeNewData = new VALLAREX.WELSATRO.SubClasses.RuntimeField();
-                        objRuntimeNewData.DataIsValid = (bool)objRuntimeData.DataIsValid;
+                        objRuntimeNewData.DataIsValid = objRuntimeData.DataIsValid;
                         objRuntimeNewData.FieldName = objRuntimeData.FieldName;
                         objRuntimeNewData.Group = objRuntimeData.Group;
                         objRuntimeNewData.GroupName = objRuntimeData.GroupName;
