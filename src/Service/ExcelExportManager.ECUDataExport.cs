@@ -154,7 +154,7 @@ namespace VALLAREX.Service
                     var kd = d.objDIWAReportData.ServiceReportKeyData;
                     SB.AppendLine(OpenSection("KeyData", namespaceKeyData));
                     // Operating time in days, as in the CSV column.
-                    SB.AppendLine(CreateDataSetValue("OperatingHours", ((double)kd.TotalTime.ScaledValue / 864000).ToString(".0000000000000", CultureInfo.InvariantCulture)));
+                    SB.AppendLine(CreateDataSetValue("OperatingHours", (kd.TotalTime.ScaledValue / 864000).ToString(".0000000000000", CultureInfo.InvariantCulture)));
                     foreach (string pair in new[] { "TotalMileage", "Mileage1Gear=Mileage1Gear_km", "Mileage2Gear=Mileage2Gear_km", "Mileage3Gear=Mileage3Gear_km", "Mileage4Gear=Mileage4Gear_km",
                         "NumOfStopsPerKm", "NumOfBrakingsPerKm", "NumOfShiftingsPerKm", "RatioDriveTimeToStandstill=RatioDriveToStandstillTime", "AverageSpeedWithStops",
                         "AverageSpeedWithoutStops", "AverageSpeedSORT", "PortionActiveAcceleratorPedal=RatioLoadTimeToDriveTime_pm", "PortionActiveBrakePedal=RatioBrakeTimeToDriveTime_pm",

@@ -288,7 +288,7 @@ namespace VALLAREX.Service
                             // TotalTime is divided by 864000 to give days, as the trailing comment
                             // states; for example, 1728000 becomes 2.0. The custom format has no
                             // digit before the point, so 0.5 prints as ".5000000000000".
-                            double CumulativeOperatingHours = ((double)objDIWAReportData.ServiceReportKeyData.TotalTime.ScaledValue / 864000);
+                            double CumulativeOperatingHours = (objDIWAReportData.ServiceReportKeyData.TotalTime.ScaledValue / 864000);
                             strBuilder.Append(";" + CumulativeOperatingHours.ToString(".0000000000000")); //in Tagen
                             strBuilder.Append(";" + CheckValueCSV(objDIWAReportData.ServiceReportKeyData.TotalMileage.ScaledValue));
                             strBuilder.Append(";" + CheckValueCSV(objDIWAReportData.ServiceReportKeyData.Mileage1Gear_km.ScaledValue));
