@@ -285,8 +285,8 @@ namespace VALLAREX.WELSATRO
                     {
                         // The key figures are computed from the whole file object, not only from
                         // the first runtime field checked above.
-                        KeyFigureManager kyfigm = new KeyFigureManager();
-                        DIWAKeyFigues diwaKeyFig = kyfigm.GetDIWAKeyFigures(ecuFileDataObject);
+                        KeyFigureManager keyFigureManager = new KeyFigureManager();
+                        DIWAKeyFigues diwaKeyFig = keyFigureManager.GetDIWAKeyFigures(ecuFileDataObject);
                         // Both the overall key figure result and its E300 part must be valid.
                         // Either one failing leaves all copied values untouched and only clears
                         // the E300 flag.
