@@ -135,8 +135,8 @@ namespace VALLAREX.WELSATRO
                 if (TotalMileage.ScaledValue > 0)
                 {
                     // Brakings must hold at least 5 rows, or indexing throws.
-                    double dbl = Brakings.Values[1, 0] + Brakings.Values[2, 0] + Brakings.Values[3, 0] + Brakings.Values[4, 0];
-                    value = dbl / TotalMileage.ScaledValue;
+                    double sumOfBrakings = Brakings.Values[1, 0] + Brakings.Values[2, 0] + Brakings.Values[3, 0] + Brakings.Values[4, 0];
+                    value = sumOfBrakings / TotalMileage.ScaledValue;
                     if (value < 0) value = 0; else objKeyFigure.DataIsValid = true;
                     if (Math.Abs(value) < 100000)
                     {
