@@ -688,28 +688,27 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         /// </summary>
         public static void OnReportPageServiceReportChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // The old page flags are read before the new object is assigned. Each (bool) cast
-            // throws if the matching member is null or not a bool.
+            // The old page flags are read before the new object is assigned.
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
-            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)oldPageSettings.Service,
-                                                                                  (bool)oldPageSettings.Ident,
-                                                                                  (bool)oldPageSettings.Event,
-                                                                                  (bool)oldPageSettings.History,
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(oldPageSettings.Service,
+                                                                                  oldPageSettings.Ident,
+                                                                                  oldPageSettings.Event,
+                                                                                  oldPageSettings.History,
                                                                                   false,
-                                                                                  (bool)oldPageSettings.Keydata,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Keydata,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
                                                                                   (bool)e.NewValue,
-                                                                                  (bool)oldPageSettings.MirrorMemory);
+                                                                                  oldPageSettings.MirrorMemory);
             
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
@@ -722,23 +721,23 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
             Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)e.NewValue,
-                                                                                  (bool)oldPageSettings.Ident,
-                                                                                  (bool)oldPageSettings.Event,
-                                                                                  (bool)oldPageSettings.History,
+                                                                                  oldPageSettings.Ident,
+                                                                                  oldPageSettings.Event,
+                                                                                  oldPageSettings.History,
                                                                                   false,
-                                                                                  (bool)oldPageSettings.Keydata,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Keydata,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
-                                                                                  (bool)oldPageSettings.ServiceReport,
-                                                                                  (bool)oldPageSettings.MirrorMemory);
+                                                                                  oldPageSettings.ServiceReport,
+                                                                                  oldPageSettings.MirrorMemory);
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
@@ -749,24 +748,24 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         {
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
-            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)oldPageSettings.Service,
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(oldPageSettings.Service,
                                                                                   (bool)e.NewValue,
-                                                                                  (bool)oldPageSettings.Event,
-                                                                                  (bool)oldPageSettings.History,
+                                                                                  oldPageSettings.Event,
+                                                                                  oldPageSettings.History,
                                                                                   false,
-                                                                                  (bool)oldPageSettings.Keydata,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Keydata,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
-                                                                                  (bool)oldPageSettings.ServiceReport,
-                                                                                  (bool)oldPageSettings.MirrorMemory);
+                                                                                  oldPageSettings.ServiceReport,
+                                                                                  oldPageSettings.MirrorMemory);
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
@@ -778,24 +777,24 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         {
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
-            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)oldPageSettings.Service,
-                                                                                  (bool)oldPageSettings.Ident,
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(oldPageSettings.Service,
+                                                                                  oldPageSettings.Ident,
                                                                                   (bool)e.NewValue,
-                                                                                  (bool)oldPageSettings.History,
+                                                                                  oldPageSettings.History,
                                                                                   false,
-                                                                                  (bool)oldPageSettings.Keydata,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Keydata,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
-                                                                                  (bool)oldPageSettings.ServiceReport,
-                                                                                  (bool)oldPageSettings.MirrorMemory);
+                                                                                  oldPageSettings.ServiceReport,
+                                                                                  oldPageSettings.MirrorMemory);
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
@@ -807,23 +806,23 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         {
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
-            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)oldPageSettings.Service,
-                                                                                  (bool)oldPageSettings.Ident,
-                                                                                  (bool)oldPageSettings.Event,
-                                                                                  (bool)oldPageSettings.History,
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(oldPageSettings.Service,
+                                                                                  oldPageSettings.Ident,
+                                                                                  oldPageSettings.Event,
+                                                                                  oldPageSettings.History,
                                                                                   false,
-                                                                                  (bool)oldPageSettings.Keydata,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Keydata,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
-                                                                                  (bool)oldPageSettings.ServiceReport,
+                                                                                  oldPageSettings.ServiceReport,
                                                                                   (bool)e.NewValue);
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
@@ -836,24 +835,24 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         {
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
-            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)oldPageSettings.Service,
-                                                                                  (bool)oldPageSettings.Ident,
-                                                                                  (bool)oldPageSettings.Event,
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(oldPageSettings.Service,
+                                                                                  oldPageSettings.Ident,
+                                                                                  oldPageSettings.Event,
                                                                                   (bool)e.NewValue,
                                                                                   false,
-                                                                                  (bool)oldPageSettings.Keydata,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Keydata,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
-                                                                                  (bool)oldPageSettings.ServiceReport,
-                                                                                  (bool)oldPageSettings.MirrorMemory);
+                                                                                  oldPageSettings.ServiceReport,
+                                                                                  oldPageSettings.MirrorMemory);
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
@@ -865,24 +864,24 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         {
             SelectedReportPages oldPageSettings = Settings.Instance.AllSettings.ReportingSets.SelectedPages;
 
-            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages((bool)oldPageSettings.Service,
-                                                                                  (bool)oldPageSettings.Ident,
-                                                                                  (bool)oldPageSettings.Event,
-                                                                                  (bool)oldPageSettings.History,
+            Settings.Instance.AllSettings.ReportingSets.SelectedPages = new SelectedReportPages(oldPageSettings.Service,
+                                                                                  oldPageSettings.Ident,
+                                                                                  oldPageSettings.Event,
+                                                                                  oldPageSettings.History,
                                                                                   false,
                                                                                   (bool)e.NewValue,
-                                                                                  (bool)oldPageSettings.Runtime,
-                                                                                  (bool)oldPageSettings.Stoptimes,
-                                                                                  (bool)oldPageSettings.SORT,
-                                                                                  (bool)oldPageSettings.Adaption,
-                                                                                  (bool)oldPageSettings.Dataset,
-                                                                                  (bool)oldPageSettings.Configuration,
-                                                                                  (bool)oldPageSettings.Scourcer,
-                                                                                  (bool)oldPageSettings.LIDs,
-                                                                                  (bool)oldPageSettings.EOL,
+                                                                                  oldPageSettings.Runtime,
+                                                                                  oldPageSettings.Stoptimes,
+                                                                                  oldPageSettings.SORT,
+                                                                                  oldPageSettings.Adaption,
+                                                                                  oldPageSettings.Dataset,
+                                                                                  oldPageSettings.Configuration,
+                                                                                  oldPageSettings.Scourcer,
+                                                                                  oldPageSettings.LIDs,
+                                                                                  oldPageSettings.EOL,
                                                                                   true,
-                                                                                  (bool)oldPageSettings.ServiceReport,
-                                                                                  (bool)oldPageSettings.MirrorMemory);
+                                                                                  oldPageSettings.ServiceReport,
+                                                                                  oldPageSettings.MirrorMemory);
 
             (d as SettingsDPLink).SettingsChangedFlag = true;
         }
