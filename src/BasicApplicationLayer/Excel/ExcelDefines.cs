@@ -790,7 +790,7 @@ namespace VALLAREX.BasicApplicationLayer.Excel
                             // 90 / icnt. With 7 sheets that is 12 per sheet and the last report is
                             // 84. With more than 90 sheets the step is 0 and progress stays at 0.
                             // icnt cannot be 0 inside this loop.
-                            int percentage = (int)iworksheetCount * (90 / icnt);
+                            int percentage = iworksheetCount * (90 / icnt);
 
                             if (worker != null) worker.ReportProgress(percentage);
                         }

@@ -896,7 +896,7 @@ namespace VALLAREX.OnlineUpdates.ResourceNetworkUpdate
                                 StreamUtils.Copy(zipStream, streamWriter, buffer);
                             }
                         }
-                        long percentComplete = (long)(100 * count / entryCount);
+                        long percentComplete = 100 * count / entryCount;
                         count++;
                         worker.ReportProgress((int)percentComplete, UpdateState.Downloading);
                     }

@@ -244,7 +244,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
                 int newData = (int)data;
                 // The M300 address is taken as the upper limit, so that the scan range keeps
                 // including the configured M300 device.
-                int newEnd = (int)Settings.Instance.AllSettings.Kommunikation.KWP.M300.KWP_Adr;
+                int newEnd = Settings.Instance.AllSettings.Kommunikation.KWP.M300.KWP_Adr;
                 // If the M300 address lies past the area end, the end becomes the limit instead.
                 // Example: M300 at 230 and end 223 give a limit of 223.
                 if (newEnd > Settings.Instance.AllSettings.Kommunikation.KWP.M3xx.KWPadr_end)
@@ -279,7 +279,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
             try
             {
                 int newData = (int)data;
-                int newStart = (int)Settings.Instance.AllSettings.Kommunikation.KWP.M300.KWP_Adr;
+                int newStart = Settings.Instance.AllSettings.Kommunikation.KWP.M300.KWP_Adr;
                 // An M300 address below the area start is raised to the start, so that the
                 // returned end never lies before the start.
                 if (newStart < Settings.Instance.AllSettings.Kommunikation.KWP.M3xx.KWPadr_start)
