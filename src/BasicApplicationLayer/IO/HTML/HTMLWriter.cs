@@ -3009,7 +3009,7 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
                             // with its own format.
                             if (RowMerge[Rowcounter].startpos == j)
                             {
-                                string toombe = "";
+                                string strMergedText = "";
                                 // Joins the raw values of NumberOfCells adjacent cells, starting
                                 // at startpos. For example, startpos 1 with NumberOfCells 3
                                 // concatenates columns 1, 2 and 3 into one cell with colspan 3.
@@ -3017,12 +3017,12 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
                                 {
                                     // Needs startpos + NumberOfCells to be at most the column
                                     // count. Otherwise the index goes out of range.
-                                    toombe += table[i, j + rt].value;
+                                    strMergedText += table[i, j + rt].value;
                                 }
 
                                 // The merged cell takes the format of its first column. The
                                 // formats of the swallowed columns are ignored.
-                                Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, RowMerge[Rowcounter].NumberOfCells, toombe));
+                                Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, RowMerge[Rowcounter].NumberOfCells, strMergedText));
 
                                 Stringbuilder.Append(HTMLWriter.TagTableTDEnd());
                                 // Skips the columns already folded into the merged cell. With
@@ -3119,15 +3119,15 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
                             // at startpos opens a spanning cell.
                             if (RowMerge[Rowcounter].startpos == j)
                             {
-                                string toombe = "";
+                                string strMergedText = "";
                                 for (int rt = 0; rt < RowMerge[Rowcounter].NumberOfCells; rt++)
                                 {
                                     // Concatenates the values of NumberOfCells adjacent cells.
                                     // startpos + NumberOfCells must not exceed the column count.
-                                    toombe += table[i, j + rt].value;
+                                    strMergedText += table[i, j + rt].value;
                                 }
 
-                                Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, RowMerge[Rowcounter].NumberOfCells, toombe));
+                                Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, RowMerge[Rowcounter].NumberOfCells, strMergedText));
 
                                 Stringbuilder.Append(HTMLWriter.TagTableTDEnd());
                                 // Advances past the merged columns. The loop increment then moves
@@ -3247,15 +3247,15 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
                             // do honour HTML_Table_Null and are left out.
                             if (RowMerge[Rowcounter].startpos == j)
                             {
-                                string toombe = "";
+                                string strMergedText = "";
                                 // Joins NumberOfCells values from startpos onwards. The span must
                                 // fit inside the row width.
                                 for (int rt = 0; rt < RowMerge[Rowcounter].NumberOfCells; rt++)
                                 {
-                                    toombe += table[i, j + rt].value;
+                                    strMergedText += table[i, j + rt].value;
                                 }
 
-                                Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, RowMerge[Rowcounter].NumberOfCells, toombe));
+                                Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, RowMerge[Rowcounter].NumberOfCells, strMergedText));
 
                                 Stringbuilder.Append(HTMLWriter.TagTableTDEnd());
                                 // Moves j to the last merged column, so the loop's increment
@@ -3387,7 +3387,7 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
                                         // value in the span, in column order.
                                         if (item.ColumnNumber == j)                   //wenn Treffer
                                         {
-                                            string siffen = "";
+                                            string strMergedText = "";
                                             // The bounds run from j to j + Spanning - 1 inclusive.
                                             // The caller must keep ColumnNumber + Spanning at or
                                             // below the column count, or the array index goes out
@@ -3396,11 +3396,11 @@ namespace VALLAREX.BasicApplicationLayer.IO.HTML
                                             {
                                                 if ((table[i, rt].value != null) && (table[i, rt].value != string.Empty))
                                                 {
-                                                    siffen += table[i, rt].value;
+                                                    strMergedText += table[i, rt].value;
                                                 }
                                             }
 
-                                            Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, item.Spanning, siffen));
+                                            Stringbuilder.Append(HTMLWriter.TagTableTD(table[i, j].format, item.Spanning, strMergedText));
                                             Stringbuilder.Append(HTMLWriter.TagTableTDEnd());
                                             // Jumps past the rest of the span. The for loop's own
                                             // j++ then lands on the first column after it. For
