@@ -311,7 +311,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         }
 
         /// <summary>
-        /// PR58493: Anzeige aller Benutzer-Runtime-Daten Rechte
+        /// Anzeige aller Benutzer-Runtime-Daten Rechte
         /// </summary>
         public static void OnRuntimeDataAdministratorChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -319,7 +319,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         }
 
         /// <summary>
-        /// PR58888: Temperaturenliste aufrufen
+        /// Temperaturenliste aufrufen
         /// </summary>
         public static void OnTemperaturesDataAdministratorIsAllowedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -327,7 +327,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         }
 
         /// <summary>
-        /// PR58897: Service-Report anhnagen
+        /// Service-Report anhnagen
         /// </summary>
         public static void OnServiceReportIsAllowedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -335,7 +335,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings.DPAccess
         }
 
         /// <summary>
-        /// PR58897: STAR-Report anhnagen
+        /// STAR-Report anhnagen
         /// </summary>
         public static void OnSORTReportIsAllowedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
