@@ -366,8 +366,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
             {
                 BasicApplicationLayer.IO.Logging.Logger logger = new BasicApplicationLayer.IO.Logging.Logger();
                 logger.Log(ex);
-                CommunicationResult errorResult = new CommunicationResult() { ResultState = -2 };
-                return errorResult;
+                return new CommunicationResult() { ResultState = -2 };
             }
         }
 

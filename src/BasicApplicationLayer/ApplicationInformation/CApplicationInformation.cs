@@ -301,8 +301,7 @@ namespace VALLAREX.BasicApplicationLayer.ApplicationInformation
             private  String GetServicepack()
             {
                 OperatingSystem operatingSystemType = System.Environment.OSVersion;
-                String strSP = operatingSystemType.ServicePack;
-                return strSP;
+                return operatingSystemType.ServicePack;
             }
             //
             //------------------------------------------------------------------------

@@ -59,8 +59,7 @@ namespace VALLAREX.BasicApplicationLayer.IO
         /// <returns>the instance of the singleton class</returns>
         private static FileNameMapping InitFileNameMapping()
         {
-            FileNameMapping objFN = new FileNameMapping();
-            return objFN;
+            return new FileNameMapping();
         }
 
         //{$ENDREGION}

@@ -22,8 +22,7 @@ namespace VALLAREX.BasicApplicationLayer.Settings
         {
             // Only called through the Lazy holder below, so the private constructor, and with it
             // the file load, runs once per process.
-            Settings newInstance = new Settings();
-            return newInstance;
+            return new Settings();
         }
         /// <summary>
         /// Lazy holder of the single settings instance

@@ -787,8 +787,7 @@ namespace VALLAREX.OnlineUpdates.ResourceNetworkUpdate
                         }
                         zipInStream.Close();
                         fs.Close();
-                        UpdateIdentification anIndentfication = (UpdateIdentification)XMLSerializer.Deserialize(typeof(UpdateIdentification), ConfigFileString, false, Encoding.UTF8);
-                        return anIndentfication;
+                        return (UpdateIdentification)XMLSerializer.Deserialize(typeof(UpdateIdentification), ConfigFileString, false, Encoding.UTF8);
                     }
                     else
                     {
