@@ -34,16 +34,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             /// <returns>Runtime data</returns>
             /// <classification>Restricted</classification>
             /// <version> 1.0.0 </version>
-            /// <history>V 1.6.10 Opdated DiagData Parsing to meet the new requirements RE CR148311
+            /// <history>V 1.6.10 Opdated DiagData Parsing to meet the new requirements
             /// 
-            /// V 1.6.10 Changed to Fix CR146120 RE DIWA Stops count
-            /// V 1.6.9 Changed to Fix CR146019 RE DIWA 5S Runtime change
-            /// V 1.6.8 Changed to Fix CR146016 RE DIWA 5S Runtime = null vorsehen wenn DIWA 5S ECU = null is
-            /// V 1.6.2 Removing E290 specific code and changed For DIWA 5S (enh675) array changes RE CR 146018
+            /// V 1.6.10 Changed to fix the DIWA Stops count
+            /// V 1.6.9 Changed to fix the DIWA 5S Runtime change
+            /// V 1.6.8 Changed to fix the DIWA 5S Runtime = null vorsehen wenn DIWA 5S ECU = null is
+            /// V 1.6.2 Removing E290 specific code and changed For DIWA 5S (enh675) array changes
             /// </history>
             private KWP_DIWA5_ECURuntimeDataField ReadRuntimeData()
             {
-                try //KELMS-4473 Added try catch for E290 runtime diff issue
+                try // Added try catch for E290 runtime diff issue
                 {
                     ArrayList alDataFields = new ArrayList();
                     Dictionary<int, long[]> alDataFieldsRuntime = new Dictionary<int, long[]>();
@@ -477,7 +477,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     {
                         // Distance is cell 12 of record 0. A missing record 0 drops into the catch
                         // below.
-                        double dblDist = RTData.DataFields[0].Values[12, 0];// KELMS - 5300 12,13 = 80F0 GesFahrt (Summe Streckenkanal)
+                        double dblDist = RTData.DataFields[0].Values[12, 0];// 12,13 = 80F0 GesFahrt (Summe Streckenkanal)
 
                         double dblTime = 0;
                         long l = 0;
@@ -485,13 +485,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                         if (RTData.DataFields.ContainsKey(80))
                         {
-                            dblTime = 0; // KELMS - 5300 4,5,6 = 80 GesFahrt (Summe Zeitkanal)
+                            dblTime = 0; // 4,5,6 = 80 GesFahrt (Summe Zeitkanal)
                             dblTime += RTData.DataFields[80].Values[0, 0];
                             dblTime += RTData.DataFields[80].Values[1, 0];
                             dblTime += RTData.DataFields[80].Values[2, 0];
                             dblTime += RTData.DataFields[80].Values[3, 0];
                             if (dblTime > 0)
-                                l = Convert.ToInt32((dblDist * 360000) / dblTime);// KELMS - 5300 [%{(12+13)/(4+5+6)}]
+                                l = Convert.ToInt32((dblDist * 360000) / dblTime);// [%{(12+13)/(4+5+6)}]
                             else
                                 l = 0;
                         }
@@ -528,7 +528,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
 
 
-                        if (RTData.DataFields.ContainsKey(3) && RTData.DataFields.ContainsKey(4) && RTData.DataFields.ContainsKey(5)) // KELMS - 5404 und Stops 3,4,5
+                        if (RTData.DataFields.ContainsKey(3) && RTData.DataFields.ContainsKey(4) && RTData.DataFields.ContainsKey(5)) // Stops 3,4,5
                         {
                             // The stop count sums the first 10 cells of fields 3, 4 and 5. If any
                             // of the three is missing, the count keeps the not-available constant.
@@ -543,7 +543,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             lStops += RTData.DataFields[3].Values[7, 0];
                             lStops += RTData.DataFields[3].Values[8, 0];
                             lStops += RTData.DataFields[3].Values[9, 0];
-                            //KELMS-5490
                             lStops += RTData.DataFields[4].Values[0, 0];
                             lStops += RTData.DataFields[4].Values[1, 0];
                             lStops += RTData.DataFields[4].Values[2, 0];
@@ -682,7 +681,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     RTData.DataIsValid = true;
                     return RTData;
                 }
-                catch (Exception e) //KELMS-4473 Added for printing exception
+                catch (Exception e) // Added for printing exception
                 {
                     // Any uncaught failure, including a duplicate record ID or a missing record 0
                     // in the fallback, returns a fresh result marked corrupt. Everything parsed so
@@ -704,11 +703,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             /// <returns>Service data.</returns>
             /// <classification>Restricted</classification>
             /// <version> 1.0.0 </version>
-            /// <history>V 1.6.0 Changed in ReadServiceData() function due to CR144506 //KELMS-4465 CR138988 - Include new definition for reading FRAM data</history>
+            /// <history>V 1.6.0 Changed in ReadServiceData() function - Include new definition for reading FRAM data</history>
             private KWP_DIWA5_ECUServiceDataField ReadServiceData()
             {
 
-                try //KELMS-4473 Added try catch for E290 runtime diff issue
+                try // Added try catch for E290 runtime diff issue
                 {
                     // Block4 is hex text read as a byte stream. A byte after "0A" is a group
                     // number, the byte after that is the key, and the bytes that follow are text
@@ -748,7 +747,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 // An entry is stored only with non-empty text and a non-zero
                                 // group. Text in group 0 is never collected. "|CRLF|" in the text
                                 // becomes a real line break.
-                                if (strString != "" && iBlock != 0) //KELMS-2786 Service data is not saved properly after V page is pressed
+                                if (strString != "" && iBlock != 0) // Service data is not saved properly after V page is pressed
                                 {
                                     sServiceData = new ServiceDataValue();
                                     sServiceData.Group = iBlock;
@@ -763,7 +762,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // End of String
                             case "FF":
 
-                                if (strString != "" && iBlock != 0) // KELMS-2477 This fixes the incorrect service data values(service data 8 to 14)
+                                if (strString != "" && iBlock != 0) // This fixes the incorrect service data values(service data 8 to 14)
                                 {
                                     sServiceData = new ServiceDataValue();
                                     sServiceData.Group = iBlock;
@@ -773,7 +772,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                     eServiceData.ServiceData.Add(sServiceData);
                                 }
                                 // end of string data is reached -> no further reading is needed
-                                iData = dataLength + 2; // Change from 1 to 2 against issue KELMS-2482 which results in incorrect Service Data in E270 and E290
+                                iData = dataLength + 2; // Change from 1 to 2 against incorrect Service Data in E270 and E290
                                 break;
  
                             default:
@@ -822,7 +821,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                         iStart = strEntry.IndexOf(',') + 2;
                         iLength = strEntry.Length - iStart;
-                        iLengthFRAMdata = Convert.ToInt32((strEntry.Substring(iStart, iLength).Trim()), 16); //KELMS-1981 Trimming the entry to get the exact height of service data
+                        iLengthFRAMdata = Convert.ToInt32((strEntry.Substring(iStart, iLength).Trim()), 16); // Trimming the entry to get the exact height of service data
                         // iLen is computed but not used afterward.
                         iLen = iStartadrFRAMdata - RawData.iStartAdr;
                     }
@@ -835,7 +834,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     eServiceData.DataIsValid = true;
                     return eServiceData;
                 }
-                catch (Exception e) //KELMS-4473 Added for printing exception
+                catch (Exception e) // Added for printing exception
                 {
                     // A parse failure, such as a malformed INI entry or a bad hex token, drops all
                     // entries and marks the service data corrupt.
