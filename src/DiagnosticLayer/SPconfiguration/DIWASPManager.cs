@@ -165,68 +165,68 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_MASK_" && param.ParameterIsOK)
                                         eolConfigurationMask = param.Value.ToString("X2");
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_SelectedSP_Number" && param.ParameterIsOK)
-                                        selectedSPnrHigh = (int)param.Value;
+                                        selectedSPnrHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_SelectedSP_Number" && param.ParameterIsOK)
-                                        selectedSPnrOpen = (int)param.Value;
+                                        selectedSPnrOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_SelectedSP_Number" && param.ParameterIsOK)
-                                        selectedSPnrLow = (int)param.Value;
+                                        selectedSPnrLow = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_SensoTopSlider" && param.ParameterIsOK)
                                     {
-                                        slider_SP_sel_high        = (int)param.Value;
-                                        slider_SP_sel_high_max    = (int)param.Max;
+                                        slider_SP_sel_high        = param.Value;
+                                        slider_SP_sel_high_max    = param.Max;
                                     }
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_SensoTopSlider" && param.ParameterIsOK)
                                     {
-                                        slider_SP_sel_open        = (int)param.Value;
-                                        slider_SP_sel_open_max    = (int)param.Max;
+                                        slider_SP_sel_open        = param.Value;
+                                        slider_SP_sel_open_max    = param.Max;
                                     }
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_SensoTopSlider" && param.ParameterIsOK)
                                     {
-                                        slider_SP_sel_low         = (int)param.Value;
-                                        slider_SP_sel_low_max     = (int)param.Max;
+                                        slider_SP_sel_low         = param.Value;
+                                        slider_SP_sel_low_max     = param.Max;
                                     }
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_Type" && param.ParameterIsOK)
-                                        type_SP_sel_HIGH = (int)param.Value;
+                                        type_SP_sel_HIGH = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_Type" && param.ParameterIsOK)
-                                        type_SP_sel_open = (int)param.Value;
+                                        type_SP_sel_open = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_Type" && param.ParameterIsOK)
-                                        type_SP_sel_low = (int)param.Value;
+                                        type_SP_sel_low = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_DeactivateKickdown" && param.ParameterIsOK)
-                                        deactivateKickdownHigh = (int)param.Value;
+                                        deactivateKickdownHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_DeactivateKickdown" && param.ParameterIsOK)
-                                        deactivateKickdownOpen = (int)param.Value;
+                                        deactivateKickdownOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_DeactivateKickdown" && param.ParameterIsOK)
-                                        deactivateKickdownLow = (int)param.Value;
+                                        deactivateKickdownLow = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_AlternativeTorqueLimit" && param.ParameterIsOK)
-                                        consideringAlternativeMaxTorqueHigh = (int)param.Value;
+                                        consideringAlternativeMaxTorqueHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_AlternativeTorqueLimit" && param.ParameterIsOK)
-                                        consideringAlternativeMaxTorqueOpen = (int)param.Value;
+                                        consideringAlternativeMaxTorqueOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_AlternativeTorqueLimit" && param.ParameterIsOK)
-                                        consideringAlternativeMaxTorqueLow = (int)param.Value;
+                                        consideringAlternativeMaxTorqueLow = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_ConsiderAccelerationLimit" && param.ParameterIsOK)
-                                        considerACCLimitHigh = (int)param.Value;
+                                        considerACCLimitHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_ConsiderAccelerationLimit" && param.ParameterIsOK)
-                                        considerACCLimitOpen = (int)param.Value;
+                                        considerACCLimitOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_ConsiderAccelerationLimit" && param.ParameterIsOK)
-                                        considerACCLimitLow = (int)param.Value;
+                                        considerACCLimitLow = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_DeactivateAccelerationLimitAtKickdown" && param.ParameterIsOK)
-                                        deactivateACClimitAtKickdownHigh = (int)param.Value;
+                                        deactivateACClimitAtKickdownHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_DeactivateAccelerationLimitAtKickdown" && param.ParameterIsOK)
-                                        deactivateACClimitAtKickdownOpen = (int)param.Value;
+                                        deactivateACClimitAtKickdownOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_DeactivateAccelerationLimitAtKickdown" && param.ParameterIsOK)
-                                        deactivateACClimitAtKickdownLow = (int)param.Value;
+                                        deactivateACClimitAtKickdownLow = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_DrivelineDisengageWhileBrakingInFirstGear" && param.ParameterIsOK)
-                                        deactivateDrivelineDisengageWhileBrakingInFirstGearHigh = (int)param.Value;
+                                        deactivateDrivelineDisengageWhileBrakingInFirstGearHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_DrivelineDisengageWhileBrakingInFirstGear" && param.ParameterIsOK)
-                                        deactivateDrivelineDisengageWhileBrakingInFirstGearOpen = (int)param.Value;
+                                        deactivateDrivelineDisengageWhileBrakingInFirstGearOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_DrivelineDisengageWhileBrakingInFirstGear" && param.ParameterIsOK)
-                                        deactivateDrivelineDisengageWhileBrakingInFirstGearLow = (int)param.Value;
+                                        deactivateDrivelineDisengageWhileBrakingInFirstGearLow = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_HIGH_ConsiderAccelerationLimitOptimization" && param.ParameterIsOK)
-                                        considerACCLimitOptimizationHigh = (int)param.Value;
+                                        considerACCLimitOptimizationHigh = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_OPEN_ConsiderAccelerationLimitOptimization" && param.ParameterIsOK)
-                                        considerACCLimitOptimizationOpen = (int)param.Value;
+                                        considerACCLimitOptimizationOpen = param.Value;
                                     if (param.Name == "EOL_SP_SETUP_AT_SP_SEL_LOW_ConsiderAccelerationLimitOptimization" && param.ParameterIsOK)
-                                        considerACCLimitOptimizationLow = (int)param.Value;
+                                        considerACCLimitOptimizationLow = param.Value;
                                 }
 
 
