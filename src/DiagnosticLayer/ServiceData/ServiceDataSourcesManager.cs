@@ -105,7 +105,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                     {
                         objDataSources.OilSupplierDict = new Dictionary<string, List<DataSourceItem>>();
                         objDataSources.OilSortDict = new Dictionary<string, List<DataSourceItem>>();
-                        Lubricants lubricantslist = (Lubricants)objLubricants;
+                        Lubricants lubricantslist = objLubricants;
                         List<DataSourceItem> listOilSupplier = new List<DataSourceItem>();
                         foreach (LubricantsSupplier supplier in lubricantslist.LubricantsList)
                         {
@@ -178,7 +178,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                     if (objTyres != null)
                     {
                         List<DataSourceItem> listTyres = new List<DataSourceItem>();
-                        TyresCollection tyrelist = (TyresCollection)objTyres;
+                        TyresCollection tyrelist = objTyres;
                         objDataSources.TyresDict = new Dictionary<string, List<DataSourceItem>>();
                         foreach (Tyre tyre in tyrelist.TyreList)
                         {
@@ -226,7 +226,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                         if (VALLAREX.BasicApplicationLayer.Settings.Settings.Instance.AllSettings.ApplicationSets.ActualHelpDescLanguage
     == VALLAREX.BasicApplicationLayer.LanguageCodesHelpDesc.de)
                             strLang = LanguageCodesHelpDesc.de;
-                        VehcileApplicationCollection appslist = (VehcileApplicationCollection)objApps;
+                        VehcileApplicationCollection appslist = objApps;
                         List<DataSourceItem> listApps = new List<DataSourceItem>();
                         foreach (VehicleApplication vehapp in appslist.ApplicationsList)
                         {
@@ -292,7 +292,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                             // The version is recorded before the rows are parsed, so if a later
                             // row throws, the catch overwrites it with "n.a.".
                             objDataSources.VersInfoVehicleOverview = objVehicleFZX.MajorRevisionNumber + "." + objVehicleFZX.MinorRevisionNumber;
-                            VehicleFZXCollection vehiclelist = (VehicleFZXCollection)objVehicleFZX;
+                            VehicleFZXCollection vehiclelist = objVehicleFZX;
                             List<DataSourceItem> listVehicleManufacturers = new List<DataSourceItem>();
                             
                             Dictionary<string, List<DataSourceItem>> dictVehicleTyp = new Dictionary<string,List<DataSourceItem>>();
@@ -593,7 +593,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                     VehicleModelCollection objModels = (VehicleModelCollection)XMLSerializer.Deserialize(typeof(VehicleModelCollection), fileName, Encoding.UTF8);
                     if (objModels != null)
                     {
-                        VehicleModelCollection modelslist = (VehicleModelCollection)objModels;
+                        VehicleModelCollection modelslist = objModels;
                         objDataSources.ReleasedVehicleModels = new Dictionary<string, string>();
                         foreach (VehicleModel model in modelslist.ModelList)
                         {
