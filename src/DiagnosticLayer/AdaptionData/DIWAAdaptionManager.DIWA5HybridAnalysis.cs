@@ -461,12 +461,9 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                     // GetAdaptionAnalysis does can see the complete set of values. None of the
                     // copy blocks reads a value another block wrote, so their order among
                     // themselves carries no meaning; what matters is that all of them come before
-                    // this call. The returned object is cast back to DIWA5HybridAdaptionAnalysis.
-                    // If it is of another type, the cast throws InvalidCastException, which the
-                    // catch below turns into the empty result. The local is reassigned, so from
-                    // here on only the returned object is used, whether or not it is the same
-                    // instance that was filled.
-                    Analysis = (DIWA5HybridAdaptionAnalysis)GetAdaptionAnalysis(Analysis);
+                    // this call. The local is reassigned, so from here on only the returned object
+                    // is used, whether or not it is the same instance that was filled.
+                    Analysis = GetAdaptionAnalysis(Analysis);
                     // Set after GetAdaptionAnalysis, so whatever that call left in DataIsValid is
                     // overwritten with true. This is the only place in the method that marks a
                     // result valid. Both fallback paths return instances whose flag is left as the
