@@ -98,8 +98,8 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
 
                     // Each token is in hundredths of a volt: "7D" is 125, which gives 1.25 V.
                     // Dividing by 100.0 keeps the fraction, which integer division would drop.
-                    VoltageIgr1 = (double)(temp / 100.0);
-                    VoltageIgr2 = (double)(temp2 / 100.0);
+                    VoltageIgr1 = temp / 100.0;
+                    VoltageIgr2 = temp2 / 100.0;
                     // This is set last, so it only turns true once every token above has parsed
                     // without throwing.
                     DataIsValid = true;

@@ -543,8 +543,8 @@ namespace VALLAREX.DiagnosticLayer.Measurement.ISO9141
                     // The high nibble goes to Lastgeber and the low nibble to Bremsgeber: "53"
                     // gives 5 and 3.
                     byte bytLastgeberBremsgeber = Convert.ToByte(Converter.strHex2Int32(strarrMeasurementData[2], Endian.big));
-                    int iLastgeber = (int)((bytLastgeberBremsgeber & 0xF0) >> 4);
-                    int iBremsgeber = (int)(bytLastgeberBremsgeber & 0x0F);
+                    int iLastgeber = (bytLastgeberBremsgeber & 0xF0) >> 4;
+                    int iBremsgeber = bytLastgeberBremsgeber & 0x0F;
 
                     Lastgeber.DisplayScaling = 1;
                     Lastgeber.Unit = "";

@@ -64,7 +64,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.UDS
     {
       if (this.PropertyChanged != null)
       {
-        this.PropertyChanged((object) this, new PropertyChangedEventArgs(info));
+        this.PropertyChanged(this, new PropertyChangedEventArgs(info));
       }
     }
     
@@ -83,7 +83,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.UDS
     public StandardMeasurementValueWindowDIWA()
     {
       this.strSID = "";
-      this.DataArray = (string[]) null;
+      this.DataArray = null;
       this.DataArrayLength = 0;
       this.objEOLconfiguration = new EOLConfiguration();
       this.objEngineSpeed = new MeasurementValue();
@@ -1294,7 +1294,7 @@ namespace VALLAREX.DiagnosticLayer.Measurement.UDS
     {
       try
       {
-        this.DataArray = (string[]) null;
+        this.DataArray = null;
         this.DataArrayLength = 0;
         this.EngineSpeed.Value = Constants.i32NotAvailable;
         this.EngineSpeed.State = MeasurementValueState.NotAvailable;
