@@ -1830,24 +1830,24 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 		                ecuData.ServiceClassification.RB90n2.Grafics[15,2] = ecuData.ServiceRuntimeData.RotationClassAtBrakingStart.Values[15,0];
 		                
 		                // Finds the first class (0..15) where the running count of braking starts
-		                // reaches 90 % of all starts. abc keeps the running total up to, but not
+		                // reaches 90 % of all starts. sumBefore keeps the running total up to, but not
 		                // including, that class.
 		                double ninetyAbsolut = sum * 9.0 / 10.0;
 		                int bound = 0;
-		                double abc = 0.0;
-		                double cde = 0.0;
+		                double sumBefore = 0.0;
+		                double runningSum = 0.0;
 		                for (int i = 0; i < 16; ++i)
 		                {
-		                    cde = cde + ecuData.ServiceRuntimeData.RotationClassAtBrakingStart.Values[i,0];                    
-		                    if (cde >= ninetyAbsolut)
+		                    runningSum = runningSum + ecuData.ServiceRuntimeData.RotationClassAtBrakingStart.Values[i,0];                    
+		                    if (runningSum >= ninetyAbsolut)
 		                    {
 		                        bound = i;
 		                        break;
 		                    }
-		                    abc = cde;
+		                    sumBefore = runningSum;
 		                }
 		                
-		                double ninetyRelativ = 100.0 * (abc/sum);
+		                double ninetyRelativ = 100.0 * (sumBefore/sum);
 		                double procentNotFulfilled = 90 - ninetyRelativ;
 		                
 		                // Interpolates past the class before the 90 % class, scaling that class's
