@@ -806,7 +806,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                             {
                                 // No cycle could be chosen, but the classification still counts as
                                 // valid, with SortCycle NotDefined.
-                                returnObjekt.ServiceClassification.SORTclassification.DataIsValid = true;//DEVB-426
+                                returnObjekt.ServiceClassification.SORTclassification.DataIsValid = true;
                                 returnObjekt.ServiceClassification.SORTclassification.SortCycle = SortZyklus.NotDefined;
                             }
                         }
@@ -1122,13 +1122,13 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                         tmp_Clasterwerte += returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values[7, 0];
                         tmp_Clasterwerte += returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values[8, 0];
                         tmp_Classanzahl_Zaehler = returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values[9, 0] + returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values[10, 0];
-                        if (returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values.GetLength(0) == 12)//DEVDIMS-3188
+                        if (returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values.GetLength(0) == 12)
                         {
                             tmp_Classanzahl_Zaehler += returnObjekt.ServiceRuntimeData.TimeSlicesDrivePedalPosition.Values[11, 0];
                         }
                         // The +1 keeps the division defined when the top classes are empty.
                         // Example: 500 / (49 + 1) = 10.
-                        returnObjekt.ServiceClassification.APPX.Value = tmp_Clasterwerte / (tmp_Classanzahl_Zaehler + 1);//DEVB-437
+                        returnObjekt.ServiceClassification.APPX.Value = tmp_Clasterwerte / (tmp_Classanzahl_Zaehler + 1);
                         if (returnObjekt.ServiceClassification.APPX.EvaluateState)
                         {
                             // A low APPX is the warning case.
