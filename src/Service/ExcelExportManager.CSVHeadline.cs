@@ -583,7 +583,7 @@ namespace VALLAREX.Service
                         // data now for the x
                         // write the x data elements
                         string sName = xmlReader.GetLanguageNodeBD("BDdata", "Id" + tempField.ID.ToString("X4"), "X", "?");
-                        sName = sName = VALLAREX.Service.ExcelExportHelpers.GetRuntimeFieldXSDName(tempField.ID, sName);
+                        sName = VALLAREX.Service.ExcelExportHelpers.GetRuntimeFieldXSDName(tempField.ID, sName);
                         if (sName != "")
                         {
                             // Unlike the one-row case, the x labels here are used whenever there
@@ -611,7 +611,7 @@ namespace VALLAREX.Service
                         // data now for the y
                         // write the y data elements
                         sName = xmlReader.GetLanguageNodeBD("BDdata", "Id" + tempField.ID.ToString("X4"), "Y", "?");
-                        sName = sName = VALLAREX.Service.ExcelExportHelpers.GetRuntimeFieldXSDName(tempField.ID, sName);
+                        sName = VALLAREX.Service.ExcelExportHelpers.GetRuntimeFieldXSDName(tempField.ID, sName);
                         if (sName != "")
                         {
                             // The y labels follow the same rule: any non-empty list is used as is.
@@ -639,7 +639,7 @@ namespace VALLAREX.Service
                         // data now for the xy
                         // write the xy data elements
                         sName = xmlReader.GetLanguageNodeBD("BDdata", "Id" + tempField.ID.ToString("X4"), "L", "?");
-                        sName = sName = VALLAREX.Service.ExcelExportHelpers.GetRuntimeFieldXSDName(tempField.ID, sName);
+                        sName = VALLAREX.Service.ExcelExportHelpers.GetRuntimeFieldXSDName(tempField.ID, sName);
                         // The matrix part is written even when its name is empty, unlike the x and
                         // y parts. Named labels are used only when there are exactly xNum × yNum
                         // of them, otherwise generated names follow. For example, xNum 5 and yNum

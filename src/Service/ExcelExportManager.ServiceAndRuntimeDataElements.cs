@@ -205,7 +205,7 @@ namespace VALLAREX.Service
 
 
                        string RuntimeTitleX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "X", "?");
-                       RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
+                       RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
                        if (RuntimeTitleX != "" && runtimeSubFieldsX != null)
                        {
@@ -229,7 +229,7 @@ namespace VALLAREX.Service
                        }
 
                        RuntimeTitleX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "Y", "?");
-                       RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
+                       RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
                        // The Y element is written only when the Y title maps to a non-empty name
                        // and the Y sub-field list is non-null and non-empty. The X block above
                        // tests the name and that its list is non-null.
@@ -255,7 +255,7 @@ namespace VALLAREX.Service
                        }
 
                        RuntimeTitleX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "L", "?");
-                       RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
+                       RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
                        // Like the Y block, this block writes an element only when RuntimeTitleX
                        // is not empty and the XY sub-field list is non-null and non-empty.
@@ -303,7 +303,7 @@ namespace VALLAREX.Service
                            string unitX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "UnitX", " ");
 
                            string RuntimeTitleX = reportingRuntimeDataDescription.GetLanguageNodeBD("BDdata", "Id" + newRD.ID.ToString("X4"), "L", "?");
-                           RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
+                           RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
                            List<string> runtimeSubFieldsX = ExcelExportHelpers.GetRuntimeElementsXSDName(newRD.ID, unitX, null, unitTitleX, null);
 
@@ -332,7 +332,7 @@ namespace VALLAREX.Service
                            // language file. It still goes through GetRuntimeFieldXSDName, so it
                            // ends up as a valid element name.
                            RuntimeTitleX = "Time slices and reasons for rejection of ANS acceptance";
-                           RuntimeTitleX = RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
+                           RuntimeTitleX = ExcelExportHelpers.GetRuntimeFieldXSDName(newRD.ID, RuntimeTitleX);
 
                            if (RuntimeTitleX != "" && runtimeSubFieldsX != null)
                            {

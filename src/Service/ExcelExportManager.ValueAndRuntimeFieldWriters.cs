@@ -494,7 +494,7 @@ namespace VALLAREX.Service
                     // The X, Y and table parts each look up their own XSD name, using the keys
                     // "X", "Y" and "L". A part whose name or element names do not fit is left out
                     // without affecting the others.
-                    XSDNameX = XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
+                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
 
                     if (XElementNameX != null && XElementNameX.Count == dataField.xNum && XSDNameX != "")
                     {
@@ -529,7 +529,7 @@ namespace VALLAREX.Service
                     //Y Part
                     //Create XSD name
                     XSDNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "Y", "?");
-                    XSDNameX = XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
+                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
 
                     if (XElementNameY != null && XElementNameY.Count == dataField.yNum && XSDNameX != "")
                     {
@@ -563,7 +563,7 @@ namespace VALLAREX.Service
                     //Table
                     //Create XSD name
                     XSDNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "L", "?");
-                    XSDNameX = XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
+                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
 
                     // The table is written only when one element name exists for each of the
                     // xNum*yNum cells and an XSD name was found.
@@ -743,7 +743,7 @@ namespace VALLAREX.Service
                     //X Part
                     //Create XSD name
                     string XSDNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "X", "?");
-                    XSDNameX = XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
+                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
 
                     if (XElementNameX != null && XElementNameX.Count == dataField.xNum && XSDNameX != "")
                     {
@@ -775,7 +775,7 @@ namespace VALLAREX.Service
                     //Y Part
                     //Create XSD name
                     XSDNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "Y", "?");
-                    XSDNameX = XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
+                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
 
                     if (XElementNameY != null && XElementNameY.Count == dataField.yNum && XSDNameX != "")
                     {
@@ -807,7 +807,7 @@ namespace VALLAREX.Service
                     //Table
                     //Create XSD name
                     XSDNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "L", "?");
-                    XSDNameX = XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
+                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
 
                     if (XElementNameXY != null && XElementNameXY.Count == dataField.yNum * dataField.xNum && XSDNameX != "")
                     {

@@ -936,7 +936,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                                 bExtendedLinearAdressFound = true;
                                                 // The upper 16 address bits of the extended linear
                                                 // address record sit at chars 9-12.
-                                                strExtLinearAddress = strExtLinearAddress = strRecordType = strTmp.Substring(9, 4);
+                                                strExtLinearAddress = strRecordType = strTmp.Substring(9, 4);
                                             }
 
                                             //Is DATA field?
@@ -1157,7 +1157,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                             if (strRecordType == "04")
                                             {
                                                 bExtendedLinearAdressFound = true;
-                                                strExtLinearAddress = strExtLinearAddress = strRecordType = strTmp.Substring(9, 4);
+                                                strExtLinearAddress = strRecordType = strTmp.Substring(9, 4);
                                             }
 
                                             //Is DATA field?
