@@ -208,9 +208,9 @@ namespace VALLAREX.BasicApplicationLayer.IO
         /// </summary>
         public void SetAutoSave(Boolean value)
         {
-            // The value is taken only while auto-save is on. Once it is off, this method cannot
-            // turn it back on; the AutoSave property can.
-            if (this.bAutoSave == true)
+            // The value is taken only when it differs from the current one, so auto-save can be
+            // turned off and on again, as with the AutoSave property.
+            if (this.bAutoSave != value)
             {
                 this.bAutoSave = value;
                 this.objTheIniData.AutoSave = this.bAutoSave;

@@ -54,6 +54,10 @@ namespace VALLAREX.Tests.Base
                 Assert.Equal(2, ini.GetAllValues("Data").Count);
                 Assert.True(ini.Save());
                 Assert.Equal("two", new CIniFileAccess(file).GetValue("Data", "B"));
+                ini.SetAutoSave(false);
+                ini.SetAutoSave(true);
+                Assert.True(ini.SetValue("Data", "C", "three"));
+                Assert.Equal("three", new CIniFileAccess(file).GetValue("Data", "C"));
                 Assert.Equal("Box", new CIniFileAccess(File.ReadAllText(file), true).GetValue("Ident", "Name"));
             }
         }
