@@ -201,6 +201,29 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             dcu_er_pressure_rail3_events.xNum = dcu_er_pressure_rail3.xNum;
                             dcu_er_pressure_rail3_events.Values = new long[dcu_er_pressure_rail3_events.xNum, dcu_er_pressure_rail3_events.yNum];
 
+                            // These loops read 179 to 181 before the division below, so 506 to 508
+                            // hold the last cell of each table as read in their [4, 0] cell.
+                            for (int tX = 0; tX < value.DataFields[179].xNum; tX++)
+                            {
+                                for (int tY = 0; tY < value.DataFields[179].yNum; tY++)
+                                {
+                                    dcu_er_pressure_rail1_events.Values[4, 0] = value.DataFields[179].Values[tX, tY];
+                                }
+                            }
+                            for (int tX = 0; tX < value.DataFields[180].xNum; tX++)
+                            {
+                                for (int tY = 0; tY < value.DataFields[180].yNum; tY++)
+                                {
+                                    dcu_er_pressure_rail2_events.Values[4, 0] = value.DataFields[180].Values[tX, tY];
+                                }
+                            }
+                            for (int tX = 0; tX < value.DataFields[181].xNum; tX++)
+                            {
+                                for (int tY = 0; tY < value.DataFields[181].yNum; tY++)
+                                {
+                                    dcu_er_pressure_rail3_events.Values[4, 0] = value.DataFields[181].Values[tX, tY];
+                                }
+                            }
                             // The loop follows the shape of 178. Tables 176 and 179 to 181 must be
                             // at least that large, or the indexer throws and the catch below marks
                             // 178 to 181 invalid.
@@ -229,29 +252,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                         value.DataFields[180].Values[tX, tY] = 0;
                                     if (value.DataFields[181].Values[tX, tY] < 0)
                                         value.DataFields[181].Values[tX, tY] = 0;
-                                }
-                            }
-                            // These loops read 179 to 181 after the division above, so 506 to 508
-                            // hold the last divided cell of each table in their [4, 0] cell.
-                            for (int tX = 0; tX < value.DataFields[179].xNum; tX++)
-                            {
-                                for (int tY = 0; tY < value.DataFields[179].yNum; tY++)
-                                {
-                                    dcu_er_pressure_rail1_events.Values[4, 0] = value.DataFields[179].Values[tX, tY];
-                                }
-                            }
-                            for (int tX = 0; tX < value.DataFields[180].xNum; tX++)
-                            {
-                                for (int tY = 0; tY < value.DataFields[180].yNum; tY++)
-                                {
-                                    dcu_er_pressure_rail2_events.Values[4, 0] = value.DataFields[180].Values[tX, tY];
-                                }
-                            }
-                            for (int tX = 0; tX < value.DataFields[181].xNum; tX++)
-                            {
-                                for (int tY = 0; tY < value.DataFields[181].yNum; tY++)
-                                {
-                                    dcu_er_pressure_rail3_events.Values[4, 0] = value.DataFields[181].Values[tX, tY];
                                 }
                             }
                             brakelight_swoff_events.DataIsValid = true;

@@ -212,33 +212,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                     };
                             rawMassLastRegeneration.Values = new long[rawMassLastRegeneration.xNum, rawMassLastRegeneration.yNum];
 
-                            for (int i = 0; i < eCUDataField.DataFields[178].xNum; i++)
-                            {
-                                for (int k = 0; k < eCUDataField.DataFields[178].yNum; k++)
-                                {
-                                    // Fix to get the RAW old value oF the DPF REG value
-                                    rawMassMean.Values[4, 0] = eCUDataField.DataFields[178].Values[i, k];
-
-                                    // Each cell is divided by one plus the matching count in 176,
-                                    // so a zero count leaves the value as it is. The integer
-                                    // division truncates: 1000 with a count of 3 gives 250.
-                                    eCUDataField.DataFields[178].Values[i, k] = eCUDataField.DataFields[178].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Mass saved
-                                    eCUDataField.DataFields[179].Values[i, k] = eCUDataField.DataFields[179].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Max mass for DPF Regeneration
-                                    eCUDataField.DataFields[180].Values[i, k] = eCUDataField.DataFields[180].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Effective LLA for regeneration
-                                    eCUDataField.DataFields[181].Values[i, k] = eCUDataField.DataFields[181].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Theoretical LLA for regeneration
-                                    // A negative result is clamped to 0.
-                                    if (eCUDataField.DataFields[178].Values[i, k] < 0) eCUDataField.DataFields[178].Values[i, k] = 0;
-                                    if (eCUDataField.DataFields[179].Values[i, k] < 0) eCUDataField.DataFields[179].Values[i, k] = 0;
-                                    if (eCUDataField.DataFields[180].Values[i, k] < 0) eCUDataField.DataFields[180].Values[i, k] = 0;
-                                    if (eCUDataField.DataFields[181].Values[i, k] < 0) eCUDataField.DataFields[181].Values[i, k] = 0;
-                                }
-                            }
-
                             for (int i = 0; i < eCUDataField.DataFields[179].xNum; i++)
                             {
                                 for (int k = 0; k < eCUDataField.DataFields[179].yNum; k++)
                                 {
-                                    // Unlike 178, the raw copies for 179-181 are taken after the
+                                    // Like 178, the raw copies for 179-181 are taken before the
                                     // division and clamping. Each one ends up holding the last
                                     // element of its table.
                                     rawMassMax.Values[4, 0] = eCUDataField.DataFields[179].Values[i, k];
@@ -258,6 +236,28 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                 for (int k = 0; k < eCUDataField.DataFields[181].yNum; k++)
                                 {
                                     rawMassLastRegeneration.Values[4, 0] = eCUDataField.DataFields[181].Values[i, k];
+                                }
+                            }
+
+                            for (int i = 0; i < eCUDataField.DataFields[178].xNum; i++)
+                            {
+                                for (int k = 0; k < eCUDataField.DataFields[178].yNum; k++)
+                                {
+                                    // Fix to get the RAW old value oF the DPF REG value
+                                    rawMassMean.Values[4, 0] = eCUDataField.DataFields[178].Values[i, k];
+
+                                    // Each cell is divided by one plus the matching count in 176,
+                                    // so a zero count leaves the value as it is. The integer
+                                    // division truncates: 1000 with a count of 3 gives 250.
+                                    eCUDataField.DataFields[178].Values[i, k] = eCUDataField.DataFields[178].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Mass saved
+                                    eCUDataField.DataFields[179].Values[i, k] = eCUDataField.DataFields[179].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Max mass for DPF Regeneration
+                                    eCUDataField.DataFields[180].Values[i, k] = eCUDataField.DataFields[180].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Effective LLA for regeneration
+                                    eCUDataField.DataFields[181].Values[i, k] = eCUDataField.DataFields[181].Values[i, k] / (1 + eCUDataField.DataFields[176].Values[i, k]);//Theoretical LLA for regeneration
+                                    // A negative result is clamped to 0.
+                                    if (eCUDataField.DataFields[178].Values[i, k] < 0) eCUDataField.DataFields[178].Values[i, k] = 0;
+                                    if (eCUDataField.DataFields[179].Values[i, k] < 0) eCUDataField.DataFields[179].Values[i, k] = 0;
+                                    if (eCUDataField.DataFields[180].Values[i, k] < 0) eCUDataField.DataFields[180].Values[i, k] = 0;
+                                    if (eCUDataField.DataFields[181].Values[i, k] < 0) eCUDataField.DataFields[181].Values[i, k] = 0;
                                 }
                             }
 

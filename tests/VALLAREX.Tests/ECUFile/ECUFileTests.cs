@@ -245,6 +245,26 @@ namespace VALLAREX.Tests.ECUFile
             }
         }
 
+        // Tables 505 to 508 keep the last cell of 178 to 181 as read, before the division by the counts in 176
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Diwa5RawTrackTablesKeepTheReadValues(bool format2)
+        {
+            string Le(long v) => string.Concat(BitConverter.GetBytes((uint)v).Select(b => b.ToString("X2")));
+            string Table(string id, long last) => "0105" + id + "00" + Le(1) + Le(1) + Le(1) + Le(1) + Le(last);
+            string hex = Le(7 * 65535) + Le(0) + Table("B0", 1) + Table("B2", 100) + Table("B3", 8) + Table("B4", 6) + Table("B5", 10);
+            string ini = format2 ? Head + "TheObject=DIWA.5\nTheHardware=E300.1\nFormatType=2\n[FRAM]\n" + Rec("04", 0, "0040") + "\n"
+                    + string.Join("\n", Reports.EcuFiles.Records(hex)) + "\n:00000001FF\n[DataBlocks]\nBlock3=400000, " + (hex.Length / 2).ToString("X") + "\n"
+                : Reports.EcuFiles.ReadOut("DIWA5", hex);
+            using (var t = new TempFolder())
+            {
+                var fields = ((KWP_DIWA5_ECUFile)First(Read(t, ini)).Object).RuntimeData.DataFields;
+                Assert.Equal(new long[] { 50, 4, 3, 5 }, new[] { 178, 179, 180, 181 }.Select(id => fields[id].Values[4, 0]));
+                Assert.Equal(new long[] { 100, 8, 6, 10 }, new[] { 505, 506, 507, 508 }.Select(id => fields[id].Values[4, 0]));
+            }
+        }
+
         // FRAM check (UDS): a bad checksum or a missing end record leaves the blocks unread
         [Theory]
         [InlineData(":00000001FF\r\n", ":00000001FF\r\n", true)]
