@@ -3951,6 +3951,9 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                         SetServiceDataViaUpload(Data.ServiceData.ServiceData);
                         if (Data.ServiceData.LengthFRAMdata != Constants.i32NotAvailable)
                         {
+                            iServiceDataFRAMStartAdr = Data.ServiceData.StartadrFRAMdata;
+                            MaxLengthServiceData = Data.ServiceData.LengthFRAMdata;
+                            OffsetServiceData = Data.ServiceData.StartadrFRAMdata - StartAdrFRAMComplete;
                             CheckValuesForWrite();
                             return true;
                         }

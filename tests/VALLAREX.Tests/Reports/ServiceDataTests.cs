@@ -100,6 +100,21 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
+        public void Diwa6UploadTakesItsFramLayout()
+        {
+            // A UDS read-out whose FRAM image holds the service record (Block4) after the runtime block.
+            string runtime = EcuFiles.Runtime();
+            string service = EcuFiles.ServiceRecord("01", "10", "MAN", "04", "40", "Acme").PadRight(128, 'F');
+            string file = tmp.Write("diwa6.ecu", EcuFiles.ReadOut("DIWA6", runtime + service)
+                + "Block4=" + (0x400000 + runtime.Length / 2).ToString("X") + ", " + (service.Length / 2).ToString("X") + "\r\n");
+            ServiceDataManager manager = new ServiceDataManager();
+            Assert.True(manager.SetServiceDataViaUpload(Upload(file)));
+
+            Assert.True(manager.UploadIsValid);
+            Assert.Equal(new[] { "0C", "01", "0A", "01", "10", "4D", "41", "4E" }, manager.GetHexContent().Take(8));
+        }
+
+        [Fact]
         public void CharactersBeyondOneByteOrMarkerBytesKeepTheFramStreamAligned()
         {
             ServiceDataManager manager = new ServiceDataManager();
