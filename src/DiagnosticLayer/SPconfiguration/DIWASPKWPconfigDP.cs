@@ -266,9 +266,8 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 		}
 
 		/// <summary>
-		/// NotAvailable maps to 0 here rather than -1. The "!= -1" guard in the write loop
-		/// therefore never skips the kickdown parameters; a NotAvailable state is written as 0,
-		/// which reads back as Active.
+		/// Reverse of the inverted mapping above. NotAvailable maps to -1, and the EOL write loop
+		/// treats -1 as "leave the parameter unchanged".
 		/// </summary>
 		private int GetECUSwitchStateInverted(DIWAECUSwitchStates value)
 		{
@@ -277,7 +276,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
 			else if (value == DIWAECUSwitchStates.Active)
 				return 0;
 			else
-				return 0;
+				return -1;
 		}
 
 		/// <summary>
