@@ -204,8 +204,8 @@ namespace VALLAREX.DiagnosticLayer.TIMFunctions
                                 }
                             }
                         }
+                        CheckValues(i32NewValue);
                     }
-                    CheckValues(i32NewValue);
                 }
                 catch (Exception ex)
                 {
@@ -345,8 +345,8 @@ namespace VALLAREX.DiagnosticLayer.TIMFunctions
                                 }
                             }
                         }
+                        CheckValues(newValue);
                     }
-                    CheckValues(newValue);
                 }
                 catch (Exception ex)
                 {
