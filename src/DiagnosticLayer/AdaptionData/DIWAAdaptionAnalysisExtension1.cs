@@ -1214,14 +1214,61 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                                     AdaptionSettings.AdaptionExtension1.OffsetWarningShift_PR_4_3_M_0_S_6,
                                     AdaptionSettings.AdaptionExtension1.OffsetErrorShift_PR_4_3_M_0_S_6,
                                     AdaptionSettings.AdaptionExtension1.EvalutateStateShift_PR_4_3_M_0_S_6);
-            // This is the last assignment in this constructor. The shift counters are not assigned
-            // here, so they keep the int default of 0, while the parameterless constructor sets
-            // them to Constants.i32NotAvailable.
             objShift_PR_4_3_M0_S7 = new DIWAAdaptionValue(
                                     AdaptionSettings.AdaptionExtension1.OffsetWarningShift_PR_4_3_M_0_S_7,
                                     AdaptionSettings.AdaptionExtension1.OffsetErrorShift_PR_4_3_M_0_S_7,
                                     AdaptionSettings.AdaptionExtension1.EvalutateStateShift_PR_4_3_M_0_S_7);
             #endregion
+
+            // The counters start at Constants.i32NotAvailable, as in the parameterless constructor.
+            iShiftCounter_1_2_M0_S0 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S1 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S2 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S3 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S4 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S5 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S6 = Constants.i32NotAvailable;
+            iShiftCounter_1_2_M0_S7 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S0 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S1 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S2 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S3 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S4 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S5 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S6 = Constants.i32NotAvailable;
+            iShiftCounter_2_1_M0_S7 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S0 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S1 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S2 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S3 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S4 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S5 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S6 = Constants.i32NotAvailable;
+            iShiftCounter_2_3_M0_S7 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S0 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S1 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S2 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S3 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S4 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S5 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S6 = Constants.i32NotAvailable;
+            iShiftCounter_3_2_M0_S7 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S0 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S1 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S2 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S3 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S4 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S5 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S6 = Constants.i32NotAvailable;
+            iShiftCounter_3_4_M0_S7 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S0 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S1 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S2 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S3 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S4 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S5 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S6 = Constants.i32NotAvailable;
+            iShiftCounter_4_3_M0_S7 = Constants.i32NotAvailable;
         }
         #endregion
         #region Properties

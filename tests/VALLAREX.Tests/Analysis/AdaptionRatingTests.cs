@@ -1,3 +1,4 @@
+using VALLAREX.BasicApplicationLayer.Defines;
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -56,6 +57,18 @@ namespace VALLAREX.Tests.Analysis
             Assert.Equal(DIWAAdaptionStatus.Error, result.AdaptionExtension2.Shift_PA_2_1_M8_S7.Status);
             Assert.Equal(DIWAAdaptionStatus.Error, result.AdaptionExtension2.Status);
             Assert.Equal(DIWAAdaptionStatus.Error, result.Status);
+        }
+
+        [Fact]
+        public void DIWA5_speed_grid_counters_without_the_extension_read_not_available()
+        {
+            var field = new KWP_DIWA5_ECUAdaptionDataField { DataIsValid = true };
+
+            DIWAAdaptionAnalysis result = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(field, Limits());
+
+            Assert.False(result.AdaptionExtension1.IsExtensionAvailable);
+            Assert.Equal(Constants.i32NotAvailable, result.AdaptionExtension1.ShiftCounter_1_2_M0_S0);
+            Assert.Equal(Constants.i32NotAvailable, result.AdaptionExtension1.ShiftCounter_4_3_M0_S7);
         }
 
         [Fact]
