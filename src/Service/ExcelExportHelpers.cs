@@ -138,9 +138,8 @@ namespace VALLAREX.Service
         public static String CreateEOLElementBasicName(String ParameterName)
         {
             string str = ReplaceInvalidChars(ParameterName);
-            // Same empty-string case as in CreateSubLineNotation: an empty result makes
-            // Substring(0, -1) throw, and this method does not catch it.
-            if (str.LastIndexOf("_") == str.Length - 1) 
+            // An empty result has no underscore to drop (LastIndexOf and Length-1 would both be -1).
+            if (str.Length > 0 && str.LastIndexOf("_") == str.Length - 1) 
             {
                 str = str.Substring(0, str.Length - 1);
             }

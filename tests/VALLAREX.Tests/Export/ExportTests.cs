@@ -246,6 +246,13 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
+        public void EolElementName_EmptyAfterSanitising_IsEmpty()
+        {
+            Assert.Equal("", ExcelExportHelpers.CreateEOLElementBasicName(""));
+            Assert.Equal("", ExcelExportHelpers.CreateEOLElementBasicName("°#"));
+        }
+
+        [Fact]
         public void CsvExport_OneRowPerEcuWithTheHeadersColumnCount()
         {
             WithExportFolder((t, manager, worker) =>
