@@ -343,9 +343,8 @@ namespace VALLAREX.Service
                                     ECUFileData.ECUFileDataUpload.ECU ecuSmall = GetECUObject(DeltaPartner);
 
 
-                                    // If either ECU cannot be re-read, neither the current file
-                                    // nor the partner advances, so the while loop repeats with
-                                    // identical inputs and does not terminate.
+                                    // If either ECU cannot be re-read, no delta is written and
+                                    // the chain moves on to the partner as after a failed one.
                                     if (ecuBig != null && ecuSmall != null)
                                     {
 
@@ -386,6 +385,11 @@ namespace VALLAREX.Service
                                         }
 
 
+                                    }
+                                    else
+                                    {
+                                        FilenameWithBiggestMileage = DeltaPartner;
+                                        DeltaPartner = GetDeltaPartner(FilenameWithBiggestMileage, MileageFilesBySerialdic[serial], exportDeltaMinMileage, exportDeltaMinMileageValue, exportDeltaMinHours, exportDeltaMinHoursValue);
                                     }
 
                                 }

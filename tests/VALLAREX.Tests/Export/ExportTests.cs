@@ -246,6 +246,25 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
+        public void DeltaExport_NewestReadoutNoLongerMatching_ChainGoesOnToTheOlderPair()
+        {
+            WithExportFolder((t, manager, worker) =>
+            {
+                var files = new List<string> { EcuFile(t, "old.ecu", "SN1", 1, 1), EcuFile(t, "mid.ecu", "SN1", 2, 2), EcuFile(t, "new.ecu", "SN1", 3, 3) };
+                string deltaPath = t.File("Delta");
+                Directory.CreateDirectory(deltaPath);
+                // Between the first read and the chaining the newest readout changes: no ECU in it matches its recorded hours.
+                worker.ProgressChanged += (s, e) => { if (e.ProgressPercentage == 7) EcuFile(t, "new.ecu", "SN1", 3, 4); };
+
+                var run = System.Threading.Tasks.Task.Run(() => manager.ExportFleetDeltaData(files, "", "", "", worker,
+                    false, false, false, false, false, false, false, false, false, false, false, false, null,
+                    false, false, true, 0, false, 0, false, 0, false, deltaPath));
+                Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
+                Assert.Equal(new[] { "DeltaFile_SN1[0].ecu" }, Directory.GetFiles(deltaPath, "*.ecu", SearchOption.AllDirectories).Select(Path.GetFileName));
+            });
+        }
+
+        [Fact]
         public void EolElementName_EmptyAfterSanitising_IsEmpty()
         {
             Assert.Equal("", ExcelExportHelpers.CreateEOLElementBasicName(""));
