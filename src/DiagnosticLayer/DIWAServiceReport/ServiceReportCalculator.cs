@@ -31,10 +31,10 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
             {
                 double SF = 0;
                 // Takes the mean of four weighted ratios. Note that the first ratio is inverted
-                // (T100Max / T100), and each of the following three ratios takes its factor from
-                // the line below its own name. For example, with T100=95, T_Ret=0.8, avgT_Sump=90
-                // and avgT_Ret=93, the result is (0.8+1.2+0.9+1.1)/4 = 1.0.
-                SF = ((T100Max / T100 * T100Factor) + (T_Ret / TRetMax * TSumpFactor) + (avgT_Sump / TSumpMax * TRetFactor) + (avgT_Ret / TavgRetMax * TavgRetFactor)) / 4;
+                // (T100Max / T100), and each ratio takes the factor of its own name. For example,
+                // with T100=95, T_Ret=0.8, avgT_Sump=90 and avgT_Ret=93, the result is
+                // (0.8+0.9+1.2+1.1)/4 = 1.0.
+                SF = ((T100Max / T100 * T100Factor) + (T_Ret / TRetMax * TRetFactor) + (avgT_Sump / TSumpMax * TSumpFactor) + (avgT_Ret / TavgRetMax * TavgRetFactor)) / 4;
                 return (SF);
             }
         }

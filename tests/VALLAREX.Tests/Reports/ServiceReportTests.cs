@@ -125,6 +125,13 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
+        public void OilIndexWeighsEachRatioWithItsOwnFactor()
+        {
+            // Retarder time at twice its maximum: (0.8 + 2 x 0.9 + 1.2 + 1.1) / 4.
+            Assert.Equal(1.225, ServiceReportCalculator.GetOilIndex(95, 1.6, 90, 93), 9);
+        }
+
+        [Fact]
         public void AverageOfTwoReportsAndTheirDelta()
         {
             settings.ServiceReportClassification.TmaxSumpSets.Limit = 105;
