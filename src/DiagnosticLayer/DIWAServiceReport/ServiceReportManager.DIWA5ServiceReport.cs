@@ -1324,7 +1324,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                         results.ServiceClassification.SpeedProfilRating.SpeedCurve[i] = (Int64)(100.0 * Math.Round((Convert.ToDouble(results.ServiceClassification.SpeedProfilRating.SpeedCurve[i]) / maxGround), 2));
                     }
 
-                    results.ServiceClassification.SpeedProfilRating.Value = Convert.ToDouble(results.ServiceClassification.SpeedProfilRating.FourthGearLegend[results.ServiceClassification.SpeedProfilRating.NinetyPercentValue].Replace("km/h", "").Replace(".", ",").Replace("<", "").Replace(">", ""));
+                    results.ServiceClassification.SpeedProfilRating.Value = Convert.ToDouble(results.ServiceClassification.SpeedProfilRating.FourthGearLegend[results.ServiceClassification.SpeedProfilRating.NinetyPercentValue].Replace("km/h", "").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
                     results.ServiceClassification.SpeedProfilRating.DataIsValid = true;
 
                 }

@@ -1648,7 +1648,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
 		        // alles unsichtbare (" km/h") rauswerfen
 		        //
 		        ecuData.ServiceClassification.SpeedProfilRating.Value =
-		            Convert.ToDouble(ecuData.ServiceClassification.SpeedProfilRating.FourthGearLegend[ecuData.ServiceClassification.SpeedProfilRating.NinetyPercentValue].Replace("km/h", "").Replace('.', ','));
+		            Convert.ToDouble(ecuData.ServiceClassification.SpeedProfilRating.FourthGearLegend[ecuData.ServiceClassification.SpeedProfilRating.NinetyPercentValue].Replace("km/h", "").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
 		        ecuData.ServiceClassification.SpeedProfilRating.DataIsValid = true;
 		    }
 		    catch (Exception exc)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.DIWAServiceReport;
 using VALLAREX.DiagnosticLayer.ECUFile;
@@ -129,6 +130,21 @@ namespace VALLAREX.Tests.Reports
         {
             // Retarder time at twice its maximum: (0.8 + 2 x 0.9 + 1.2 + 1.1) / 4.
             Assert.Equal(1.225, ServiceReportCalculator.GetOilIndex(95, 1.6, 90, 93), 9);
+        }
+
+        [Theory]
+        [InlineData("E310", 3, 7.5)]
+        [InlineData("E310", 24, 90.0)]
+        [InlineData("DIWA5", 3, 7.5)]
+        [InlineData("DIWA5", 24, 90.0)]
+        public void SpeedProfileRatingReadsTheLegendOfItsNinetyPercentClass(string family, int row, double expected)
+        {
+            // Table 35, 25 speed classes x 4 columns, all counts in one class of column 0.
+            string table = "04192300" + string.Concat(Enumerable.Range(0, 100).Select(i => i == row ? "0A000000" : "00000000"));
+            DIWAServiceReportData report = Report(Read("v", EcuFiles.ReadOut(family, EcuFiles.Runtime(20, 10) + table)));
+
+            Assert.True(report.ServiceClassification.SpeedProfilRating.DataIsValid);
+            Assert.Equal(expected, report.ServiceClassification.SpeedProfilRating.Value);
         }
 
         [Fact]
