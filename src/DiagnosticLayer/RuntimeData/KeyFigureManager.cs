@@ -512,7 +512,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 		
 		/// <summary>
 		/// Wraps an already computed difference into a new KeyFigure. Unit, type, ID and correction
-		/// factor are copied from the template; then the unit is converted, the value scaled and
+		/// factor are copied from the template; then a temperature is converted, the value scaled and
 		/// formatted. No correction factor is applied here, since both inputs were already
 		/// corrected when they were read.
 		/// </summary>
@@ -543,26 +543,9 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
                     switch (NewKeyFigure.Unit)
                     {
-                        case KeyFigureUnit.Mileage:
-                            NewKeyFigure.RawValue = Converter.UnitTransformations.MileageSI2US(NewKeyFigure.RawValue, ErrorValue);
-
-                            if (NewKeyFigure.RawValue == ErrorValue) return new KeyFigure();
-
-                            break;
-
-                        case KeyFigureUnit.Speed:
-                            NewKeyFigure.RawValue = Converter.UnitTransformations.SpeedSI2US(NewKeyFigure.RawValue, ErrorValue);
-
-                            if (NewKeyFigure.RawValue == ErrorValue) return new KeyFigure();
-
-                            break;
-
-                        case KeyFigureUnit.Litre:
-                            NewKeyFigure.RawValue = Converter.UnitTransformations.LitreSI2US(NewKeyFigure.RawValue, ErrorValue);
-
-                            if (NewKeyFigure.RawValue == ErrorValue) return new KeyFigure();
-
-                            break;
+                        // Mileage, speed and fuel differences come from figures that were already
+                        // converted when they were read; only the temperatures, taken from the SI
+                        // histograms, are converted here.
                         case KeyFigureUnit.Temperature:
                             NewKeyFigure.RawValue = Converter.UnitTransformations.TemperatureSI2US(NewKeyFigure.RawValue, ErrorValue);
 
@@ -1216,7 +1199,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                 #endregion
 
 				#region Convert Unit-System
-                // Same conversion as in CalculateDIWA5DifferenceKennzahl. A converter failure
+                // Differences of these figures are not converted again. A converter failure
                 // replaces the figure with an empty one.
                 ActualUnit = Settings.Instance.AllSettings.ApplicationSets.Unit;
 

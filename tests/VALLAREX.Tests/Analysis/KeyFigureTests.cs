@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using VALLAREX.BasicApplicationLayer;
+using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
@@ -51,6 +53,30 @@ namespace VALLAREX.Tests.Analysis
                 Assert.Equal("n.a.", d.E300keyData.HeaderParameterNumOfOperationCycles.FormatedValue);
                 Assert.Equal(101, kA.E300keyData.HeaderParameterNumOfOperationCycles.RawValue);
                 Assert.NotEqual("n.a.", kA.E300keyData.HeaderParameterNumOfOperationCycles.FormatedValue);
+            }
+        }
+
+        [Fact]
+        public void Difference_in_US_units_converts_each_value_once()
+        {
+            var app = Settings.Instance.AllSettings.ApplicationSets;
+            Units old = app.Unit;
+            using (var dir = new TempFolder())
+            {
+                try
+                {
+                    app.Unit = Units.US;
+                    KWP_DIWA5_ECUFile a = Readouts.ReadDIWA5(dir, "A.ecu", 1), b = Readouts.ReadDIWA5(dir, "B.ecu", 3, day: 2);
+                    var manager = new KeyFigureManager();
+
+                    DIWAKeyFigues d = manager.GetDifferenceKeyFigures(manager.GetDIWAKeyFigures(a), manager.GetDIWAKeyFigures(b), a.RuntimeData.DataFields, b.RuntimeData.DataFields);
+
+                    Assert.Equal(100000 * 0.6215, d.E300keyData.TotalMileage.ScaledValue, 6);
+                    Assert.Equal(50 * 0.6215, d.E300keyData.AverageSpeedWithStops.ScaledValue, 6);
+                    Assert.Equal(30000 * 1.05669, d.E300keyData.TotalFuelConsumption.ScaledValue, 6);
+                    Assert.Equal(189.5, d.E300keyData.AverageTemperatureTransOil.ScaledValue, 6); // 87.5 °C from histogram 64
+                }
+                finally { app.Unit = old; }
             }
         }
 
