@@ -310,9 +310,10 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
 				    }
 				    else
 				    {
-					    // In this branch RS232 is given the value 1, not a configured port number.
+					    // Only the preferred interface is enabled; RS232 still carries the
+					    // configured port number.
 					    if (PreferedInterface == ComInterfaceTyp.RS232) 
-						    strRet += "|RS232=1";
+						    strRet += ("|RS232=" + Settings.Instance.AllSettings.Kommunikation.ComPortRS232Interface.ToString());
 					    else
 						    strRet += "|RS232=-1";
 

@@ -32,7 +32,7 @@ namespace VALLAREX.Tests.CommunicationLayer
         public CommunicationTests()
         {
             kept = new object[] { K.ProtocolPriority1, K.ProtocolPriority2, K.ProtocolPriority3, K.KWP.ScanM3xxArea, K.MultiECUUpload,
-                                  AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter, AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet };
+                                  AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter, AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet, K.ComPortRS232Interface };
             K.ProtocolPriority1 = ComProtocolTyp.KWP2000; K.ProtocolPriority2 = ComProtocolTyp.Unknown; K.ProtocolPriority3 = ComProtocolTyp.Unknown;
             K.KWP.ScanM3xxArea = false; K.MultiECUUpload = false;
             CommandInterface.ResetEcus();
@@ -47,6 +47,7 @@ namespace VALLAREX.Tests.CommunicationLayer
             K.KWP.ScanM3xxArea = (bool)kept[3]; K.MultiECUUpload = (bool)kept[4];
             AppSettings.Instance.AllSettings.ReportingSets.EventMemoryFilter = (CustomeEventMemory)kept[5];
             AppSettings.Instance.AllSettings.PathsAndFilesSets.PathDataSet = (string)kept[6];
+            K.ComPortRS232Interface = (int)kept[7];
         }
 
         private BackgroundWorker Worker()
@@ -269,6 +270,17 @@ namespace VALLAREX.Tests.CommunicationLayer
             { if (e.Info.StartsWith("Disconnect from ECU object")) CommandInterface.Ecus.First(x => x.Type == "M300").Responding = false; };
             com.StartCommunication();
             Assert.DoesNotContain(states, s => s.communicationState == CommunicationState.SystemError);
+            Assert.Equal(ECUHardwareTyp.E200H5, com.GetHardwareInfo());
+        }
+
+        [Fact]
+        public void E200Recovery_OverRs232UsesTheConfiguredPort()
+        {
+            K.ComPortRS232Interface = 4;
+            var infos = new ConcurrentQueue<string>();
+            com.CommunicationInformationReceived += (s, e) => infos.Enqueue(e.Info);
+            com.StartE200RecoveryCommunication(ComInterfaceTyp.RS232);
+            Assert.Contains(infos, i => i.StartsWith("Create communication object: ISO_9141") && i.Contains("|RS232=4|"));
             Assert.Equal(ECUHardwareTyp.E200H5, com.GetHardwareInfo());
         }
 
