@@ -173,6 +173,7 @@ namespace VALLAREX.Tests.DiagnosticFiles
                     read.HexValue = string.Join("", tokens, hex.Count, x.NumberOfUsedBytes);
                     var written = new TIMValueObject(x.NumberOfUsedBytes, x.DataTyp, x.FormatedValueList, x.UseValidList);
                     written.FormatedValue = read.FormatedValue;
+                    read.FormatedValue = read.FormatedValue; // a binding writing back the unchanged text keeps the value
                     fields.Add(read.FormatedValue);
                     for (int i = 0; i < written.HexValue.Length; i += 2) hex.Add(written.HexValue.Substring(i, 2));
                 }
