@@ -556,7 +556,7 @@ namespace VALLAREX.DiagnosticLayer.DrivingAnalysing
                                 // means the figure rose in the second period.
                                 Double KeyFigureMilageRawData = returnDrivingReportData.SecondDrive.KeyData.TotalMileage.RawValue - returnDrivingReportData.FirstDrive.KeyData.TotalMileage.RawValue;
                                 // The delta figure is rebuilt through the conversion helper so
-                                // that it gets the current unit system and formatting, rather than
+                                // that it gets the current unit label and formatting, rather than
                                 // copying the drive values.
                                 returnDrivingReportData.DeltaDrive.KeyData.TotalMileage = CalculateDIWA5DifferenceKennzahl(returnDrivingReportData.DeltaDrive.KeyData.TotalMileage, KeyFigureMilageRawData);
                             }
@@ -867,19 +867,14 @@ namespace VALLAREX.DiagnosticLayer.DrivingAnalysing
                     //Umrechung der physikalischen Werte, abhängig von der eingestellten Einheit
                     switch (keyFigure.Unit)
                     {
-                        case KeyFigureUnit.Mileage:
-                            keyFigureTemp.RawValue = VALLAREX.BasicApplicationLayer.Converter.Converter.UnitTransformations.MileageSI2US(keyFigureTemp.RawValue, NegError);
+                        // Mileage and speed differences come from the drive figures of
+                        // GetDifferenceKeyFigures, which are already in the selected units, so
+                        // they are not converted again here.
+                        case KeyFigureUnit.Litre:
+                            keyFigureTemp.RawValue = VALLAREX.BasicApplicationLayer.Converter.Converter.UnitTransformations.LitreSI2US(keyFigureTemp.RawValue, NegError);
                             // Returning a fresh KeyFigure here leaves its validity at whatever
                             // that type sets by default, and the caller stores it in place of the
                             // delta value.
-                            if (keyFigureTemp.RawValue == NegError) return new VALLAREX.DiagnosticLayer.RuntimeData.KeyFigure();
-                            break;
-                        case KeyFigureUnit.Speed:
-                            keyFigureTemp.RawValue = VALLAREX.BasicApplicationLayer.Converter.Converter.UnitTransformations.SpeedSI2US(keyFigureTemp.RawValue, NegError);
-                            if (keyFigureTemp.RawValue == NegError) return new VALLAREX.DiagnosticLayer.RuntimeData.KeyFigure();
-                            break;
-                        case KeyFigureUnit.Litre:
-                            keyFigureTemp.RawValue = VALLAREX.BasicApplicationLayer.Converter.Converter.UnitTransformations.LitreSI2US(keyFigureTemp.RawValue, NegError);
                             if (keyFigureTemp.RawValue == NegError) return new VALLAREX.DiagnosticLayer.RuntimeData.KeyFigure();
                             break;
                         case KeyFigureUnit.Temperature:

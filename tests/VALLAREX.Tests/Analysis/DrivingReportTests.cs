@@ -1,4 +1,6 @@
+using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.Defines;
+using VALLAREX.BasicApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.DrivingAnalysing;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using Xunit;
@@ -36,6 +38,31 @@ namespace VALLAREX.Tests.Analysis
                 Assert.Equal(-9000.0, r.CalculatedSavingsPerYearUserData, 6);
                 Assert.True(r.DeltaDrive.KeyData.TotalTime.DataIsValid);
                 Assert.Equal(36000000.0, r.DeltaDrive.KeyData.TotalTime.RawValue);     // 2000 h - 1000 h
+            }
+        }
+
+        [Fact]
+        public void Delta_drive_in_US_units_converts_mileage_and_speed_once()
+        {
+            var app = Settings.Instance.AllSettings.ApplicationSets;
+            Units old = app.Unit;
+            using (var dir = new TempFolder())
+            {
+                try
+                {
+                    app.Unit = Units.US;
+                    var a = Readout(dir, "A.ecu", 1, 150000, 1); var b = Readout(dir, "B.ecu", 2, 300000, 2);    // 50000 km in 1000 h
+                    var c = Readout(dir, "C.ecu", 3, 450000, 3);
+                    var fields = Readouts.Fields(5); fields[0][11] = 36000000L * 4;                              // 100000 km in 1000 h
+                    var d = Readouts.Read(dir, "D.ecu", Readouts.Ini(fields, 4));
+
+                    DIWADrivingReportData r = new DIWADrivingReportManager().GetDrivingReportData(a, b, c, d, 15000, 24000, 1.5, 100000, 1.0, "EUR");
+
+                    Assert.Equal(50000 * 0.6215, r.DeltaDrive.KeyData.TotalMileage.ScaledValue, 6);
+                    Assert.Equal(50 * 0.6215, r.DeltaDrive.KeyData.AverageSpeedWithStops.ScaledValue, 6);
+                    Assert.Equal("mph", r.DeltaDrive.KeyData.AverageSpeedWithStops.FormatedUnit);
+                }
+                finally { app.Unit = old; }
             }
         }
 
