@@ -240,6 +240,12 @@ namespace VALLAREX.Service {
                                             dp = GetDeltaPartner(mf, DeltaDictionary[seriel], exportDeltaMinMileage, exportDeltaMinMileageValue, exportDeltaMinHours, exportDeltaMinHoursValue);
                                         }
                                     }
+                                    else {
+                                        // A readout that cannot be re-read gives no delta; the
+                                        // chain moves on to the partner as after a failed one.
+                                        mf = dp;
+                                        dp = GetDeltaPartner(mf, DeltaDictionary[seriel], exportDeltaMinMileage, exportDeltaMinMileageValue, exportDeltaMinHours, exportDeltaMinHoursValue);
+                                    }
                                 }while(mf !=null && dp!= null && !WriteOneFile);
 
                                 if (exportDeltaIncludeNewestECUFile) {

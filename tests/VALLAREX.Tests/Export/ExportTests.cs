@@ -245,8 +245,10 @@ namespace VALLAREX.Tests.Export
             });
         }
 
-        [Fact]
-        public void DeltaExport_NewestReadoutNoLongerMatching_ChainGoesOnToTheOlderPair()
+        [Theory]
+        [InlineData(nameof(ExcelExportManager.ExportFleetDeltaData))]
+        [InlineData(nameof(ExcelExportManager.ExportFleetDeltaDataCSV))]
+        public void DeltaExport_NewestReadoutNoLongerMatching_ChainGoesOnToTheOlderPair(string export)
         {
             WithExportFolder((t, manager, worker) =>
             {
@@ -256,9 +258,9 @@ namespace VALLAREX.Tests.Export
                 // Between the first read and the chaining the newest readout changes: no ECU in it matches its recorded hours.
                 worker.ProgressChanged += (s, e) => { if (e.ProgressPercentage == 7) EcuFile(t, "new.ecu", "SN1", 3, 4); };
 
-                var run = System.Threading.Tasks.Task.Run(() => manager.ExportFleetDeltaData(files, "", "", "", worker,
+                var run = System.Threading.Tasks.Task.Run(() => typeof(ExcelExportManager).GetMethod(export).Invoke(manager, new object[] { files, "", "", "", worker,
                     false, false, false, false, false, false, false, false, false, false, false, false, null,
-                    false, false, true, 0, false, 0, false, 0, false, deltaPath));
+                    false, false, true, 0, false, 0, false, 0, false, deltaPath }));
                 Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
                 Assert.Equal(new[] { "DeltaFile_SN1[0].ecu" }, Directory.GetFiles(deltaPath, "*.ecu", SearchOption.AllDirectories).Select(Path.GetFileName));
             });
