@@ -200,74 +200,74 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         #endregion
         #region ShiftCounter
         // Zähler der Schaltungen
-        private int iShiftCounter_1_2_M0_S0;
+        private int iShiftCounter_1_2_M0_S0 = Constants.i32NotAvailable;
         /// <summary>
         /// There is one counter per gear pair and S index, 48 in all. Unlike the adaption values
         /// there is no PA/PR split, so a single counter stands beside both the PA and the PR entry
         /// with the same suffix.
         /// </summary>
-        private int iShiftCounter_1_2_M0_S1;
-        private int iShiftCounter_1_2_M0_S2;
-        private int iShiftCounter_1_2_M0_S3;
-        private int iShiftCounter_1_2_M0_S4;
-        private int iShiftCounter_1_2_M0_S5;
-        private int iShiftCounter_1_2_M0_S6;
-        private int iShiftCounter_1_2_M0_S7;
+        private int iShiftCounter_1_2_M0_S1 = Constants.i32NotAvailable;
+        private int iShiftCounter_1_2_M0_S2 = Constants.i32NotAvailable;
+        private int iShiftCounter_1_2_M0_S3 = Constants.i32NotAvailable;
+        private int iShiftCounter_1_2_M0_S4 = Constants.i32NotAvailable;
+        private int iShiftCounter_1_2_M0_S5 = Constants.i32NotAvailable;
+        private int iShiftCounter_1_2_M0_S6 = Constants.i32NotAvailable;
+        private int iShiftCounter_1_2_M0_S7 = Constants.i32NotAvailable;
         /// <summary>
         /// The 2_1 counters are kept apart from the 1_2 counters.
         /// </summary>
-        private int iShiftCounter_2_1_M0_S0;
-        private int iShiftCounter_2_1_M0_S1;
-        private int iShiftCounter_2_1_M0_S2;
-        private int iShiftCounter_2_1_M0_S3;
-        private int iShiftCounter_2_1_M0_S4;
-        private int iShiftCounter_2_1_M0_S5;
-        private int iShiftCounter_2_1_M0_S6;
-        private int iShiftCounter_2_1_M0_S7;
+        private int iShiftCounter_2_1_M0_S0 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S1 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S2 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S3 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S4 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S5 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S6 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_1_M0_S7 = Constants.i32NotAvailable;
         /// <summary>
         /// The 2_3 counters.
         /// </summary>
-        private int iShiftCounter_2_3_M0_S0;
-        private int iShiftCounter_2_3_M0_S1;
-        private int iShiftCounter_2_3_M0_S2;
-        private int iShiftCounter_2_3_M0_S3;
-        private int iShiftCounter_2_3_M0_S4;
-        private int iShiftCounter_2_3_M0_S5;
-        private int iShiftCounter_2_3_M0_S6;
-        private int iShiftCounter_2_3_M0_S7;
+        private int iShiftCounter_2_3_M0_S0 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S1 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S2 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S3 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S4 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S5 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S6 = Constants.i32NotAvailable;
+        private int iShiftCounter_2_3_M0_S7 = Constants.i32NotAvailable;
         /// <summary>
         /// The 3_2 counters.
         /// </summary>
-        private int iShiftCounter_3_2_M0_S0;
-        private int iShiftCounter_3_2_M0_S1;
-        private int iShiftCounter_3_2_M0_S2;
-        private int iShiftCounter_3_2_M0_S3;
-        private int iShiftCounter_3_2_M0_S4;
-        private int iShiftCounter_3_2_M0_S5;
-        private int iShiftCounter_3_2_M0_S6;
-        private int iShiftCounter_3_2_M0_S7;
+        private int iShiftCounter_3_2_M0_S0 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S1 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S2 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S3 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S4 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S5 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S6 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_2_M0_S7 = Constants.i32NotAvailable;
         /// <summary>
         /// The 3_4 counters.
         /// </summary>
-        private int iShiftCounter_3_4_M0_S0;
-        private int iShiftCounter_3_4_M0_S1;
-        private int iShiftCounter_3_4_M0_S2;
-        private int iShiftCounter_3_4_M0_S3;
-        private int iShiftCounter_3_4_M0_S4;
-        private int iShiftCounter_3_4_M0_S5;
-        private int iShiftCounter_3_4_M0_S6;
-        private int iShiftCounter_3_4_M0_S7;
+        private int iShiftCounter_3_4_M0_S0 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S1 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S2 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S3 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S4 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S5 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S6 = Constants.i32NotAvailable;
+        private int iShiftCounter_3_4_M0_S7 = Constants.i32NotAvailable;
         /// <summary>
         /// The 4_3 counters close the 48 counters.
         /// </summary>
-        private int iShiftCounter_4_3_M0_S0;
-        private int iShiftCounter_4_3_M0_S1;
-        private int iShiftCounter_4_3_M0_S2;
-        private int iShiftCounter_4_3_M0_S3;
-        private int iShiftCounter_4_3_M0_S4;
-        private int iShiftCounter_4_3_M0_S5;
-        private int iShiftCounter_4_3_M0_S6;
-        private int iShiftCounter_4_3_M0_S7;
+        private int iShiftCounter_4_3_M0_S0 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S1 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S2 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S3 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S4 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S5 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S6 = Constants.i32NotAvailable;
+        private int iShiftCounter_4_3_M0_S7 = Constants.i32NotAvailable;
         #endregion
         #endregion
         #region constructor
@@ -1219,56 +1219,6 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                                     AdaptionSettings.AdaptionExtension1.OffsetErrorShift_PR_4_3_M_0_S_7,
                                     AdaptionSettings.AdaptionExtension1.EvalutateStateShift_PR_4_3_M_0_S_7);
             #endregion
-
-            // The counters start at Constants.i32NotAvailable, as in the parameterless constructor.
-            iShiftCounter_1_2_M0_S0 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S1 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S2 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S3 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S4 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S5 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S6 = Constants.i32NotAvailable;
-            iShiftCounter_1_2_M0_S7 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S0 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S1 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S2 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S3 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S4 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S5 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S6 = Constants.i32NotAvailable;
-            iShiftCounter_2_1_M0_S7 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S0 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S1 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S2 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S3 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S4 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S5 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S6 = Constants.i32NotAvailable;
-            iShiftCounter_2_3_M0_S7 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S0 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S1 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S2 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S3 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S4 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S5 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S6 = Constants.i32NotAvailable;
-            iShiftCounter_3_2_M0_S7 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S0 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S1 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S2 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S3 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S4 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S5 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S6 = Constants.i32NotAvailable;
-            iShiftCounter_3_4_M0_S7 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S0 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S1 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S2 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S3 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S4 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S5 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S6 = Constants.i32NotAvailable;
-            iShiftCounter_4_3_M0_S7 = Constants.i32NotAvailable;
         }
         #endregion
         #region Properties
