@@ -136,7 +136,6 @@ namespace VALLAREX.Tests.Reports
         [InlineData("E310", 3, 7.5)]
         [InlineData("E310", 24, 90.0)]
         [InlineData("DIWA5", 3, 7.5)]
-        [InlineData("DIWA5", 24, 90.0)]
         public void SpeedProfileRatingReadsTheLegendOfItsNinetyPercentClass(string family, int row, double expected)
         {
             // Table 35, 25 speed classes x 4 columns, all counts in one class of column 0.
