@@ -10,9 +10,9 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
         /// <summary>
         /// Averages a list of service reports into a single report. Only entries whose report, key
         /// data and classification are all valid contribute. Each field's validity is the worst
-        /// case over the entries used, so one invalid field makes the averaged field invalid. Any
-        /// exception is logged and produces a fresh report marked invalid instead of being
-        /// rethrown.
+        /// case over the entries used, so one invalid field makes the averaged field invalid. A list
+        /// in which no entry passes gives a fresh report marked invalid. Any exception is logged
+        /// and produces such a report too instead of being rethrown.
         /// </summary>
         public DIWAServiceReportData GetAverageData(List<DIWAServiceReportData> ServiceFleetDataList)
         {
@@ -24,8 +24,8 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                 // not copied below keep whatever the constructor of DIWAServiceReportData sets.
                 averageDiwaServiceReportData = new DIWAServiceReportData();
                 // Counts only the entries that pass the three-way validity filter, and every
-                // average below divides by it. If no entry passes, the double divisions give NaN
-                // rather than throwing.
+                // average below divides by it. If no entry passes, the report is returned invalid
+                // before any division.
                 Int32 numFetchedElements = 0;
 
                 // Service Report Key Data
@@ -303,6 +303,13 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                     }
                 }
 
+                // Nothing to average: the fresh report goes back marked invalid, as on failure.
+                if (numFetchedElements == 0)
+                {
+                    averageDiwaServiceReportData.DataIsValid = false;
+                    return averageDiwaServiceReportData;
+                }
+
                 // Tire radius and axis correction are truncated to whole numbers by the long cast.
                 // For example, raw values 501 and 502 average to 501.5 and are stored as 501. They
                 // are shown with no decimals.
@@ -324,8 +331,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                 averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.ScaledValue = averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.RawValue / 10;
                 averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.FormatedValue = averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.ScaledValue.ToString("N1");
                 // The unit is taken from the first list element even when that element was
-                // filtered out. An empty list throws here, and the outer catch then returns an
-                // invalid report.
+                // filtered out.
                 averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.FormatedUnit = ServiceFleetDataList[0].ServiceReportKeyData.AverageSpeedWithoutStops.FormatedUnit;
                 if (worstCase_AverageSpeedWithoutStops_DataIsValid) averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.DataIsValid = true; else averageDiwaServiceReportData.ServiceReportKeyData.AverageSpeedWithoutStops.DataIsValid = false;
 

@@ -175,6 +175,18 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
+        public void AverageOfReportsNoneOfThemValidIsInvalid()
+        {
+            // A failed report is left out of the average; with none left there is nothing to average.
+            DIWAServiceReportData failed = new DIWAServiceReportData();
+
+            DIWAServiceReportData average = new ServiceReportManager().GetAverageData(new List<DIWAServiceReportData> { failed, failed });
+
+            Assert.False(average.DataIsValid);
+            Assert.False(average.ServiceClassification.TsumpMax.DataIsValid);
+        }
+
+        [Fact]
         public void SortCycle4SetsItsQualityInReportAndAverage()
         {
             // Key data: 35 h × 360000 / 36000 distance counts = SORT speed 35.0 km/h, 0.5 stops per
