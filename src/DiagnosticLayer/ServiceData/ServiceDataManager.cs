@@ -1972,6 +1972,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
             objServiceGPRSTelNummer.Value = "";
             objServiceKommentar.Value = "";
             objServiceFingerprint.Value = "";
+            objServiceLastUser.Value = "";
             objHybridUmrichterSeriennummer.Value = "";
             objHybridEMotorSeriennummer.Value = "";
             objHybridRackSeriennummer.Value = "";

@@ -115,6 +115,20 @@ namespace VALLAREX.Tests.Reports
         }
 
         [Fact]
+        public void NextUploadClearsTheLastUserOfThePreviousOne()
+        {
+            ServiceDataManager manager = new ServiceDataManager();
+            Assert.True(manager.SetServiceDataViaUpload(Upload(tmp.Write("lastuser.ecu", EcuFiles.ReadOut("DIWA5", null,
+                EcuFiles.ServiceRecord("01", "10", "MAN", "05", "5C", "Max"))))));
+            Assert.Equal("Max", manager.ServiceLastUser.Value);
+
+            Assert.True(manager.SetServiceDataViaUpload(Upload(EcuFile())));
+
+            Assert.Equal("", manager.ServiceLastUser.Value);
+            Assert.DoesNotContain("0A055C", string.Concat(manager.GetHexContent()));
+        }
+
+        [Fact]
         public void CharactersBeyondOneByteOrMarkerBytesKeepTheFramStreamAligned()
         {
             ServiceDataManager manager = new ServiceDataManager();
