@@ -1352,6 +1352,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                                 // radius 500 and axis 500 give 2π * 1000 = 6283.2, then 6.28.
                                 dDIWAkeyFigues.E200keyData.TotalMileage.RawValue = (2.0 * Math.PI * KeyFigureRawData.DataFields[4].Value) * DynamicTireRadius * MultipliplicationForCorrection / AxisCorrectionValue;
                                 dDIWAkeyFigues.E200keyData.TotalMileage.RawValue = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue / 1000.0;
+                                // Kept in km for the average speeds, which are converted on their own.
+                                double TotalMileageKm = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue;
                                 dDIWAkeyFigues.E200keyData.TotalMileage = ScaleDIWA3Kennzahl(dDIWAkeyFigues.E200keyData.TotalMileage);
                                 #endregion
 
@@ -1500,8 +1502,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
                                 if (KeyFigureRawData.DataFields[1].DataIsValid && KeyFigureRawData.DataFields[5].DataIsValid && KeyFigureRawData.DataFields[6].DataIsValid && KeyFigureRawData.DataFields[7].DataIsValid && KeyFigureRawData.DataFields[8].DataIsValid && KeyFigureRawData.DataFields[9].DataIsValid && KeyFigureRawData.DataFields[10].DataIsValid && dDIWAkeyFigues.E200keyData.TotalMileage.DataIsValid)
                                 {
-                                    // Each average speed divides total mileage by a different set
-                                    // of time fields and multiplies by 36000. Example: mileage 50
+                                    // Each average speed divides total mileage in km by a different
+                                    // set of time fields and multiplies by 36000. Example: mileage 50
                                     // over time 36000 gives 50.
                                     double TimeSORT = KeyFigureRawData.DataFields[28].Value + KeyFigureRawData.DataFields[29].Value + KeyFigureRawData.DataFields[30].Value + KeyFigureRawData.DataFields[31].Value;
                                     double TimeOhC = KeyFigureRawData.DataFields[5].Value + KeyFigureRawData.DataFields[6].Value + KeyFigureRawData.DataFields[7].Value + KeyFigureRawData.DataFields[8].Value + KeyFigureRawData.DataFields[9].Value;
@@ -1510,19 +1512,19 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                                     double TimeMSO = KeyFigureRawData.DataFields[1].Value;
                                     double TimeMSI = KeyFigureRawData.DataFields[6].Value + KeyFigureRawData.DataFields[7].Value + KeyFigureRawData.DataFields[8].Value + KeyFigureRawData.DataFields[9].Value;
 
-                                    dDIWAkeyFigues.E200keyData.AverageSpeedWithStops.RawValue = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue / TimeMSO * 36000.0;
+                                    dDIWAkeyFigues.E200keyData.AverageSpeedWithStops.RawValue = TotalMileageKm / TimeMSO * 36000.0;
                                     dDIWAkeyFigues.E200keyData.AverageSpeedWithStops = ScaleDIWA3Kennzahl(dDIWAkeyFigues.E200keyData.AverageSpeedWithStops);
 
-                                    dDIWAkeyFigues.E200keyData.AverageSpeedWithoutStops.RawValue = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue / TimeWS * 36000.0;
+                                    dDIWAkeyFigues.E200keyData.AverageSpeedWithoutStops.RawValue = TotalMileageKm / TimeWS * 36000.0;
                                     dDIWAkeyFigues.E200keyData.AverageSpeedWithoutStops = ScaleDIWA3Kennzahl(dDIWAkeyFigues.E200keyData.AverageSpeedWithoutStops);
 
-                                    dDIWAkeyFigues.E200keyData.AverageSpeedForwardEngaged.RawValue = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue / TimeMSI * 36000.0;
+                                    dDIWAkeyFigues.E200keyData.AverageSpeedForwardEngaged.RawValue = TotalMileageKm / TimeMSI * 36000.0;
                                     dDIWAkeyFigues.E200keyData.AverageSpeedForwardEngaged = ScaleDIWA3Kennzahl(dDIWAkeyFigues.E200keyData.AverageSpeedForwardEngaged);
 
-                                    dDIWAkeyFigues.E200keyData.AverageSpeed.RawValue = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue / TimeOhC * 36000.0;
+                                    dDIWAkeyFigues.E200keyData.AverageSpeed.RawValue = TotalMileageKm / TimeOhC * 36000.0;
                                     dDIWAkeyFigues.E200keyData.AverageSpeed = ScaleDIWA3Kennzahl(dDIWAkeyFigues.E200keyData.AverageSpeed);
 
-                                    dDIWAkeyFigues.E200keyData.AverageSpeedSORT.RawValue = dDIWAkeyFigues.E200keyData.TotalMileage.RawValue / TimeSORT * 36000.0;
+                                    dDIWAkeyFigues.E200keyData.AverageSpeedSORT.RawValue = TotalMileageKm / TimeSORT * 36000.0;
                                     dDIWAkeyFigues.E200keyData.AverageSpeedSORT = ScaleDIWA3Kennzahl(dDIWAkeyFigues.E200keyData.AverageSpeedSORT);
                                 }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using VALLAREX.BasicApplicationLayer;
 using VALLAREX.BasicApplicationLayer.Settings;
+using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
@@ -75,6 +76,27 @@ namespace VALLAREX.Tests.Analysis
                     Assert.Equal(50 * 0.6215, d.E300keyData.AverageSpeedWithStops.ScaledValue, 6);
                     Assert.Equal(30000 * 1.05669, d.E300keyData.TotalFuelConsumption.ScaledValue, 6);
                     Assert.Equal(189.5, d.E300keyData.AverageTemperatureTransOil.ScaledValue, 6); // 87.5 °C from histogram 64
+                }
+                finally { app.Unit = old; }
+            }
+        }
+
+        [Fact]
+        public void E200_average_speed_in_US_units_is_converted_once()
+        {
+            var app = Settings.Instance.AllSettings.ApplicationSets;
+            Units old = app.Unit;
+            using (var dir = new TempFolder())
+            {
+                try
+                {
+                    app.Unit = Units.US;
+                    var f = (KWP_DIWA3_E200_ECUFile)Readouts.Read(dir, "A.ecu", Readouts.IniE200(1)).Object;
+
+                    DIWAKeyFigues kf = new KeyFigureManager().GetDIWAKeyFigures(f.RuntimeData, ProjectTyp.DIWA_3_E2, f.SmartBoxInfoData.Axle, f.SmartBoxInfoData.DynamicTyreRadius);
+
+                    Assert.Equal(2000 * System.Math.PI * 0.6215, kf.E200keyData.TotalMileage.RawValue, 6);
+                    Assert.Equal(2 * System.Math.PI * 0.6215, kf.E200keyData.AverageSpeedWithStops.ScaledValue, 6); // 2000π km in 100 h
                 }
                 finally { app.Unit = old; }
             }
