@@ -1317,11 +1317,12 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
 			if (KeyFigureRawData.DataIsValid)
 			{
-				// Both geometry values must be available, because every distance below divides by
-				// the axis correction and multiplies by the tire radius.
-				if (AxisCorrectionValue != Constants.i32NotAvailable)
+				// Both geometry values must be available and not the error the header stores for a
+				// value out of range, because every distance below divides by the axis correction
+				// and multiplies by the tire radius.
+				if (AxisCorrectionValue != Constants.i32NotAvailable && AxisCorrectionValue != Constants.i32Error)
 				{
-					if (DynamicTireRadius != Constants.i32NotAvailable)
+					if (DynamicTireRadius != Constants.i32NotAvailable && DynamicTireRadius != Constants.i32Error)
 					{
 						if (KeyFigureRawData.DataFields[1].DataIsValid)
 						{

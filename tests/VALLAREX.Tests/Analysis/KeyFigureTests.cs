@@ -102,6 +102,22 @@ namespace VALLAREX.Tests.Analysis
             }
         }
 
+        [Theory]
+        [InlineData(500, true)]
+        [InlineData(100, false)] // tire radius outside 200 to 1000: no distances
+        public void E200_distances_need_a_header_tire_radius_in_range(long radius, bool valid)
+        {
+            string runtime = Reports.EcuFiles.RuntimeWithKeyData(new long[] { 2, 500, 3, radius }); // header rows: axis correction, tire radius
+            string ini = Reports.EcuFiles.ReadOut("DIWA6", runtime + Readouts.E200Bds(1)) + "Block12=" + (0x400000 + runtime.Length / 2).ToString("X") + ", 180\r\n";
+            using (var dir = new TempFolder())
+            {
+                DIWAKeyFigues kf = new KeyFigureManager().GetDIWAKeyFigures((UDS_DIWA6_ECUFile)Readouts.Read(dir, "A.ecu", ini).Object);
+
+                Assert.Equal(valid, kf.E200keyData.TotalMileage.DataIsValid);
+                if (valid) Assert.Equal(2000 * System.Math.PI, kf.E200keyData.TotalMileage.RawValue, 6);
+            }
+        }
+
         [Fact]
         public void Difference_without_the_histograms_is_empty_not_null()
         {

@@ -63,11 +63,17 @@ namespace VALLAREX.Tests.Analysis
         /// <summary>DIWA.3 E200 read-out: 384-byte [E200BDS] block, only operating time (field 1, byte 2) and output revolutions (field 4, byte 14) set.</summary>
         public static string IniE200(long k, int day = 1)
         {
-            string bds = new string('0', 768);
-            bds = bds.Substring(0, 4) + Le(3600000 * k) + bds.Substring(12, 16) + Le(1000000 * k) + bds.Substring(36);
+            string bds = E200Bds(k);
             return "[ALADIN]\nVersion=Tests 1.0\nTheUser=tester\nTheDate=2024-01-" + day.ToString("00") + "\nTheTime=12:00:00\nTheObject=DIWA.3\n"
                 + "TheHardware=E200\nTheSoftware=SW- 1.2.3.4\nTheDataset=DS1\n\n[IdentMem]\nIdent8C=[\"SN1\"]\n\n[EventMem]\nEventAnz=0\n\n"
                 + "[SmartBoxInfo]\niAxle=500\nrDyn=500\n\n" + Section("E200BDS", bds);
+        }
+
+        /// <summary>The 384-byte E200 block of IniE200, as hex.</summary>
+        public static string E200Bds(long k)
+        {
+            string bds = new string('0', 768);
+            return bds.Substring(0, 4) + Le(3600000 * k) + bds.Substring(12, 16) + Le(1000000 * k) + bds.Substring(36);
         }
 
         private static string Section(string name, string data)
