@@ -30,6 +30,22 @@ namespace VALLAREX.Tests.Analysis
         }
 
         [Fact]
+        public void Delta_file_takes_the_hardware_of_the_older_readout()
+        {
+            using (var dir = new TempFolder())
+            {
+                object older = Readouts.ReadDIWA5(dir, "A.ecu", 1);
+                object newer = Readouts.Read(dir, "B.ecu", Readouts.Ini(Readouts.Fields(3), 2).Replace("TheHardware=E300", "TheHardware=E300.1")).Object;
+                string path = dir.File("delta.ecu");
+
+                Assert.Equal(0, new RuntimeDataDeltaManager().CreateDeltaRuntimeECUFile(newer, older, path)); // newer first
+
+                var delta = (KWP_DIWA5_ECUFile)new ECUfileManager(path).GetECUData().ECUFileDataUploads[0].ECUList[0].Object;
+                Assert.Equal(((KWP_DIWA5_ECUFile)older).HardwareTyp, delta.HardwareTyp);
+            }
+        }
+
+        [Fact]
         public void E200_delta_file_is_ordered_by_mileage()
         {
             using (var dir = new TempFolder())

@@ -557,6 +557,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                        Dictionary<int, RuntimeDataField> dummy_fieldData = RuntimeFieldsA;
                        DIWAKeyFigues dummy_keyfig = keyFiguesA;
                        KWP_DIWA3_E200_ECUFile dummy_E200 = E200dataA;
+                       ECUHardwareTyp dummy_hardware = HardwareTypA;
+                       ProjectTyp dummy_project = ProjectTypA;
                      
                        string dummy_soft = SoftwareA;
                        string dummy_dataset = DatasetA;
@@ -581,6 +583,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                        RuntimeFieldsA = RuntimeFieldsB;
                        keyFiguesA = keyFiguesB;
                        E200dataA = E200dataB;
+                       HardwareTypA = HardwareTypB;
+                       ProjectTypA = ProjectTypB;
 
                        SoftwareA = SoftwareB;
                        DatasetA = DatasetB;
@@ -605,6 +609,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData.Delta
                        RuntimeFieldsB = dummy_fieldData;
                        keyFiguesB = dummy_keyfig;
                        E200dataB = dummy_E200;
+                       HardwareTypB = dummy_hardware;
+                       ProjectTypB = dummy_project;
 
                        OemIdB = dummy_oem;
                        LoaderVersionB = dummy_loader;
