@@ -826,7 +826,7 @@ namespace VALLAREX.Service
                                 bool DataFiledCheck = true;
                                 if (objRuntimeFields != null)
                                 {
-                                    if (RuntimeDataFields.Keys.Contains(RuntimeID)) DataFiledCheck = true;
+                                    if (RuntimeDataFields != null && RuntimeDataFields.Keys.Contains(RuntimeID)) DataFiledCheck = true;
                                     else DataFiledCheck = false;
                                 }
 
