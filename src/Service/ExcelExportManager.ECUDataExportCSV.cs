@@ -915,7 +915,7 @@ namespace VALLAREX.Service
                         string HexFileWay = "";
 
                         //Suche im Datensatz, neuer hex-Pfad
-                        if (objDataSetKWP.IntelHex == string.Empty)
+                        if (objDataSetKWP != null && objDataSetKWP.IntelHex == string.Empty)
                         {
                             HexFileWay = Path.Combine(FileNameMapping.Instance.PathProgDataDataSet, DataSetVersion + ".hex");
 
@@ -941,7 +941,7 @@ namespace VALLAREX.Service
                         // left empty.
                         for (int dsCounter = 0; dsCounter < CSVdatasetMerkerArray.Length; dsCounter++)
                         {
-                            if (objVDDFile.VDDDataList != null && objVDDFile.VDDDataList.Count > 0)
+                            if (objDataSetKWP != null && objVDDFile.VDDDataList != null && objVDDFile.VDDDataList.Count > 0)
                             {
                                 var VDDFileData = objVDDFile.VDDDataList.Find(x => x.VariableName == CSVdatasetMerkerArray[dsCounter]);
                                 //neuer hex-Pfad

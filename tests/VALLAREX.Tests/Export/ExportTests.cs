@@ -278,16 +278,17 @@ namespace VALLAREX.Tests.Export
         {
             WithExportFolder((t, manager, worker) =>
             {
-                var files = new List<string> { EcuFile(t, "a.ecu", "SN1", 1), EcuFile(t, "b.ecu", "SN2", 2) };
+                var files = new List<string> { EcuFile(t, "a.ecu", "SN1", 1), EcuFile(t, "b.ecu", "SN2", 2), EcuFile(t, "c.ecu", "SN3", 3, 1, true) };
 
+                // The E200 unit has neither runtime fields nor a dataset: its row keeps those columns empty.
                 string csv = manager.ExportFleetDataCSV(files, "", "", "", worker,
-                    false, true, true, true, true, false, false, false, false, false, false, false, null, false, false);
+                    false, true, true, true, true, false, true, false, false, false, false, true, new List<int> { 3 }, false, false);
 
                 string[] lines = File.ReadAllLines(csv).Where(l => l.Trim() != "").ToArray();
-                Assert.Equal(3, lines.Length);
+                Assert.Equal(4, lines.Length);
                 int columns = lines[0].Split(';').Length;
                 Assert.All(lines.Skip(1), l => Assert.Equal(columns, l.Split(';').Length));
-                Assert.Equal(new[] { "SN1", "SN2" }, lines.Skip(1).Select(l => l.Split(';')[10].Trim()).OrderBy(s => s));
+                Assert.Equal(new[] { "SN1", "SN2", "SN3" }, lines.Skip(1).Select(l => l.Split(';')[10].Trim()).OrderBy(s => s));
             });
         }
 
