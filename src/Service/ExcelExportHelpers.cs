@@ -115,6 +115,8 @@ namespace VALLAREX.Service
         {
             // remove leading and trailing blanks
             str = str.Trim();
+            // An empty label (a trailing or doubled ';' in the list) gives an empty name.
+            if (str.Length == 0) return str;
             while (str.IndexOf(" ") > 0)
             {
                 string tmpSubString1 = str.Substring(0, str.IndexOf(" "));
@@ -123,8 +125,9 @@ namespace VALLAREX.Service
                 str = tmpSubString1.Trim() + "_" + tmpSubString2.Trim();
             }
             if (str.IndexOf("_") == 0) str = str.Substring(1);
-            // On an empty string LastIndexOf returns -1 and Length-1 is also -1, so Substring(0,
-            // -1) throws. Callers that catch exceptions return "" or null in that case.
+            // A lone "_" (the "?" marker of a field without description) is empty here: LastIndexOf
+            // returns -1 and Length-1 is also -1, so Substring(0, -1) throws. Callers that catch
+            // exceptions return "" or null, and the field is left out.
             if (str.LastIndexOf("_") == str.Length-1) str = str.Substring(0,str.Length-1);
             return str.Trim();
         }

@@ -274,6 +274,13 @@ namespace VALLAREX.Tests.Export
         }
 
         [Fact]
+        public void RuntimeElementNames_TrailingSemicolon_KeepsTheOtherLabels()
+        {
+            Assert.Equal(new[] { "Id_001Ah_low_km", "Id_001Ah_high_km", "Id_001Ah__km" },
+                ExcelExportHelpers.GetRuntimeElementsXSDName(26, "km", null, "low;high;", null));
+        }
+
+        [Fact]
         public void CsvExport_OneRowPerEcuWithTheHeadersColumnCount()
         {
             WithExportFolder((t, manager, worker) =>
