@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Schema;
@@ -278,6 +279,33 @@ namespace VALLAREX.Tests.Export
         {
             Assert.Equal(new[] { "Id_001Ah_low_km", "Id_001Ah_high_km", "Id_001Ah__km" },
                 ExcelExportHelpers.GetRuntimeElementsXSDName(26, "km", null, "low;high;", null));
+        }
+
+        [Fact]
+        public void RuntimeFieldWriters_BothOverloadsWriteTheSameWellFormedXml()
+        {
+            using (var t = new TempFolder())
+            {
+                string labels = string.Join(";", Enumerable.Range(0, 32).Select(i => "c" + i));
+                string lang = t.Write("bd.xml", "<ZenririxDiagnosticToolsLanguage><BDDataSection Name='BDdata'>"
+                    + "<BDKey Name='Id00A9'><X>Rejections</X><LabelFieldX>" + labels + "</LabelFieldX><UnitX>ms</UnitX></BDKey></BDDataSection></ZenririxDiagnosticToolsLanguage>");
+                var manager = new ExcelExportManager();
+                typeof(ExcelExportManager).GetField("xmlTextaccessBDaxels", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, new VALLAREX.BasicApplicationLayer.IO.XML.XMLReader(lang));
+                var fields = new[]
+                {
+                    new VALLAREX.DiagnosticLayer.ECUFile.SubClasses.RuntimeDataField { ID = 169, DataIsValid = true, Values = new long[32, 2] },
+                };
+                foreach (var field in fields)
+                {
+                    var sb = new System.Text.StringBuilder();
+                    typeof(ExcelExportManager).GetMethod("CreateRuntimeField", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { field.GetType(), sb.GetType() }, null).Invoke(manager, new object[] { field, sb });
+                    using (var writer = new StreamWriter(t.File("out.xml")))
+                        typeof(ExcelExportManager).GetMethod("CreateRuntimeField", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { field.GetType(), writer.GetType() }, null).Invoke(manager, new object[] { field, writer });
+                    Assert.Equal(sb.ToString(), File.ReadAllText(t.File("out.xml")));
+                    XElement root = XElement.Parse("<r>" + sb + "</r>");
+                    Assert.Equal(field.FieldName, root.Descendants("Id" + field.ID.ToString("X4") + "_Name").First().Value.Trim());
+                }
+            }
         }
 
         [Fact]
