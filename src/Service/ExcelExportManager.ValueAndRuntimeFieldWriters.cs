@@ -452,7 +452,7 @@ namespace VALLAREX.Service
                         SB.AppendLine("<" + XSDName + ">");
 
                         SB.AppendLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                        SB.AppendLine(dataField.FieldName);
+                        SB.AppendLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                         SB.AppendLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                         if (dataField.zTypes == RuntimeDataType.Times)
@@ -508,7 +508,7 @@ namespace VALLAREX.Service
                             SB.AppendLine("<" + XSDNameX + ">");
 
                             SB.AppendLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            SB.AppendLine(dataField.FieldName);
+                            SB.AppendLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             SB.AppendLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             if (dataField.zTypes == RuntimeDataType.Times)
@@ -542,7 +542,7 @@ namespace VALLAREX.Service
                             SB.AppendLine("<" + XSDNameX + ">");
 
                             SB.AppendLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            SB.AppendLine(dataField.FieldName);
+                            SB.AppendLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             SB.AppendLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             if (dataField.zTypes == RuntimeDataType.Times)
@@ -572,7 +572,7 @@ namespace VALLAREX.Service
                         SB.AppendLine("<" + XSDNameX + ">");
 
                         SB.AppendLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                        SB.AppendLine(dataField.FieldName);
+                        SB.AppendLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                         SB.AppendLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                         if (dataField.zTypes == RuntimeDataType.Times)
@@ -619,7 +619,7 @@ namespace VALLAREX.Service
                             SB.AppendLine("<" + XSDNameX + ">");
 
                             SB.AppendLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            SB.AppendLine(dataField.FieldName);
+                            SB.AppendLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             SB.AppendLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             // In this first column the milliseconds classification depends on
@@ -654,7 +654,7 @@ namespace VALLAREX.Service
                             SB.AppendLine("<" + XSDNameX + ">");
 
                             SB.AppendLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            SB.AppendLine(dataField.FieldName);
+                            SB.AppendLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             SB.AppendLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             if (dataField.zTypes == RuntimeDataType.Times)
@@ -709,7 +709,7 @@ namespace VALLAREX.Service
                         StreamWrite.WriteLine("<" + XSDName + ">");
 
                         StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                        StreamWrite.WriteLine(dataField.FieldName);
+                        StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                         StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                         if (dataField.zTypes == RuntimeDataType.Times)
@@ -754,7 +754,7 @@ namespace VALLAREX.Service
                             StreamWrite.WriteLine("<" + XSDNameX + ">");
 
                             StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            StreamWrite.WriteLine(dataField.FieldName);
+                            StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             if (dataField.zTypes == RuntimeDataType.Times)
@@ -786,7 +786,7 @@ namespace VALLAREX.Service
                             StreamWrite.WriteLine("<" + XSDNameX + ">");
 
                             StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            StreamWrite.WriteLine(dataField.FieldName);
+                            StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             if (dataField.zTypes == RuntimeDataType.Times)
@@ -814,7 +814,7 @@ namespace VALLAREX.Service
                         StreamWrite.WriteLine("<" + XSDNameX + ">");
 
                         StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                        StreamWrite.WriteLine(dataField.FieldName);
+                        StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                         StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                         if (dataField.zTypes == RuntimeDataType.Times)
@@ -860,7 +860,7 @@ namespace VALLAREX.Service
                             StreamWrite.WriteLine("<" + XSDNameX + ">");
 
                             StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            StreamWrite.WriteLine(dataField.FieldName);
+                            StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             // In this first column the milliseconds classification depends on
@@ -895,7 +895,7 @@ namespace VALLAREX.Service
                             StreamWrite.WriteLine("<" + XSDNameX + ">");
 
                             StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            StreamWrite.WriteLine(dataField.FieldName);
+                            StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
                             StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
 
                             if (dataField.zTypes == RuntimeDataType.Times)

@@ -288,12 +288,15 @@ namespace VALLAREX.Tests.Export
             {
                 string labels = string.Join(";", Enumerable.Range(0, 32).Select(i => "c" + i));
                 string lang = t.Write("bd.xml", "<ZenririxDiagnosticToolsLanguage><BDDataSection Name='BDdata'>"
-                    + "<BDKey Name='Id00A9'><X>Rejections</X><LabelFieldX>" + labels + "</LabelFieldX><UnitX>ms</UnitX></BDKey></BDDataSection></ZenririxDiagnosticToolsLanguage>");
+                    + "<BDKey Name='Id00A9'><X>Rejections</X><LabelFieldX>" + labels + "</LabelFieldX><UnitX>ms</UnitX></BDKey>"
+                    + "<BDKey Name='Id03E7'><L>Oil</L><LabelFieldX>total</LabelFieldX><UnitX>h</UnitX></BDKey></BDDataSection></ZenririxDiagnosticToolsLanguage>");
                 var manager = new ExcelExportManager();
                 typeof(ExcelExportManager).GetField("xmlTextaccessBDaxels", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, new VALLAREX.BasicApplicationLayer.IO.XML.XMLReader(lang));
                 var fields = new[]
                 {
                     new VALLAREX.DiagnosticLayer.ECUFile.SubClasses.RuntimeDataField { ID = 169, DataIsValid = true, Values = new long[32, 2] },
+                    // An ID the report table does not know keeps the name it came with.
+                    new VALLAREX.DiagnosticLayer.ECUFile.SubClasses.RuntimeDataField { ID = 999, xNum = 1, yNum = 1, FieldName = "Oil & <gear>", DataIsValid = true, Values = new long[1, 1] },
                 };
                 foreach (var field in fields)
                 {
