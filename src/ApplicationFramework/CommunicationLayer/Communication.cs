@@ -474,6 +474,8 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
         System.Diagnostics.Debug.WriteLine("Exception in Communication Class: " + ex.Message + " in: " + ex.Source);
         Logger l = new Logger();
         l.Log(ex);
+        LeaveJobQueue();
+        objCommunication.EnableSendEvents(true);
         return new CommunicationResult();
       }
     }

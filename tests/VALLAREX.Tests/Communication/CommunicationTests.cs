@@ -165,6 +165,24 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
+        public void DataPoll_ExceptionReleasesTheGateAndSendEvents()
+        {
+            var infos = new ConcurrentQueue<string>();
+            com.CommunicationInformationReceived += (s, e) => infos.Enqueue(e.Info);
+            using (var timer = new System.Windows.Forms.Timer { Interval = 1 })
+            {
+                // a UI handler that throws in the poll's DoEvents: the poll catches it
+                timer.Tick += (s, e) => { timer.Stop(); throw new InvalidOperationException("tick"); };
+                timer.Start();
+                Thread.Sleep(50);
+                Assert.Null(com.DataPoll(Worker(), "21 41").Result);
+            }
+            Assert.True(com.IsJobSynchFree());
+            com.DeleteEventMemory(null);                                   // a job that leaves send events as they are
+            Assert.Contains("Send request ...", infos);
+        }
+
+        [Fact]
         public void Download_ChangesSoftwareAndWritesFingerprint()
         {
             using (var t = new TempFolder())
