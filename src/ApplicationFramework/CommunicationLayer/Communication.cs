@@ -561,7 +561,7 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
               // downloads. The connection is stopped and restarted between them, and the data set
               // travels with the software. If the loader result is negative, that result is
               // returned and the software is never sent.
-              if ((DownloadData.Loader != String.Empty && DownloadData.Software != String.Empty) && IsProcessSave)
+              if ((!String.IsNullOrEmpty(DownloadData.Loader) && DownloadData.Software != String.Empty) && IsProcessSave)
               {
                 DownloadObject loaderDLOject = new DownloadObject();
                 loaderDLOject.Loader = DownloadData.Loader;

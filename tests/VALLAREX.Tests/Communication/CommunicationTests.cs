@@ -208,6 +208,21 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
+        public void UdsProcessSaveDownload_WithoutLoaderKeepsTheConnection()
+        {
+            K.ProtocolPriority1 = ComProtocolTyp.UDS;
+            com.StartCommunication();
+            using (var t = new TempFolder())
+            {
+                var dl = new DownloadObject { Software = t.Write("E300.1-D6.3.0.0.hex", ":00000001FF\r\n"), SoftwareName = "E300.1-D6.3.0.0" };
+                while (states.TryDequeue(out _)) { }
+                Assert.Equal(0, com.Download(Worker(), dl, false, true).ResultState);
+                Assert.Equal("E300.1-D6.3.0.0", Ecu("UDS_ISO_14229").Ident["SOFTWARE"]);
+                Assert.DoesNotContain(states, s => s.communicationState == CommunicationState.Initialized);   // no loader step, no restart
+            }
+        }
+
+        [Fact]
         public void EolData_ReadAndWrittenBack()
         {
             string dir = FileNameMapping.Instance.PathEOLFilesProgramData, file = Path.Combine(dir, "DIWA5_EOL.xml");
