@@ -685,6 +685,14 @@ namespace VALLAREX.Service
         /// <param name="StreamWrite"></param>
         private void CreateRuntimeField(RuntimeDataField dataField, System.IO.StreamWriter StreamWrite)
         {
+            // Field 169 has its two special columns, written as the StringBuilder overload writes them.
+            if (dataField.ID == 169)
+            {
+                System.Text.StringBuilder SB = new System.Text.StringBuilder();
+                CreateRuntimeField(dataField, SB);
+                StreamWrite.Write(SB.ToString());
+                return;
+            }
             // Invalid fields produce no output. The field is refreshed for the report only after
             // this check.
             if (dataField.DataIsValid)
@@ -726,7 +734,7 @@ namespace VALLAREX.Service
                         StreamWrite.WriteLine("</" + XSDName + ">");
                     }
                 }
-                else if (dataField.ID != 169)
+                else
                 {
                     RuntimeClassification runClassX = RuntimeClassification.number;
                     //Create ID XSD name
@@ -837,80 +845,6 @@ namespace VALLAREX.Service
                         }
 
                         StreamWrite.WriteLine("</" + XSDNameX + ">");
-                    }
-                }
-                else
-                {
-                    //Create ID XSD name
-                    string XNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "LabelFieldX", "?");
-                    string XUnitX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "UnitX", " ");
-                    List<string> XElementNameX = ExcelExportHelpers.GetRuntimeElementsXSDName(dataField.ID, XUnitX, null, XNameX, null);
-
-                    //First column
-                    //Create XSD name
-                    string XSDNameX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + dataField.ID.ToString("X4"), "X", "?");
-                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
-
-                    if (XElementNameX != null && XElementNameX.Count == dataField.xNum && XSDNameX != "")
-                    {
-                        long[] values = GetXCollect(dataField.Values);
-                        RuntimeClassification runClassX = RuntimeClassification.number;
-                        if (values != null && values.Length == dataField.xNum)
-                        {
-                            StreamWrite.WriteLine("<" + XSDNameX + ">");
-
-                            StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
-                            StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
-
-                            // In this first column the milliseconds classification depends on
-                            // RuntimeDataType.Event, not Times. The second column below checks
-                            // Times.
-                            if (dataField.zTypes == RuntimeDataType.Event)
-                            {
-                                runClassX = RuntimeClassification.milliseconds;
-                                StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Classification>milliseconds</Id" + dataField.ID.ToString("X4") + "_Classification>");
-                            }
-                            else
-                                StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Classification>number</Id" + dataField.ID.ToString("X4") + "_Classification>");
-                            for (int xi = 0; xi < dataField.xNum; xi++)
-                            {
-                                CreateRuntimeValue(StreamWrite, XElementNameX[xi], dataField.Values[xi, 0], runClassX);
-                            }
-                            StreamWrite.WriteLine("</" + XSDNameX + ">");
-                        }
-                    }
-
-                    //Second column
-                    //Create XSD name
-                    XSDNameX = "Time slices and reasons for rejection of ANS acceptance";
-                    XSDNameX = ExcelExportHelpers.GetRuntimeFieldXSDName(dataField.ID, XSDNameX);
-
-                    if (XElementNameX != null && XElementNameX.Count == dataField.xNum && XSDNameX != "")
-                    {
-                        long[] values = GetXCollect(dataField.Values);
-                        RuntimeClassification runClassX = RuntimeClassification.number;
-                        if (values != null && values.Length == dataField.xNum)
-                        {
-                            StreamWrite.WriteLine("<" + XSDNameX + ">");
-
-                            StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Name>");
-                            StreamWrite.WriteLine(System.Security.SecurityElement.Escape(dataField.FieldName));
-                            StreamWrite.WriteLine("</Id" + dataField.ID.ToString("X4") + "_Name>");
-
-                            if (dataField.zTypes == RuntimeDataType.Times)
-                            {
-                                runClassX = RuntimeClassification.milliseconds;
-                                StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Classification>milliseconds</Id" + dataField.ID.ToString("X4") + "_Classification>");
-                            }
-                            else
-                                StreamWrite.WriteLine("<Id" + dataField.ID.ToString("X4") + "_Classification>number</Id" + dataField.ID.ToString("X4") + "_Classification>");
-                            for (int xi = 0; xi < dataField.xNum; xi++)
-                            {
-                                CreateRuntimeValue(StreamWrite, XElementNameX[xi], dataField.Values[xi, 1], runClassX);
-                            }
-                            StreamWrite.WriteLine("</" + XSDNameX + ">");
-                        }
                     }
                 }
             }
