@@ -767,9 +767,10 @@ namespace VALLAREX.ApplicationFramework.CommunicationLayer
         string deleteEventMemRequest = GetDeletEventMemRequest();
 
         // Every unit in the list is switched to and cleared in turn. After the loop the last unit
-        // in the list stays selected, not the one that was active before.
-        ECUinformation[] ecuList = new ECUinformation[objCommunication.ECUlist.Count];
-        objCommunication.ECUlist.CopyTo(ecuList);
+        // in the list stays selected, not the one that was active before. After a failed start the
+        // list is null, and there is no unit to clear.
+        ECUinformation[] ecuList = new ECUinformation[objCommunication.ECUlist != null ? objCommunication.ECUlist.Count : 0];
+        if (objCommunication.ECUlist != null) objCommunication.ECUlist.CopyTo(ecuList);
 
         DeleteEventMemResult deleteEventMemGroup = new DeleteEventMemResult();
         deleteEventMemGroup.ECUList = new List<DeleteEventMemResult.DeleteECU>();

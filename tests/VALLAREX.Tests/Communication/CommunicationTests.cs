@@ -150,6 +150,21 @@ namespace VALLAREX.Tests.CommunicationLayer
         }
 
         [Fact]
+        public void DeleteEventMemories_AfterAFailedStartReleasesTheGate()
+        {
+            // the E300.1 answers the scan but not the connect after it, so each start ends without a unit list
+            var ecu = Ecu("KWP2000");
+            com.CommunicationInformationReceived += (s, e) =>
+            {
+                if (e.Info.StartsWith("Create communication object")) ecu.Responding = true;
+                if (e.Info.StartsWith("Disconnect from E3xx object")) ecu.Responding = false;
+            };
+            Assert.Equal(1, com.DeleteEventMemories(Worker()).ResultState);
+            Assert.True(com.IsJobSynchFree());
+            Assert.Equal(2, ecu.Events.Count);
+        }
+
+        [Fact]
         public void RequestsListsAndWriteMemory()
         {
             Assert.Equal("61 40 05 10", com.SendRequest(Worker(), "21 40").Result);
