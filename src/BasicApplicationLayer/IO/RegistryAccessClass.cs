@@ -55,8 +55,8 @@ namespace VALLAREX.BasicApplicationLayer.IO
             {
                 AppInfo = new VALLAREX.BasicApplicationLayer.ApplicationInformation.CApplicationInformation();
 
-                // The caller's name replaces AppInfo.ApplicationName in the standard path only.
-                // DeleteAllEntries still uses AppInfo.ApplicationName.
+                // The caller's name replaces AppInfo.ApplicationName in the standard path, and so
+                // in the key DeleteAllEntries removes.
                 ApplicationStandardKeyPath = BasePath + AppInfo.ApplicationCompanyName + @"\" + ApplicationName;
                 OldApplicationStandardKeyPath = BasePath + AppInfo.ApplicationCompanyName + @"\ALADIN";
                 ApplicationCodedKeyPath = BasePath + ApplicationCodedKeyPath;
@@ -811,8 +811,8 @@ namespace VALLAREX.BasicApplicationLayer.IO
             }
         }
         /// <summary>
-        /// Removes the whole key named after AppInfo.ApplicationName under the company key,
-        /// including all its subkeys. Values from the older product and the coded key path are not
+        /// Removes the whole standard application key under the company key, including all its
+        /// subkeys. Values from the older product and the coded key path are not
         /// touched.
         /// </summary>
         public bool DeleteAllEntries(RegistryKeyBase Base)
@@ -822,14 +822,14 @@ namespace VALLAREX.BasicApplicationLayer.IO
                 if (Base == RegistryKeyBase.User)
                 {
                     RegistryKey Rk = Registry.CurrentUser.CreateSubKey(BasePath + AppInfo.ApplicationCompanyName);
-                    Rk.DeleteSubKeyTree(AppInfo.ApplicationName);
+                    Rk.DeleteSubKeyTree(ApplicationStandardKeyPath.Substring((BasePath + AppInfo.ApplicationCompanyName + @"\").Length));
                     Rk.Close();
                     return true;
                 }
                 else
                 {
                     RegistryKey Rk = Registry.LocalMachine.CreateSubKey(BasePath + AppInfo.ApplicationCompanyName);
-                    Rk.DeleteSubKeyTree(AppInfo.ApplicationName);
+                    Rk.DeleteSubKeyTree(ApplicationStandardKeyPath.Substring((BasePath + AppInfo.ApplicationCompanyName + @"\").Length));
                     Rk.Close();
                     return true;
                 }

@@ -163,6 +163,27 @@ namespace VALLAREX.Tests.Base
         }
 
         [Fact]
+        public void Registry_DeleteAllEntriesRemovesTheKeyOfTheNamedInstance()
+        {
+            // the paths are static and built by the first instance: build them for a named one, then put them back
+            var fields = Array.ConvertAll(new[] { "AppInfo", "ApplicationStandardKeyPath", "OldApplicationStandardKeyPath", "ApplicationCodedKeyPath" },
+                n => typeof(RegistryAccessClass).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
+            object[] kept = Array.ConvertAll(fields, f => f.GetValue(null));
+            try
+            {
+                fields[0].SetValue(null, null);
+                var reg = new RegistryAccessClass("VALLAREX.Tests.Named");
+                Assert.True(reg.SetRegistrySValue("value", "Entry", true, RegistryKeyBase.User));
+                Assert.True(reg.DeleteAllEntries(RegistryKeyBase.User));
+                Assert.Equal(Constants.strError, reg.GetRegistrySValue("Entry", RegistryKeyBase.User));
+            }
+            finally
+            {
+                for (int i = 0; i < fields.Length; i++) fields[i].SetValue(null, kept[i]);
+            }
+        }
+
+        [Fact]
         public void ApplicationInformation_AndSupportFiles()
         {
             var info = new CApplicationInformation();
